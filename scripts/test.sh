@@ -1,17 +1,20 @@
 #!/usr/bin/env bash
 # Builds the solution and runs every test under Xvfb on Mono against a fresh database; ends with "N passed, N failed".
+# Arguments go to the xunit console runner (e.g. -class Tests.SchemaTests). KEEP_DB=1 keeps the database as it is.
 set -euo pipefail
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 cd "$ROOT"
-scripts/setup.sh --fresh
-dotnet build Enterprise.sln -nologo -v q -clp:NoSummary
+if [ -n "${KEEP_DB:-}" ]; then scripts/setup.sh; else scripts/setup.sh --fresh; fi
+dotnet build "${BUILD_TARGET:-Enterprise.sln}" -nologo -v q -clp:NoSummary
 RUNNER="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
+LOG=$(mktemp)
 set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" bin/Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$ROOT/bin/test.log"
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" bin/Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$LOG"
 rc=${PIPESTATUS[0]}
 set -e
-line=$(grep -E 'Total: [0-9]+' "$ROOT/bin/test.log" | tail -1)
+line=$(grep -E 'Total: [0-9]+' "$LOG" | tail -1 || true)
+if [ -z "$line" ]; then echo "0 passed, 1 failed"; exit 1; fi
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
 failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line")

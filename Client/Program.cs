@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace Client
+{
+    static class Program
+    {
+        /// <summary>The program's start: the login, then the main window.</summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            using (var login = new LoginForm())
+            {
+                if (login.ShowDialog() != DialogResult.OK) return;
+            }
+            Application.Run(new MainForm());
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives the program's forms as a user would: logs in through the real login form, opens screens through
+    /// Comm.CreateForm into a TabControl as the main window does, and answers message boxes and dialogs.
+    /// </summary>
+    public abstract class UiTest : IDisposable
+    {
+        /// <summary>Texts of the message boxes shown so far.</summary>
+        protected readonly List<string> Messages = new List<string>();
+        /// <summary>The button pressed on message boxes that offer it (Yes/OK otherwise the first button).</summary>
+        protected DialogResult Answer = DialogResult.Yes;
+        readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
+        readonly HashSet<Form> handled = new HashSet<Form>();
+        readonly Timer timer = new Timer { Interval = 50 };
+        protected readonly Form Host = new Form { Width = 1200, Height = 800 };
+        protected readonly TabControl Tabs = new TabControl { Dock = DockStyle.Fill };
+
+        static readonly FieldInfo MessageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+            .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+        static readonly FieldInfo MessageButtons = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+            .GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        protected UiTest()
+        {
+            timer.Tick += (s, e) => Answer_Open_Forms();
+            timer.Start();
+            Host.Controls.Add(Tabs);
+            Host.Show();
+        }
+
+        /// <summary>Logs in as the given user through the program's login form (fills ShareUser.Operator).</summary>
+        protected void Login(string code = "admin", string password = "123456")
+        {
+            using (var login = new Client.LoginForm())
+            {
+                login.txtUser.Text = code;
+                login.txtPwd.Text = password;
+                login.Show();
+                login.btnLogin.PerformClick();
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+        }
+
+        /// <summary>Opens a screen as a menu click does, in a new tab with the menu caption.</summary>
+        protected T Open<T>(string caption) where T : Form
+        {
+            var page = new TabPage { Text = caption };
+            Utils.Comm.CreateForm(typeof(T).FullName, typeof(T).Assembly.GetName().Name, Host, Tabs, page);
+            Application.DoEvents();
+            return (T)page.Controls.OfType<Form>().Single();
+        }
+
+        /// <summary>Runs the action on the next dialog of type T that opens (modal dialogs block the caller).</summary>
+        protected void OnDialog<T>(Action<T> action) where T : Form => handlers[typeof(T)] = f => action((T)f);
+
+        void Answer_Open_Forms()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!form.Visible || handled.Contains(form)) continue;
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    handled.Add(form);
+                    Messages.Add((string)MessageText.GetValue(form));
+                    var buttons = (MessageBoxButtons)MessageButtons.GetValue(form);
+                    bool yes = Answer == DialogResult.Yes || Answer == DialogResult.OK;
+                    form.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? (yes ? DialogResult.Yes : DialogResult.No)
+                        : buttons == MessageBoxButtons.OKCancel ? (yes ? DialogResult.OK : DialogResult.Cancel)
+                        : buttons == MessageBoxButtons.RetryCancel ? (yes ? DialogResult.Retry : DialogResult.Cancel) : DialogResult.OK;
+                }
+                else if (handlers.TryGetValue(form.GetType(), out var action))
+                {
+                    handled.Add(form);
+                    handlers.Remove(form.GetType());
+                    action(form);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+            Host.Close();
+            Host.Dispose();
+        }
+    }
+}
