@@ -19,13 +19,13 @@ namespace Client
         static readonly string[] DialogForms = { "BasicData.SysManage.ChangePassWord" };
 
         public MenuStrip menu;
-        public TabControl tabControl;
+        public MainTabControl tabControl;
 
         public MainForm()
         {
             Text = "医药批发管理系统 - " + ShareUser.Operator["user_name"] + " (" + ShareUser.Operator["orgname"] + ")";
             WindowState = FormWindowState.Maximized;
-            tabControl = new TabControl { Dock = DockStyle.Fill };
+            tabControl = new MainTabControl { Dock = DockStyle.Fill };
             menu = new MenuStrip();
             Controls.Add(tabControl);
             Controls.Add(menu);
@@ -70,6 +70,19 @@ namespace Client
             }
             var page = new TabPage { Text = entry.Menu_Name, Padding = new Padding(10) };
             Utils.Comm.CreateForm(entry.WinName, entry.AssemblyName, this, tabControl, page);
+        }
+    }
+
+    /// <summary>
+    /// The main window's TabControl. The forms close by removing their own page; under Mono, removing the selected
+    /// last page moves the focus into the TabControl while its selected index still points past the end, and its
+    /// Enter handling then throws. Enter is skipped in that state.
+    /// </summary>
+    public class MainTabControl : TabControl
+    {
+        protected override void OnEnter(EventArgs e)
+        {
+            if (SelectedIndex < TabCount) base.OnEnter(e);
         }
     }
 }

@@ -16,6 +16,14 @@ namespace Utils
     {
         private bool _inKeyDown;
 
+        protected override DataGridViewRowCollection CreateRowsInstance() => new BoundRowCollection(this);
+
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnRowLeave(e);
+            BoundRowCollection.RaiseRowValidation(this, e, OnRowValidating, OnRowValidated);
+        }
+
         private static bool IsPlainEnter(Keys keyData) =>
             (keyData & Keys.KeyCode) == Keys.Enter && (keyData & (Keys.Control | Keys.Alt)) == 0;
 
@@ -60,6 +68,14 @@ namespace Utils
     /// <summary>A DataGridView with a check-box column header cell that ticks or clears a column.</summary>
     public class DataGridViewEx : DataGridView
     {
+        protected override DataGridViewRowCollection CreateRowsInstance() => new BoundRowCollection(this);
+
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnRowLeave(e);
+            BoundRowCollection.RaiseRowValidation(this, e, OnRowValidating, OnRowValidated);
+        }
+
         public class DatagridviewCheckboxHeaderEventArgs : EventArgs
         {
             public bool CheckedState { get; set; }
@@ -138,6 +154,46 @@ namespace Utils
                         _checked ? ButtonState.Checked : ButtonState.Normal);
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// Rows.RemoveAt on a grid bound to a DataTable deletes the bound row, as on .NET Framework (Mono's grid only
+    /// drops the grid row, and the forms' AcceptChanges then brings the line back).
+    /// </summary>
+    internal class BoundRowCollection : DataGridViewRowCollection
+    {
+        /// <summary>
+        /// Mono's grid never raises RowValidating/RowValidated: on leaving a row, end the bound row's edit and raise
+        /// them as .NET Framework does.
+        /// </summary>
+        internal static void RaiseRowValidation(DataGridView grid, DataGridViewCellEventArgs e,
+            Action<DataGridViewCellCancelEventArgs> validating, Action<DataGridViewCellEventArgs> validated)
+        {
+            if (_removing || e.RowIndex < 0 || e.RowIndex >= grid.Rows.Count) return;
+            if (grid.DataSource != null && grid.Rows[e.RowIndex].DataBoundItem == null) return;
+            var args = new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex);
+            validating(args);
+            if (args.Cancel) return;
+            (grid.Rows[e.RowIndex].DataBoundItem as System.Data.DataRowView)?.EndEdit();
+            validated(new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+        }
+
+        private readonly DataGridView _grid;
+
+        public BoundRowCollection(DataGridView grid) : base(grid) { _grid = grid; }
+
+        [ThreadStatic] private static bool _removing;
+
+        public override void RemoveAt(int index)
+        {
+            _removing = true;
+            try
+            {
+                if (_grid.DataSource == null) base.RemoveAt(index);
+                else ((CurrencyManager)_grid.BindingContext[_grid.DataSource, _grid.DataMember]).RemoveAt(index);
+            }
+            finally { _removing = false; }
         }
     }
 }

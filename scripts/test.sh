@@ -6,6 +6,11 @@ ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 cd "$ROOT"
 if [ -n "${KEEP_DB:-}" ]; then scripts/setup.sh; else scripts/setup.sh --fresh; fi
 dotnet build "${BUILD_TARGET:-Enterprise.sln}" -nologo -v q -clp:NoSummary
+# The stand-in drug-data service (stubs/DataShare) that DrugStandard calls, on 127.0.0.1:38009 while the tests run.
+[ -f bin/DataShare.exe ] || dotnet build stubs/DataShare/DataShare.csproj -nologo -v q -clp:NoSummary
+mono bin/DataShare.exe >/dev/null 2>&1 & DATASHARE_PID=$!
+trap 'kill $DATASHARE_PID 2>/dev/null || true' EXIT
+for i in $(seq 40); do (echo >/dev/tcp/127.0.0.1/38009) 2>/dev/null && break; sleep 0.25; done
 RUNNER="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
 LOG=$(mktemp)

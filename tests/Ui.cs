@@ -21,7 +21,7 @@ namespace Tests
         readonly HashSet<Form> handled = new HashSet<Form>();
         readonly Timer timer = new Timer { Interval = 50 };
         protected readonly Form Host = new Form { Width = 1200, Height = 800 };
-        protected readonly TabControl Tabs = new TabControl { Dock = DockStyle.Fill };
+        protected readonly TabControl Tabs = new Client.MainTabControl { Dock = DockStyle.Fill };
 
         static readonly FieldInfo MessageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
             .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -80,7 +80,7 @@ namespace Tests
                 {
                     handled.Add(form);
                     handlers.Remove(form.GetType());
-                    action(form);
+                    form.BeginInvoke(action, form);
                 }
             }
         }
@@ -89,6 +89,7 @@ namespace Tests
         {
             timer.Stop();
             timer.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Host).ToList()) form.Dispose();
             Host.Close();
             Host.Dispose();
         }

@@ -78,7 +78,7 @@ namespace BasicData
             }
             else
             {
-                SqlSugarConfig.Init(DbType.MySql);
+                SqlSugarConfig.Init(SqlSugar.DbType.MySql);
                 SqlSugarORM.SqlSugarDao query = new SqlSugarORM.SqlSugarDao();
                 // The id and parent for the update come from the selected tree node and its
                 // Parent, so a root node cannot be renamed. The grid lookup below uses

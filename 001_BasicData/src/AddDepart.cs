@@ -79,7 +79,7 @@ namespace BasicData
             }
             else
             {
-                SqlSugarConfig.Init(DbType.MySql);
+                SqlSugarConfig.Init(SqlSugar.DbType.MySql);
                 SqlSugarORM.SqlSugarDao query = new SqlSugarORM.SqlSugarDao();
                 // Unlike the category rename, the id and parent here come from the text box tags
                 // set in Load.

@@ -1,6 +1,7 @@
 using Dto;
 using Entity;
 using SqlSugarORM;
+using SqlSugar.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Data;

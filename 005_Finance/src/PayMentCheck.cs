@@ -131,6 +131,32 @@ namespace Finance
             }
         }
 
+        private void Btn_Check_Click(object sender, EventArgs e)
+        {
+            if (dgv.Rows.Count > 0)
+            {
+                Dictionary<string, object> Pt = new Dictionary<string, object>();
+                Pt.Add("frontid", dgv.CurrentRow.Cells["frontid"].Value.ToString().Trim());
+                Btn_Ref.PerformClick();//刷新
+                //定位光标
+                DataRow[] dra = (dgv.DataSource as DataTable).Select("frontid=" + Pt["frontid"].ToString());
+                int index = (dgv.DataSource as DataTable).Rows.IndexOf(dra[0]);
+                dgv.CurrentCell = dgv.Rows[index].Cells["ename"];
+                if (dgv.CurrentRow.Cells["states"].Value.ToString().Equals("1"))
+                {
+                    MessageBox.Show("已审核，无需再审", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                if (DialogResult.OK == MessageBox.Show("确定要审核" + dgv.CurrentRow.Cells["ename"].Value.ToString() + "的预付款吗?",
+                "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
+                {
+                    var db = SqlSugarORM.SqlSugarConfig.Instance;
+                    db.Updateable<Entity.Finance.TB_PayMent>().SetColumns(it => new Entity.Finance.TB_PayMent() { States = 1 }).Where(it => it.FrontID == long.Parse(this.dgv.CurrentRow.Cells["frontid"].Value.ToString()) && it.States == 0).ExecuteCommand();
+                    this.dgv.Rows.RemoveAt(this.dgv.CurrentRow.Index);
+                }
+            }
+        }
+
         /// <summary>
         /// Tag must hold the TabControl hosting this form. The selected tab is the one removed, so
         /// it is expected to be this form's tab.

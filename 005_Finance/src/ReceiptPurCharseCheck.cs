@@ -1,8 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
+using Dto;
+using Entity.Finance;
+using SqlSugar;
+using SqlSugarORM;
 using Utils;
+using Yitter.IdGenerator;
 
 namespace Finance
 {
@@ -171,6 +177,105 @@ namespace Finance
                     dgv.Rows[e.RowIndex].Cells["sel_op"].Value = true;
                 }
             }
+        }
+
+        private void ReceiptPurCharseCheck_Load(object sender, EventArgs e)
+        {
+            // The supplier comes from the purchase invoice list that opened this tab.
+            txt_En.Text = ShareUser.OrderHead["ename"].ToString();
+            txt_En.Tag = ShareUser.OrderHead["busiid"].ToString();
+            txt_UserName.Text = ShareUser.Operator["user_name"].ToString();
+            cmb_TaxType.SelectedIndex = 0;
+            Btn_Ref.PerformClick();
+        }
+
+        private void Btn_Ref_Click(object sender, EventArgs e)
+        {
+            // The supplier's purchase documents (receipts 3, returns 6, price adjustments 7) in the date range, with the
+            // invoice amounts already received against each; fully received documents are left out.
+            DataTable dt = SqlSugarConfig.Instance.Ado.GetDataTable(@"SELECT * FROM (SELECT r.OrderId AS orderid, r.ReceivDate AS receivdate, r.Buyer AS saleman, r.Amount AS amount,
+  IFNULL((SELECT SUM(x.This_Payer) FROM tb_receipt_detailed x WHERE x.OrderID = r.OrderId AND x.Order_Type = r.Order_Type AND x.Direction = 0), 0) AS receipt_payer,
+  r.Amount - IFNULL((SELECT SUM(x.This_Payer) FROM tb_receipt_detailed x WHERE x.OrderID = r.OrderId AND x.Order_Type = r.Order_Type AND x.Direction = 0), 0) AS unreceipt_payer,
+  m.Depart_Name AS depart_name, r.Remarks AS remarks, r.DepartNo AS departno, 0 AS receipt_id, r.Order_Type AS order_type, r.BusiID AS busiid
+FROM tb_roval_head r LEFT JOIN tb_department m ON m.DepartNo = r.DepartNo
+WHERE r.BusiID = @busiid AND r.Order_Type IN (3, 6, 7) AND r.States = 3 AND r.ReceivDate >= @s AND r.ReceivDate < @e) t
+WHERE t.unreceipt_payer <> 0 ORDER BY t.orderid", new { busiid = long.Parse(txt_En.Tag.ToString()), s = Convert.ToDateTime(startDate.Text).Date, e = Convert.ToDateTime(endDate.Text).Date.AddDays(1) });
+            dgv.DataSource = dt;
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The lines of the current document are loaded when its detail tab is shown.
+            if (tabControl1.SelectedIndex == 1 && dgv.CurrentRow != null)
+            {
+                dgv_Detailed.DataSource = SqlSugarConfig.Instance.Ado.GetDataTable(@"SELECT w.Id AS id, d.OrderId AS orderid, w.Code AS code, w.TradeName AS tradename, w.Specs AS specs,
+  w.EnterPrise AS enterprise, w.Unit AS unit, d.Scalar AS scalar, d.OpenPrice AS openprice, d.New_Price AS new_price, d.Amount AS amount,
+  h.Remarks AS remarks, d.Packages AS packages, w.DrugNumber AS drugnumber, w.Holder AS holder, w.Piece AS piece
+FROM tb_roval_detailed d JOIN tb_roval_head h ON h.OrderId = d.OrderId JOIN tb_wares w ON w.Id = d.ID
+WHERE d.OrderId = @orderid ORDER BY d.RecNo", new { orderid = int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) });
+            }
+        }
+
+        private void Btn_Save_Click(object sender, EventArgs e)
+        {
+            dgv.EndEdit();
+            decimal total = 0;
+            foreach (DataGridViewRow row in dgv.Rows)
+            {
+                if (row.Cells["sel_op"].EditedFormattedValue.ToString().Equals("True"))
+                    total += Comm.TryStrToDecimal(Convert.ToString(row.Cells["this_payer"].Value), 0m);
+            }
+            if (total == 0)
+            {
+                MessageBox.Show("请选择要收票的单据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            var db = SqlSugarConfig.Instance;
+            var idWorker = new DefaultIdGenerator(new IdGeneratorOptions() { WorkerId = 1 });
+            try
+            {
+                db.BeginTran();
+                // One receipt line per ticked document, carrying the invoice details typed above the grid.
+                foreach (DataGridViewRow row in dgv.Rows)
+                {
+                    if (!row.Cells["sel_op"].EditedFormattedValue.ToString().Equals("True")) continue;
+                    decimal thisPayer = Comm.TryStrToDecimal(Convert.ToString(row.Cells["this_payer"].Value), 0m);
+                    db.Insertable(new TB_Receipt_Detailed()
+                    {
+                        Receipt_ID = idWorker.NewLong(),
+                        BusiID = long.Parse(row.Cells["busiid"].Value.ToString()),
+                        OrderID = int.Parse(row.Cells["orderid"].Value.ToString()),
+                        Order_Type = Convert.ToByte(row.Cells["order_type"].Value.ToString()),
+                        Amount = Comm.TryStrToDecimal(row.Cells["amount"].Value.ToString(), 0m),
+                        DepartNO = row.Cells["departno"].Value.ToString(),
+                        CreateDate = DateTime.Now,
+                        ReceivDate = Convert.ToDateTime(row.Cells["receivdate"].Value),
+                        Sale_Buyer_Man = row.Cells["saleman"].Value.ToString(),
+                        Receipt_Payer = Comm.TryStrToDecimal(row.Cells["receipt_payer"].Value.ToString(), 0m) + thisPayer,
+                        UnReceipt_Payer = Comm.TryStrToDecimal(row.Cells["unreceipt_payer"].Value.ToString(), 0m) - thisPayer,
+                        This_Payer = thisPayer,
+                        User_ID = long.Parse(ShareUser.Operator["user_id"].ToString()),
+                        TaxNO = txt_TaxNo.Text,
+                        TaxCode = txt_TaxCode.Text,
+                        Tax_Type = (byte)cmb_TaxType.SelectedIndex,
+                        TaxDate = txt_TaxDate.Text.Trim() == "" ? DateTime.Now : Convert.ToDateTime(txt_TaxDate.Text),
+                        Direction = 0,
+                        Remarks = txt_Remarks.Text
+                    }).ExecuteCommand();
+                }
+                db.Updateable<TB_Receipt_Head>().SetColumns(it => new TB_Receipt_Head()
+                {
+                    Receipt_Payer = it.Receipt_Payer + total,
+                    UnReceipt_Payer = it.UnReceipt_Payer - total
+                }).Where(it => it.BusiID == long.Parse(txt_En.Tag.ToString())).ExecuteCommand();
+                db.CommitTran();
+            }
+            catch (Exception ex)
+            {
+                db.RollbackTran();
+                throw ex;
+            }
+            Btn_Ref.PerformClick();
         }
 
         protected override void Dispose(bool disposing)

@@ -462,6 +462,36 @@ namespace Finance
                 }
             }
         }
+        private void Btn_Print_Click(object sender, EventArgs e)
+        {
+            if (this.dgv.Rows.Count > 0)
+            {
+                // The listed documents go to the template as they are shown.
+                DataTable dataTable1 = (DataTable)this.dgv.DataSource;
+                DataTable dataTable2 = SqlSugarConfig.Instance.Queryable<Entity.TB_Report>().Where(it => it.Report_Type == 51).ToDataTable();
+                byte[] buffert = (byte[])dataTable2.Rows[0]["report_file"];
+                using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream())
+                {
+                    int num1 = 0;
+                    for (int index = 0; index < buffert.Length - 1; ++index)
+                    {
+                        if (buffert[index] == 60 && buffert[index + 1] == 63)
+                        {
+                            num1 = index;
+                            break;
+                        }
+                    }
+                    memoryStream.Write(buffert, num1, buffert.Length - num1);
+                    memoryStream.Position = 0L;
+                    FastReport.Report report = new FastReport.Report();
+                    report.RegisterData(dataTable1, "t_fileds");
+                    report.Load(memoryStream);
+                    FastReport.Utils.Config.PreviewSettings.Buttons = FastReport.PreviewButtons.Print | FastReport.PreviewButtons.Navigator;
+                    report.Show();
+                    report.Dispose();
+                }
+            }
+        }
         /// <summary>
         /// The tab is removed from the host TabControl before Close. This relies on the selected
         /// tab being the one that holds this form.

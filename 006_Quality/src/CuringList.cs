@@ -37,6 +37,17 @@ namespace Quality
             this.dgv.ContextMenuStrip = share.contextMenuStrip1;
         }
 
+        private void Btn_Query_Click(object sender, EventArgs e)
+        {
+            // curing_type comes back as the text 重点养护/普通养护 that the double-click switches on.
+            System.Data.DataTable data = SqlSugarORM.SqlSugarConfig.Instance.Ado.UseStoredProcedure().GetDataTable("sp_curing_list", new
+            {
+                startDate = Convert.ToDateTime(this.startDate.Text),
+                endDate = Convert.ToDateTime(this.endDate.Text)
+            });
+            this.dgv.DataSource = data;
+        }
+
         private void dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Skips the header row, whose RowIndex is -1, and does nothing when the grid is empty.

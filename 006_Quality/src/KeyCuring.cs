@@ -84,7 +84,7 @@ namespace Quality
                        code = w.Code,
                        tradename = w.TradeName,
                        specs = w.Specs,
-                       unit = w.Specs,
+                       unit = w.Unit,
                        enterprise = w.EnterPrise,
                        holder = w.Holder,
                        drugnumber = w.DrugNumber,
@@ -105,7 +105,7 @@ namespace Quality
 
 
 
-                Txt_CurDate.Text = ShareUser.OrderHead["createdate"].ToString();
+                Txt_CurDate.Value = Convert.ToDateTime(ShareUser.OrderHead["createdate"].ToString());
                 // Replaces the default cycle of 30 with the cycle stored on the order.
                 Txt_Cycle.Value = Utils.Comm.TryStrToDecimal(ShareUser.OrderHead["cycle"].ToString(), 0);
                 UserName.Text = ShareUser.OrderHead["user_name"].ToString();

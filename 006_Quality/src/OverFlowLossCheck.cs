@@ -250,7 +250,7 @@ namespace Quality
                     if (result == 1)
                     {
                         db.Deleteable<TB_OverFlowLoss_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
-                        dgv.Rows.Remove(dgv.CurrentRow);
+                        dgv.Rows.RemoveAt(dgv.CurrentRow.Index);
                     }
                 }
             }

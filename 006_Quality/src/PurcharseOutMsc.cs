@@ -188,7 +188,7 @@ namespace Quality
                 return;
             // Tracked rows go through the scanning dialog. It gets both grids, and this handler
             // moves none of their rows itself.
-            if (dgv.Rows.Count > 0 && dgv.Rows[e.RowIndex].Cells["isscan"].EditedFormattedValue.ToString().Equals("True"))
+            if (dgv.Rows.Count > 0 && Convert.ToBoolean(dgv.Rows[e.RowIndex].Cells["isscan"].EditedFormattedValue))
             {
                 ScanPurcharseOutMsc ScanForm = new ScanPurcharseOutMsc();
                 ScanForm.GetDgv = dgv;

@@ -148,7 +148,7 @@ namespace Quality
 					code = w.Code,
 					tradename = w.TradeName,
 					specs = w.Specs,
-					unit = w.Specs,
+					unit = w.Unit,
 					enterprise = w.EnterPrise,
 					holder = w.Holder,
 					drugnumber = w.DrugNumber,
@@ -165,7 +165,7 @@ namespace Quality
 					curdate = b.CurDate,
 					sel_op = 1
 				}).ToDataTable();
-				Txt_CurDate.Text = ShareUser.OrderHead["createdate"].ToString();
+				Txt_CurDate.Value = Convert.ToDateTime(ShareUser.OrderHead["createdate"].ToString());
 				// A cycle outside 1–180 throws here.
 				Txt_Cycle.Value = Comm.TryStrToDecimal(ShareUser.OrderHead["cycle"].ToString(), 0m);
 				UserName.Text = ShareUser.OrderHead["user_name"].ToString();

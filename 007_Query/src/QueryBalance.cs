@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using Utils;
 using Dto;
+using SqlSugar;
 
 namespace Query
 {
@@ -67,6 +68,36 @@ namespace Query
             dgvxSelectEvent += sf_dgvxSelectEvent;
             Dto.ShareUser share = new ShareUser();
             dgv.ContextMenuStrip = share.contextMenuStrip1;
+        }
+
+        private void Btn_Ref_Click(object sender, EventArgs e)
+        {
+            SqlSugarClient db = SqlSugarConfig.Instance;
+            // With a customer picked (txt_En.Tag holds its busiid) only that customer is listed.
+            var query = db.Queryable<Entity.Finance.TB_Account, Entity.TB_Enterprise>((A, C) => A.BusiID == C.BusiId && C.IsSale == 1);
+            if (txt_En.Tag.ToString().Length > 0)
+                query = query.Where((A, C) => A.BusiID == long.Parse(txt_En.Tag.ToString()));
+            DataTable dt = query.Select((A, C) => new
+                {
+                    busiid = A.BusiID,
+                    ecode = C.eCode,
+                    ename = C.eName,
+                    total_party = A.Party,
+                    settled_party = A.Settled_Party,
+                    balance_party = A.Party - A.Settled_Party
+                }).ToDataTable();
+            dgv.DataSource = dt;
+        }
+
+        private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dgven.Rows.Count > 0 && e.RowIndex >= 0)
+            {
+                txt_En.Text = dgven.CurrentRow.Cells["sel_ename"].Value.ToString();
+                txt_En.Tag = dgven.CurrentRow.Cells["sel_busiid"].Value.ToString();
+                this.Btn_Ref.PerformClick();
+                dgven.Visible = false;
+            }
         }
 
         private void QueryBalance_KeyPress(object sender, KeyPressEventArgs e)

@@ -108,7 +108,7 @@ namespace Query
             this.dgv_xs.ContextMenuStrip = su.contextMenuStrip1;
             Comm.See_PriceDgv(dgv_xs, (bool)su.GetOperator["issee_price"]);
             // The default range starts 180 days back. The end picker keeps its own default.
-            this.startDate.Text = DateTime.Now.AddDays(-180).ToString();
+            this.startDate.Value = DateTime.Now.AddDays(-180);
             dgvxSelectEvent += new dgvxEnterClick(sf_dgvxSelectEvent);
             // An empty Tag means no product has been picked yet. The query button and the tab
             // handler test its length, and would throw on the null Tag a text box starts with.

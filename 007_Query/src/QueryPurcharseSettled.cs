@@ -183,6 +183,22 @@ namespace Query
             }
         }
 
+        /// <summary>
+        /// Loads the documents of the clicked settlement into dgv_mx.
+        /// </summary>
+        private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (this.dgv.Rows.Count > 0 && e.RowIndex >= 0)
+            {
+                DataTable dt = SqlSugarConfig.Instance.Queryable<TB_Settled_Detailed>()
+                    .LeftJoin<Entity.Quality.TB_Roval_Head>((D, H) => D.OrderID == H.OrderId)
+                    .Where((D, H) => D.Settled_ID == long.Parse(this.dgv.Rows[e.RowIndex].Cells["settled_id"].Value.ToString()))
+                    .Select((D, H) => new { orderid = D.OrderID, createdate = H.ReceivDate, saleman = H.Buyer, amount = D.Amount, remarks = H.Remarks, order_type = D.Order_Type, settled_id = D.Settled_ID }
+                    ).ToDataTable();
+                this.dgv_mx.DataSource = dt;
+            }
+        }
+
 
         private void dgv_mx_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {

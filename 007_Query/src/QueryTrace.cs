@@ -195,7 +195,7 @@ namespace Query
             dgvxSelectEvent += new dgvxEnterClick(sf_dgvxSelectEvent); // 绑定显示
             // The start date defaults to 180 days back. The end date keeps the picker's initial
             // value.
-            startDate.Text = DateTime.Now.AddDays(-180).ToString();
+            startDate.Value = DateTime.Now.AddDays(-180);
             // The query button calls Tag.ToString(), so Tag must not be null. An empty string
             // means no product has been picked yet.
             txtAbc.Tag = "";

@@ -220,7 +220,7 @@ namespace Query
             this.dgvxSelectEvent += new dgvxEnterClick(this.dgvxSearchSelEvent);
             // The default range starts 180 days before today. The text is parsed back with
             // Convert.ToDateTime, so it must stay readable in the current culture.
-            startDate.Text = (DateTime.Now.AddDays(-180)).ToString();
+            startDate.Value = DateTime.Now.AddDays(-180);
             // Tag starts as an empty string so that ToString in the query button has something to
             // read before any pick.
             txtAbc.Tag = "";

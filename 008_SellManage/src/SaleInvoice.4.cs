@@ -239,7 +239,7 @@ namespace SellManage
                                     YSB_Data.Add("djbh", Dto.ShareUser.OrderHead["order_no"].ToString());
                                     YSB_Data.Add("status", "已开票");
                                     YSB_Data.Add("xgdjbh", Refer_ID);
-                                    db.Updateable(YSB_Data).AS("").With("WITH(UPDLOCK)").WhereColumns("djbh").ExecuteCommand();
+                                    db.Updateable(YSB_Data).AS("ysb_ddhz").With("WITH(UPDLOCK)").WhereColumns("djbh").ExecuteCommand();
                                     //更新分配单据为药士帮的订单号
                                     //更新分配单据的平台类型为药士帮
                                     db.Updateable<Entity.SellManage.TB_Invoice_Head>()

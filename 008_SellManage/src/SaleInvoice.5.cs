@@ -1,4 +1,3 @@
-using Dto.SellManage;
 using Entity;
 using Entity.SellManage;
 using Entity.WareHouse;

@@ -23,7 +23,7 @@ namespace ThirdInterface
             if (e.KeyCode == Keys.Enter)
             {
                 // 获取操作Token值
-                string url = "https://ypzs.mpa.hunan.gov.cn/DataShare/GetToken?clientId=YOUR_CLIENT_ID&clientSecret=YOUR_CLIENT_SECRET";
+                string url = Comm.GetAppSettingsKeyValue("datashare") + "GetToken?clientId=YOUR_CLIENT_ID&clientSecret=YOUR_CLIENT_SECRET";
                 var httpClient = new HttpClient();
                 HttpResponseMessage response = await httpClient.GetAsync(url);
                 string token = response.Content.ReadAsStringAsync().Result;
@@ -48,7 +48,7 @@ namespace ThirdInterface
                 string jsonString = JsonConvert.SerializeObject(drugData);
                 HttpContent content = new StringContent(jsonString, Encoding.UTF8, "application/json");
 
-                var clientStream = await httpClient.PostAsync("https://ypzs.mpa.hunan.gov.cn/DataShare/GetData", content);
+                var clientStream = await httpClient.PostAsync(Comm.GetAppSettingsKeyValue("datashare") + "GetData", content);
 
                 var responseBody = clientStream.Content.ReadAsStringAsync().Result;
 
@@ -74,7 +74,7 @@ namespace ThirdInterface
             if (e.KeyCode == Keys.Enter)
             {
                 // 获取操作Token值
-                string url = "https://ypzs.mpa.hunan.gov.cn/DataShare/GetToken?clientId=YOUR_CLIENT_ID&clientSecret=YOUR_CLIENT_SECRET";
+                string url = Comm.GetAppSettingsKeyValue("datashare") + "GetToken?clientId=YOUR_CLIENT_ID&clientSecret=YOUR_CLIENT_SECRET";
                 var httpClient = new HttpClient();
                 HttpResponseMessage response = await httpClient.GetAsync(url);
                 string token = response.Content.ReadAsStringAsync().Result;
@@ -98,7 +98,7 @@ namespace ThirdInterface
                 string jsonString = JsonConvert.SerializeObject(drugData);
                 HttpContent content = new StringContent(jsonString, Encoding.UTF8, "application/json");
 
-                var clientStream = await httpClient.PostAsync("https://ypzs.mpa.hunan.gov.cn/DataShare/GetData", content);
+                var clientStream = await httpClient.PostAsync(Comm.GetAppSettingsKeyValue("datashare") + "GetData", content);
 
                 var responseBody = clientStream.Content.ReadAsStringAsync().Result;
 
@@ -123,7 +123,7 @@ namespace ThirdInterface
                 if (dr["drugnumber"].ToString().Trim().Length > 0)
                 {
                     // 获取操作Token值
-                    string url = "https://ypzs.mpa.hunan.gov.cn/DataShare/GetToken?clientId=YOUR_CLIENT_ID&clientSecret=YOUR_CLIENT_SECRET";
+                    string url = Comm.GetAppSettingsKeyValue("datashare") + "GetToken?clientId=YOUR_CLIENT_ID&clientSecret=YOUR_CLIENT_SECRET";
                     // A new client and token are made for each ware, so each request carries
                     // exactly one token header.
                     var httpClient = new HttpClient();
@@ -147,7 +147,7 @@ namespace ThirdInterface
                     string jsonString = JsonConvert.SerializeObject(drugData);
                     HttpContent content = new StringContent(jsonString, Encoding.UTF8, "application/json");
 
-                    var clientStream = await httpClient.PostAsync("https://ypzs.mpa.hunan.gov.cn/DataShare/GetData", content);
+                    var clientStream = await httpClient.PostAsync(Comm.GetAppSettingsKeyValue("datashare") + "GetData", content);
 
                     var responseBody = clientStream.Content.ReadAsStringAsync().Result;
 

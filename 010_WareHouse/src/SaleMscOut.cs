@@ -1,8 +1,6 @@
 using Dto;
 using Entity;
-using Entity.AutoMatchDrug;
 using Entity.SellManage;
-using Entity.TableSys;
 using Entity.WareHouse;
 using SqlSugar;
 using SqlSugarORM;
@@ -160,7 +158,8 @@ namespace WareHouse
             }
             // Lines flagged for supervision codes go through the ScanCode dialog, which gets both
             // grids. Other lines are moved to the checked list directly.
-            if(dgv.Rows.Count > 0 && dgv.Rows[e.RowIndex].Cells["isscan"].EditedFormattedValue.ToString().Equals("True"))
+            // Convert.ToBoolean: Mono gives the check box cell's raw value (1), .NET gives True.
+            if(dgv.Rows.Count > 0 && Convert.ToBoolean(dgv.Rows[e.RowIndex].Cells["isscan"].EditedFormattedValue))
             {
 
                 ScanCode scanCode = new ScanCode();

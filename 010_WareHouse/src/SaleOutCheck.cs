@@ -9,6 +9,7 @@ using Yitter.IdGenerator;
 using SqlSugar;
 using Entity;
 using Entity.WareHouse;
+using Entity.SellManage;
 using SqlSugarORM;
 
 namespace WareHouse
@@ -254,6 +255,98 @@ namespace WareHouse
             } 
         }
  
+
+        /// <summary>
+        /// Enter loads an approved sale (Order_Type 5, States 2) and its lines to be checked, as
+        /// SaleMscOut does.
+        /// </summary>
+        private void txt_Orderid_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && txt_Orderid.Text.Length > 0)
+            {
+                SqlSugarClient db = SqlSugarConfig.Instance;
+                var dt = db.Queryable<TB_Invoice_Refer_Head, TB_Enterprise>((R, C) =>
+                 new object[] { JoinType.Left, R.BusiID == C.BusiId })
+                 .Where((R, C) => R.OrderId == Comm.TryStrToIntDef(txt_Orderid.Text, 0) && R.Order_Type == 5 && R.States == 2)
+                 .Select((R, C) => new { busiid = R.BusiID, ename = C.eName, departno = R.DepartNo, fetch_way = R.Fetch_Way, receivdate = R.ReceivDate, rovaldate = R.RovalDate })
+                 .ToDataTable();
+                if (dt.Rows.Count == 1)
+                {
+                    txt_Enterprise.Tag = dt.Rows[0]["busiid"].ToString();
+                    txt_Enterprise.Text = dt.Rows[0]["ename"].ToString();
+                    txt_ReviewDate.Text = dt.Rows[0]["rovaldate"].ToString();
+                    txt_BidDate.Text = dt.Rows[0]["receivdate"].ToString();
+                    Fetch_Way.Text = dt.Rows[0]["fetch_way"].ToString();
+                    cmb_depart.SelectedValue = dt.Rows[0]["departno"].ToString();
+                    dgv.DataSource = db.Queryable<TB_Wares, TB_Invoice_Refer_Detailed>((w, o) =>
+                        o.OrderId == Comm.TryStrToIntDef(txt_Orderid.Text, 0) && w.Id == o.ID)
+                        .OrderBy((w, o) => o.RecNo)
+                        .Select((w, o) => new { orderid = o.OrderId, id = o.ID, recno = o.RecNo, code = w.Code, tradename = w.TradeName, specs = w.Specs,
+                            unit = w.Unit, enterprise = w.EnterPrise, piece = w.Piece, batch = o.Batch, scalar = o.Scalar, packages = o.Packages })
+                        .ToDataTable();
+                    txt_ABC.Focus();
+                }
+                else
+                {
+                    MessageBox.Show("未找到您需要信息", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Enter looks up, among the lines of the loaded sale not yet checked, those whose code,
+        /// name or initials match, and shows them in dgvsel.
+        /// </summary>
+        private void txt_ABC_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && dgv.DataSource != null)
+            {
+                DataTable dt = SqlSugarConfig.Instance.Queryable<TB_Wares, TB_Invoice_Refer_Detailed>((w, o) =>
+                    o.OrderId == Comm.TryStrToIntDef(txt_Orderid.Text, 0) && w.Id == o.ID)
+                    .Where((w, o) => w.Code == txt_ABC.Text.Trim() || w.TradeName.Contains(txt_ABC.Text) || w.Spell.Contains(txt_ABC.Text.ToUpper()))
+                    .OrderBy((w, o) => o.RecNo)
+                    .Select((w, o) => new { code = w.Code, tradename = w.TradeName, specs = w.Specs, enterprise = w.EnterPrise, piece = w.Piece, batch = o.Batch, unit = w.Unit,
+                        scalar = o.Scalar, holder = w.Holder, drugnumber = w.DrugNumber, id = o.ID, storeid = o.StoreID, batchid = o.BatchID, orderid = o.OrderId, recno = o.RecNo, packages = o.Packages })
+                    .ToDataTable();
+                // Lines already checked have left dgv.
+                foreach (DataRow r in dt.Select())
+                {
+                    if (((DataTable)dgv.DataSource).Select("recno=" + r["recno"].ToString()).Length == 0)
+                        dt.Rows.Remove(r);
+                }
+                dgvsel.DataSource = dt;
+                if (dgvsel.Rows.Count > 0)
+                {
+                    Comm.SetSearchBoxState(dgvsel, panel1, dgv);
+                }
+                else
+                {
+                    MessageBox.Show("未找到您需要信息", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Once every line has been checked, marks this session's pick rows as checked, clears the
+        /// form and starts a new PickID for the next sale.
+        /// </summary>
+        private void Btn_Save_Click(object sender, EventArgs e)
+        {
+            if (dgv.Rows.Count == 0 && dgv_Pick.Rows.Count > 0)
+            {
+                SqlSugarConfig.Instance.Updateable<TB_Sale_Pick>().SetColumns(it => it.IsRoval == 1).Where(it => it.PickID == ref_NewID).ExecuteCommand();
+                TB_Order_Details.Clear();
+                txt_Orderid.Text = "";
+                txt_Enterprise.Text = "";
+                txt_Enterprise.Tag = null;
+                txt_BidDate.Text = "";
+                txt_ReviewDate.Text = "";
+                Fetch_Way.Text = "";
+                linkLabel1.Text = "";
+                ref_NewID = new DefaultIdGenerator(new IdGeneratorOptions() { WorkerId = 1 }).NewLong();
+                txt_Orderid.Focus();
+            }
+        }
 
         private void toolStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
