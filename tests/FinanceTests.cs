@@ -172,6 +172,10 @@ namespace Tests
             Login();
             var f = Open<SaleCashCheck>("销售现金审核");
             Click(f, "Btn_Ref"); Pick(F<DataGridView>(f, "dgv"), "orderid", 5000006);
+            string title = null;
+            OnDialog<FastReport.ReportPreviewForm>(p => { title = p.Text; p.Close(); });
+            Click(f, "Btn_Print");
+            Assert.Equal("销售现金审核", title);
             Click(f, "Btn_Check");
             AssertStock(5000006, 36, 180);
             Assert.Equal(new object[] { (byte)2, (byte)1 }, Db.Query("select States, IsSettled from tb_invoice_refer_head where OrderId = 5000006").Rows[0].ItemArray);
@@ -181,11 +185,6 @@ namespace Tests
             Assert.Equal(new object[] { 40m, 0m, 40m, (byte)1 }, new[] { acc[1], acc[2], acc[3], acc[4] });
             Assert.Equal(40m, Dec("select s.Amount from tb_settled s join tb_settled_detailed d on d.Settled_ID = s.Settled_ID and d.BillID = @id where d.OrderID = 5000006", ("@id", acc[0])));
             Assert.Equal(0m, Dec("select Party from tb_account where BusiID = @c", ("@c", Customer)));
-
-            string title = null;
-            OnDialog<FastReport.ReportPreviewForm>(p => { title = p.Text; p.Close(); });
-            Click(f, "Btn_Print");
-            Assert.Equal("销售现金审核", title);
         }
 
         [Fact]
