@@ -24,6 +24,8 @@ namespace Client
         public MainForm()
         {
             Text = "医药批发管理系统 - " + ShareUser.Operator["user_name"] + " (" + ShareUser.Operator["orgname"] + ")";
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
             tabControl = new MainTabControl { Dock = DockStyle.Fill };
             menu = new MenuStrip();
