@@ -5,8 +5,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
-using System.Linq;
-using System.Reflection;
 using SqlSugar;
 
 namespace SqlSugarORM
@@ -30,27 +28,7 @@ namespace SqlSugarORM
         }
 
         /// <summary>One column per public property (named as the property, Nullable unwrapped), one row per item.</summary>
-        public static DataTable ToDataTable<T>(IList<T> list)
-        {
-            var dt = new DataTable(typeof(T).Name);
-            var props = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .Where(p => p.CanRead && p.GetIndexParameters().Length == 0).ToArray();
-            foreach (var p in props)
-            {
-                var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                if (t.IsEnum) t = Enum.GetUnderlyingType(t);
-                if (!dt.Columns.Contains(p.Name)) dt.Columns.Add(p.Name, t);
-            }
-            if (list == null) return dt;
-            foreach (var item in list)
-            {
-                var row = dt.NewRow();
-                if (item != null)
-                    foreach (var p in props) row[p.Name] = p.GetValue(item, null) ?? (object)DBNull.Value;
-                dt.Rows.Add(row);
-            }
-            return dt;
-        }
+        public static DataTable ToDataTable<T>(IList<T> list) => Utils.Comm.ItemToDataTable(list);
     }
 
     /// <summary>The connection the user works on.</summary>

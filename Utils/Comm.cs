@@ -275,13 +275,8 @@ namespace Utils
         /// <summary>One column per public property (Nullable unwrapped), one row per item.</summary>
         public static DataTable ItemToDataTable<T>(IEnumerable<T> items)
         {
-            return ListToTable(items, typeof(T));
-        }
-
-        internal static DataTable ListToTable<T>(IEnumerable<T> items, Type type)
-        {
-            var dt = new DataTable(type.Name);
-            var props = type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+            var dt = new DataTable(typeof(T).Name);
+            var props = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanRead && p.GetIndexParameters().Length == 0).ToArray();
             foreach (var p in props)
             {

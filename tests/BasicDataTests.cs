@@ -18,10 +18,8 @@ namespace Tests
     public class BasicDataTests : UiTest, IDisposable
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         static void Set(object o, string name, string text) => F<Control>(o, name).Text = text;
         static void Click(object o, string name) => F<ToolStripItem>(o, name).PerformClick();
-        static void Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
         static DataRow[] Rows(DataGridView dgv, string filter) => ((DataTable)dgv.DataSource).Select(filter);
         static int RowIndex(DataGridView dgv, DataRow row) => dgv.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem).Row == row).Index;
         static string Next(string sql) => ((int.TryParse(Convert.ToString(Db.Scalar(sql)), out int n) ? n : 0) + 1).ToString().PadLeft(6, '0');

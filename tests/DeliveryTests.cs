@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Delivery;
 using Xunit;
@@ -38,23 +37,11 @@ namespace Tests
             Login();
         }
 
-        static T F<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        /// <summary>Raises a control's event through its protected On… method, so the designer's wiring is used.</summary>
-        static void Raise(Control c, string method, EventArgs e)
-        {
-            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
-            Application.DoEvents();
-        }
-
         static void Enter(Control c, string text)
         {
             c.Text = text;
             Raise(c, "OnKeyDown", new KeyEventArgs(Keys.Enter));
         }
-
-        static void DoubleClick(DataGridView g, int row, int col = 1) => Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(col, row));
 
         static void Click(Form f, string button) { F<ToolStripButton>(f, button).PerformClick(); Application.DoEvents(); }
 

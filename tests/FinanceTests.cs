@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using Finance;
 using Xunit;
@@ -12,10 +11,7 @@ namespace Tests
     {
         const long Customer = 5000001, Supplier = 5000002;
 
-        static T F<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         static void Click(object form, string button) => F<ToolStripButton>(form, button).PerformClick();
-        static void Call(object form, string method, params object[] args) =>
-            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         static object Val(string sql, params (string, object)[] a) => Db.Scalar(sql, a);
         static decimal Dec(string sql, params (string, object)[] a) => Convert.ToDecimal(Db.Scalar(sql, a));
 

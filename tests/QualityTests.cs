@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Quality;
 using Xunit;
@@ -33,12 +32,6 @@ namespace Tests
                 insert into tb_stocks (ID, StoreID, CostPrice, Scalar, Amount) values (6000001, 1, 2, 100, 200), (6000002, 1, 2, 100, 200);");
         }
 
-        static object Call(object target, string method, params object[] args) =>
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-
-        static T Field<T>(object target, string name) where T : class =>
-            (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-
         static DataGridViewRow Row(DataGridView dgv, string column, object value) =>
             dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[column].Value?.ToString() == value.ToString());
 
@@ -55,12 +48,12 @@ namespace Tests
         // Queries the candidates, keeps only the given batch ticked and saves; returns the new record number.
         int SaveCuring(Form form, int batchId)
         {
-            var dgv = Field<DataGridView>(form, "dgv");
-            Field<ToolStripButton>(form, "Btn_Query").PerformClick();
+            var dgv = F<DataGridView>(form, "dgv");
+            F<ToolStripButton>(form, "Btn_Query").PerformClick();
             Assert.NotNull(Row(dgv, "batchid", batchId));
             foreach (DataGridViewRow r in dgv.Rows) r.Cells["sel_op"].Value = r.Cells["batchid"].Value.ToString() == batchId.ToString();
             int next = Convert.ToInt32(Db.Scalar("select Order_Number from tb_order_number where Order_Type = 6")) + 1;
-            Field<ToolStripButton>(form, "Btn_Save").PerformClick();
+            F<ToolStripButton>(form, "Btn_Save").PerformClick();
             Assert.Equal(next, Convert.ToInt32(Db.Scalar("select Order_Number from tb_order_number where Order_Type = 6")));
             return next;
         }
@@ -69,8 +62,8 @@ namespace Tests
         void Reopen(int orderId, string type, string caption)
         {
             var list = Open<CuringList>("养护目录");
-            Field<ToolStripButton>(list, "Btn_Query").PerformClick();
-            var dgv = Field<DataGridView>(list, "dgv");
+            F<ToolStripButton>(list, "Btn_Query").PerformClick();
+            var dgv = F<DataGridView>(list, "dgv");
             var row = Row(dgv, "orderid", orderId);
             Assert.Equal(type, row.Cells["curing_type"].Value);
             Assert.Equal("管理员", row.Cells["user_name"].Value);
@@ -79,8 +72,8 @@ namespace Tests
             var page = Tabs.TabPages.Cast<TabPage>().Last();
             Assert.Equal(caption, page.Text);
             var record = page.Controls.OfType<Form>().Single();
-            Assert.False(Field<ToolStripButton>(record, "Btn_Save").Enabled);
-            var lines = Field<DataGridView>(record, "dgv");
+            Assert.False(F<ToolStripButton>(record, "Btn_Save").Enabled);
+            var lines = F<DataGridView>(record, "dgv");
             Assert.Equal(1, lines.Rows.Count);
         }
 
@@ -90,9 +83,9 @@ namespace Tests
             Stock();
             Login();
             var form = Open<KeyCuring>("重点养护");
-            Assert.Null(Row(Field<DataGridView>(form, "dgv"), "batchid", 6000002));
+            Assert.Null(Row(F<DataGridView>(form, "dgv"), "batchid", 6000002));
             int orderId = SaveCuring(form, 6000001);
-            Assert.Equal(0, Field<DataGridView>(form, "dgv").Rows.Count);
+            Assert.Equal(0, F<DataGridView>(form, "dgv").Rows.Count);
             var head = Db.Query("select Curing_Type, Cycle, User_ID from tb_curing where OrderID = @o", ("@o", orderId)).Rows[0];
             Assert.Equal("0|30|1", $"{head[0]}|{head[1]}|{head[2]}");
             var line = Db.Query("select ID, Scalar, Verdict, Opinion from tb_curing_detailed where OrderID = @o", ("@o", orderId));
@@ -109,7 +102,7 @@ namespace Tests
             Stock();
             Login();
             var form = Open<SameCuring>("普通养护");
-            Assert.Null(Row(Field<DataGridView>(form, "dgv"), "batchid", 6000001));
+            Assert.Null(Row(F<DataGridView>(form, "dgv"), "batchid", 6000001));
             int orderId = SaveCuring(form, 6000002);
             Assert.Equal("1", Db.Scalar("select Curing_Type from tb_curing where OrderID = @o", ("@o", orderId)).ToString());
             Assert.Equal(6000002L, Convert.ToInt64(Db.Scalar("select ID from tb_curing_detailed where OrderID = @o", ("@o", orderId))));
@@ -131,9 +124,9 @@ namespace Tests
 
             Login();
             var form = Open<KeyCuring>("重点养护");
-            Field<NumericUpDown>(form, "Txt_Cycle").Value = 7;
-            Field<ToolStripButton>(form, "Btn_Query").PerformClick();
-            var dgv = Field<DataGridView>(form, "dgv");
+            F<NumericUpDown>(form, "Txt_Cycle").Value = 7;
+            F<ToolStripButton>(form, "Btn_Query").PerformClick();
+            var dgv = F<DataGridView>(form, "dgv");
             var row = Row(dgv, "batchid", 6000001);
             // 不合格 carries into the verdict and stops the sale.
             row.Cells["quality_condition"].Value = "不合格";
@@ -141,7 +134,7 @@ namespace Tests
             Assert.Equal("停止销售", row.Cells["opinion"].Value);
             foreach (DataGridViewRow r in dgv.Rows) r.Cells["sel_op"].Value = false;
             int before = Convert.ToInt32(Db.Scalar("select Order_Number from tb_order_number where Order_Type = 6"));
-            Field<ToolStripButton>(form, "Btn_Save").PerformClick();
+            F<ToolStripButton>(form, "Btn_Save").PerformClick();
             Assert.Equal(new[] { "没有选择的数据要保存！" }, Messages);
             Assert.Equal(before, Convert.ToInt32(Db.Scalar("select Order_Number from tb_order_number where Order_Type = 6")));
         }
@@ -152,7 +145,7 @@ namespace Tests
             Db.Query("delete from tb_device where DevCode like 'QD6%'");
             Login();
             var form = Open<Device>("设备列表");
-            var dgv = Field<DataGridView>(form, "dgv");
+            var dgv = F<DataGridView>(form, "dgv");
             OnDialogLater<AddDevice>(d =>
             {
                 d.btnSave.PerformClick(); // code and name empty: refused, the dialog stays
@@ -160,13 +153,13 @@ namespace Tests
                     d.Controls.Find(name, true)[0].Text = text;
                 d.btnSave.PerformClick();
             });
-            Field<ToolStripButton>(form, "btnSave").PerformClick();
+            F<ToolStripButton>(form, "btnSave").PerformClick();
             Assert.Equal(new[] { "设备代码和名称不能为空" }, Messages);
             var saved = Db.Query("select DevID, DevName, Scalar, OpenPrice, Keeper, States from tb_device where DevCode = 'QD6001'");
             Assert.Equal("冷藏柜|2.0000|3500.0000|张明|0", string.Join("|", saved.Rows[0].ItemArray.Skip(1)));
             Assert.NotNull(Row(dgv, "devcode", "QD6001"));
 
-            var txtAbc = Field<TextBox>(form, "txtAbc");
+            var txtAbc = F<TextBox>(form, "txtAbc");
             txtAbc.Text = "冷藏";
             Call(form, "txtAbc_KeyDown", txtAbc, new KeyEventArgs(Keys.Return));
             Assert.Contains(dgv.Rows.Cast<DataGridViewRow>(), r => r.Cells["devcode"].Value.ToString() == "QD6001");
@@ -180,7 +173,7 @@ namespace Tests
                 ((ComboBox)d.Controls.Find("states", true)[0]).SelectedIndex = 1;
                 d.btnSave.PerformClick();
             });
-            Field<ToolStripButton>(form, "btnEdit").PerformClick();
+            F<ToolStripButton>(form, "btnEdit").PerformClick();
             Assert.Equal("医用冷藏柜|1", string.Join("|", Db.Query("select DevName, States from tb_device where DevCode = 'QD6001'").Rows[0].ItemArray));
             Assert.Equal("医用冷藏柜", Row(dgv, "devcode", "QD6001").Cells["devname"].Value);
         }
@@ -201,8 +194,8 @@ namespace Tests
         OverFlowLossCheck OpenLossCheck(int orderId)
         {
             var form = Open<OverFlowLossCheck>("报损审核");
-            Field<ToolStripButton>(form, "Btn_Ref").PerformClick();
-            var dgv = Field<DataGridView>(form, "dgv");
+            F<ToolStripButton>(form, "Btn_Ref").PerformClick();
+            var dgv = F<DataGridView>(form, "dgv");
             Select(dgv, Row(dgv, "orderid", orderId));
             return form;
         }
@@ -214,23 +207,23 @@ namespace Tests
             Loss(6000001, 1);
             Login();
             var form = OpenLossCheck(6000001);
-            var dgv = Field<DataGridView>(form, "dgv");
+            var dgv = F<DataGridView>(form, "dgv");
             Assert.Equal("等待质检审核|报损单|20.0000|1", string.Join("|", new[] { "states", "tag", "amount", "storeid" }.Select(c => Row(dgv, "orderid", 6000001).Cells[c].Value)));
             foreach (var state in new[] { 2, 3, 4 })
             {
-                Field<ToolStripButton>(form, "Btn_Check").PerformClick();
+                F<ToolStripButton>(form, "Btn_Check").PerformClick();
                 Assert.Equal(state.ToString(), Db.Scalar("select States from tb_overflowloss_head where OrderId = 6000001").ToString());
                 Assert.Null(Row(dgv, "orderid", 6000001));
-                Field<ToolStripButton>(form, "Btn_Ref").PerformClick();
+                F<ToolStripButton>(form, "Btn_Ref").PerformClick();
                 Select(dgv, Row(dgv, "orderid", 6000001));
             }
             Assert.Equal(3, Messages.Count(m => m.StartsWith("确定要")));
             Assert.Equal("已报损", Row(dgv, "orderid", 6000001).Cells["states"].Value);
-            Field<ToolStripButton>(form, "Btn_Check").PerformClick();
+            F<ToolStripButton>(form, "Btn_Check").PerformClick();
             Assert.Equal("已报损，无需再审", Messages.Last());
 
             Call(form, "dgv_CellClick", dgv, new DataGridViewCellEventArgs(0, dgv.CurrentRow.Index));
-            var log = Field<DataGridView>(form, "dgv_Check");
+            var log = F<DataGridView>(form, "dgv_Check");
             Assert.Equal(new[] { "质检同意报损", "总经理同意报损", "财务同意报损" }.OrderBy(s => s), log.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["content"].Value.ToString()).OrderBy(s => s));
 
             Assert.Equal("90.0000|90.0000|180.0000|90.0000|180.0000", string.Join("|", Db.Query(
@@ -248,17 +241,17 @@ namespace Tests
             Loss(6000004, 3, 500);
             Login();
             var form = OpenLossCheck(6000002);
-            Field<ToolStripButton>(form, "Btn_Can").PerformClick();
+            F<ToolStripButton>(form, "Btn_Can").PerformClick();
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select (select count(*) from tb_overflowloss_head where OrderId = 6000002) + (select count(*) from tb_overflowloss_detailed where OrderId = 6000002)")));
-            var dgv = Field<DataGridView>(form, "dgv");
+            var dgv = F<DataGridView>(form, "dgv");
             Assert.Null(Row(dgv, "orderid", 6000002));
             Select(dgv, Row(dgv, "orderid", 6000003));
-            Field<ToolStripButton>(form, "Btn_Can").PerformClick();
+            F<ToolStripButton>(form, "Btn_Can").PerformClick();
             Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from tb_overflowloss_head where OrderId = 6000003")));
 
             // 500 out of a batch of 100: the procedure refuses, and state, log and reservation stay as they were.
             Select(dgv, Row(dgv, "orderid", 6000004));
-            Assert.ThrowsAny<Exception>(() => Field<ToolStripButton>(form, "Btn_Check").PerformClick());
+            Assert.ThrowsAny<Exception>(() => F<ToolStripButton>(form, "Btn_Check").PerformClick());
             Assert.Equal("3|0|1|100.0000", string.Join("|", Db.Query(@"select (select States from tb_overflowloss_head where OrderId = 6000004),
                 (select count(*) from tb_overflowloss_check where OrderID = 6000004), (select count(*) from tb_reserve where OrderID = 6000004),
                 (select Scalar from tb_batch where BatchID = 6000001 and StoreID = 1)").Rows[0].ItemArray));
@@ -281,7 +274,7 @@ namespace Tests
         PurcharseOutMsc OpenReturn()
         {
             var form = Open<PurcharseOutMsc>("采购退货复核");
-            var txt = Field<TextBox>(form, "txt_Orderid");
+            var txt = F<TextBox>(form, "txt_Orderid");
             txt.Text = "6000001";
             Call(form, "txt_Orderid_KeyDown", txt, new KeyEventArgs(Keys.Enter));
             return form;
@@ -289,7 +282,7 @@ namespace Tests
 
         void DoubleClick(PurcharseOutMsc form, long wareId)
         {
-            var dgv = Field<DataGridView>(form, "dgv");
+            var dgv = F<DataGridView>(form, "dgv");
             var row = Row(dgv, "id", wareId);
             Select(dgv, row);
             Call(form, "dgv_CellDoubleClick", dgv, new DataGridViewCellEventArgs(1, row.Index));
@@ -301,8 +294,8 @@ namespace Tests
             PurchaseReturn();
             Login();
             var form = OpenReturn();
-            Assert.Equal("质量供应商", Field<TextBox>(form, "txt_Enterprise").Text);
-            Assert.Equal(2, Field<DataGridView>(form, "dgv").Rows.Count);
+            Assert.Equal("质量供应商", F<TextBox>(form, "txt_Enterprise").Text);
+            Assert.Equal(2, F<DataGridView>(form, "dgv").Rows.Count);
             DoubleClick(form, 6000002);
             OnDialogLater<ScanPurcharseOutMsc>(d =>
             {
@@ -315,18 +308,18 @@ namespace Tests
                 ((ToolStrip)d.Controls.Find("toolStrip1", true)[0]).Items["Btn_Save"].PerformClick();
             });
             DoubleClick(form, 6000001);
-            Assert.Equal(0, Field<DataGridView>(form, "dgv").Rows.Count);
-            var checkedLines = Field<DataGridView>(form, "dgv_fh");
+            Assert.Equal(0, F<DataGridView>(form, "dgv").Rows.Count);
+            var checkedLines = F<DataGridView>(form, "dgv_fh");
             Assert.Equal(2, checkedLines.Rows.Count);
             Select(checkedLines, checkedLines.Rows[0]);
-            Field<ToolStripButton>(form, "Btn_Save").PerformClick();
+            F<ToolStripButton>(form, "Btn_Save").PerformClick();
 
             Assert.Equal("2|2", string.Join("|", Db.Query("select States, IsScan from tb_roval_head where OrderId = 6000001").Rows[0].ItemArray));
             Assert.Equal("6000001|1", string.Join("|", Db.Query("select BusiID, States from tb_msc_head_toout where OrderID = 6000001").Rows[0].ItemArray));
             Assert.Equal("1:6000001:5.0000:B61,2:6000002:10.0000:B62", Db.Scalar("select group_concat(concat(RecNo, ':', ID, ':', Scalar, ':', Batch) order by RecNo) from tb_gsp_toout where OrderID = 6000001"));
             Assert.Equal("81234567890123456701:1:6000001:B61:小包装,81234567890123456702:1:6000001:B61:小包装",
                 Db.Scalar("select group_concat(concat(DrugCode, ':', RecNo, ':', ID, ':', Batch, ':', BzType) order by DrugCode) from tb_msc_code_toout where OrderID = 6000001"));
-            Assert.Equal(0, Field<DataGridView>(form, "dgv_fh").Rows.Count);
+            Assert.Equal(0, F<DataGridView>(form, "dgv_fh").Rows.Count);
         }
 
         [Fact]
@@ -336,7 +329,7 @@ namespace Tests
             Login();
             var form = OpenReturn();
             DoubleClick(form, 6000002);
-            Field<ToolStripButton>(form, "Btn_Save").PerformClick(); // line 1 still pending: nothing saved
+            F<ToolStripButton>(form, "Btn_Save").PerformClick(); // line 1 still pending: nothing saved
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from tb_gsp_toout where OrderID = 6000001")));
             OnDialogLater<ScanPurcharseOutMsc>(d =>
             {
@@ -353,12 +346,12 @@ namespace Tests
             });
             DoubleClick(form, 6000001);
             Assert.Equal(new[] { "请扫描追溯码", "该追溯码已扫描" }, Messages);
-            Assert.Equal(1, Field<DataGridView>(form, "dgv").Rows.Count);
+            Assert.Equal(1, F<DataGridView>(form, "dgv").Rows.Count);
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from tb_msc_code_toout where OrderID = 6000001")));
             // A saved return (States 2) is not loaded again.
             Db.Query("update tb_roval_head set States = 2, IsScan = 2 where OrderId = 6000001");
             var again = OpenReturn();
-            Assert.Equal(0, Field<DataGridView>(again, "dgv").Rows.Count);
+            Assert.Equal(0, F<DataGridView>(again, "dgv").Rows.Count);
         }
     }
 }

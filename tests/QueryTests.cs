@@ -14,9 +14,6 @@ namespace Tests
     /// </summary>
     public class QueryTests : UiTest
     {
-        static T F<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        static void Call(object form, string method, params object[] args) =>
-            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         static DataTable Grid(object form, string name) => (DataTable)F<DataGridView>(form, name).DataSource;
         static DataRow[] Rows(object form, string grid, string filter) => Grid(form, grid).Select(filter);
 

@@ -19,7 +19,6 @@ namespace Tests
     {
         const string Amoxicillin = "国药准字H90000001", Ibuprofen = "国药准字H90000002", Banlangen = "国药准字Z90000003", Company1 = "91430100STANDIN01A";
 
-        static T F<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         static void Enter(object form, string box, string text)
         {
             F<TextBox>(form, box).Text = text;

@@ -36,6 +36,23 @@ namespace Tests
             Host.Show();
         }
 
+        const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>A form's field by name (the designers keep their controls in private fields).</summary>
+        protected static T F<T>(object form, string name) => (T)form.GetType().GetField(name, Members).GetValue(form);
+
+        /// <summary>Calls a form's method by name, e.g. a handler the designer wired.</summary>
+        protected static object Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, Members).Invoke(form, args);
+
+        /// <summary>Raises a control's event through its protected On… method, so the designer's wiring is used.</summary>
+        protected static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+            Application.DoEvents();
+        }
+
+        protected static void DoubleClick(DataGridView g, int row, int col = 1) => Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(col, row));
+
         /// <summary>Logs in as the given user through the program's login form (fills ShareUser.Operator).</summary>
         protected void Login(string code = "admin", string password = "123456")
         {

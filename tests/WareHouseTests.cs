@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using WareHouse;
 using Xunit;
@@ -11,9 +10,6 @@ namespace Tests
     /// <summary>The jobs of 010_WareHouse, opened as the menu opens them, on stock of ids 10000001..</summary>
     public class WareHouseTests : UiTest
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-        static T F<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
-        static void Call(object form, string name, params object[] args) => form.GetType().GetMethod(name, Any).Invoke(form, args);
         static void Enter(object form, string handler) => Call(form, handler, null, new KeyEventArgs(Keys.Return));
         static void Click(object form, string button) => F<ToolStripButton>(form, button).PerformClick();
 

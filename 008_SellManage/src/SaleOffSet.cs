@@ -237,8 +237,7 @@ namespace SellManage
         #region 输入冲票数量的处理,冲票金额关联冲票数量和冲票单价，毛利关联冲票数量和冲票单价和成本价
         private void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // The cells set below raise this event again: only other cells recompute them.
-            if (this.dgv.Rows.Count > 0 && Array.IndexOf(new[] { "differ_amount", "packages", "profit" }, this.dgv.Columns[e.ColumnIndex].Name) < 0)
+            if (this.dgv.Rows.Count > 0)
             {
                 // Recomputed from EditedFormattedValue so totals follow the edit; e.g. return
                 // quantity 3 at open price 12.5 gives a reversal amount of 37.5.

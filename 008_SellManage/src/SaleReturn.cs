@@ -221,8 +221,7 @@ namespace SellManage
         /// </summary>
         private void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // The cells set below raise this event again: only other cells recompute them.
-            if (dgv.Rows.Count > 0 && Array.IndexOf(new[] { "differ_amount", "packages", "profit" }, dgv.Columns[e.ColumnIndex].Name) < 0)
+            if (dgv.Rows.Count > 0)
             {
                 dgv.Rows[e.RowIndex].Cells["differ_amount"].Value = Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["return_scalar"].EditedFormattedValue.ToString(), 0) * Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["openprice"].Value.ToString(), 0);
                 dgv.Rows[e.RowIndex].Cells["packages"].Value = Math.Round(Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["return_scalar"].EditedFormattedValue.ToString(), 0) / Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["piece"].Value.ToString(), 0), 0);

@@ -423,8 +423,7 @@ namespace SellManage
 
         private void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // The cells set below raise this event again: only other cells recompute them.
-            if (dgv.Rows.Count > 0 && Array.IndexOf(new[] { "amount", "packages", "profit" }, dgv.Columns[e.ColumnIndex].Name) < 0)
+            if (dgv.Rows.Count > 0)
             {
                 // Any cell edit recomputes amount, packages and profit from the quantity, price
                 // and cost in the same row. Packages uses the same 999 fallback as when the line

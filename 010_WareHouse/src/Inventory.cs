@@ -318,9 +318,7 @@ namespace WareHouse
 
         private void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // Setting amount raises this event again (Mono raises it for every set), so amount
-            // itself is skipped.
-            if (dgv.Rows.Count > 0 && dgv.Columns[e.ColumnIndex].Name != "amount")
+            if (dgv.Rows.Count > 0)
             {
                 dgv.Rows[e.RowIndex].Cells["amount"].Value = Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["scalar"].Value.ToString(), 0) * Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["costprice"].Value.ToString(), 0);
             }
