@@ -24,6 +24,18 @@ namespace Utils
             BoundRowCollection.RaiseRowValidation(this, e, OnRowValidating, OnRowValidated);
         }
 
+        // Mono raises CellValueChanged again for every cell a handler sets; the forms' handlers set the cells they
+        // compute, so a change raised while one is being handled is not raised again.
+        private bool _inCellValueChanged;
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (_inCellValueChanged) return;
+            _inCellValueChanged = true;
+            try { base.OnCellValueChanged(e); }
+            finally { _inCellValueChanged = false; }
+        }
+
         private static bool IsPlainEnter(Keys keyData) =>
             (keyData & Keys.KeyCode) == Keys.Enter && (keyData & (Keys.Control | Keys.Alt)) == 0;
 
@@ -74,6 +86,18 @@ namespace Utils
         {
             base.OnRowLeave(e);
             BoundRowCollection.RaiseRowValidation(this, e, OnRowValidating, OnRowValidated);
+        }
+
+        // Mono raises CellValueChanged again for every cell a handler sets; the forms' handlers set the cells they
+        // compute, so a change raised while one is being handled is not raised again.
+        private bool _inCellValueChanged;
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (_inCellValueChanged) return;
+            _inCellValueChanged = true;
+            try { base.OnCellValueChanged(e); }
+            finally { _inCellValueChanged = false; }
         }
 
         public class DatagridviewCheckboxHeaderEventArgs : EventArgs
