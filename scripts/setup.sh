@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Installs what the project needs when it is missing (Mono, Xvfb, MariaDB), starts a MariaDB of the project's own
+# Installs what the project needs when it is missing (Mono, Xvfb, MariaDB, a Chinese font), starts a MariaDB of the project's own
 # on 127.0.0.1:3307 (data in .mariadb/, lower_case_table_names=1, utf8mb4) and creates the database from db/.
 #   scripts/setup.sh          create the database only when it does not exist yet
 #   scripts/setup.sh --fresh  drop it and create it anew (the tests do this)
@@ -13,6 +13,7 @@ need=()
 command -v mono >/dev/null || need+=(mono-complete)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
 command -v mariadbd >/dev/null || need+=(mariadb-server mariadb-client)
+dpkg -s fonts-wqy-microhei >/dev/null 2>&1 || need+=(fonts-wqy-microhei)
 if [ ${#need[@]} -gt 0 ]; then
   export DEBIAN_FRONTEND=noninteractive
   apt-get update -qq
