@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The forms that the lists open by name: the six document views, on data in the range 4000001..
+    /// The forms that the lists open by name: the six document views and 销售发票开票登记, on data in the range 4000001..
     /// (customer 4000001, supplier 4000002, ware 4000001; document ids 4000000 + order type).
     /// </summary>
     public class DocumentViewTests : UiTest
@@ -67,6 +67,27 @@ namespace Tests
             F<ToolStripButton>(view, "Btn_Close").PerformClick();
             Assert.DoesNotContain(page, Tabs.TabPages.Cast<TabPage>());
             Assert.Equal(menu, Tabs.TabPages.Cast<TabPage>().Single().Text);
+        }
+
+        [Fact]
+        public void ReceiptBySale_opens_the_customer_and_records_the_invoice_issued_against_a_ticked_sale()
+        {
+            int id = Doc("tb_invoice_refer", 5, 2);
+            Db.Query("delete from tb_receipt_detailed where BusiID = 4000001; delete from tb_receipt_head where BusiID = 4000001;" +
+                     "insert into tb_receipt_head (BusiID, Total_Party, UnReceipt_Party, UnReceipt_Payer) values (4000001, 200, 200, 7);");
+            var f = OpenFromList(typeof(Finance.ReceiptBySale), "销售发票", "Btn_Ref", "busiid", 4000001);
+            Assert.Equal("销售发票开票登记", Tabs.SelectedTab.Text);
+            Assert.Equal("看单客户", F<TextBox>(f, "txt_En").Text);
+            var docs = F<DataGridView>(f, "dgv");
+            var row = docs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["orderid"].Value.ToString() == id.ToString());
+            row.Cells["sel_op"].Value = true;
+            Raise(docs, "OnCellContentClick", new DataGridViewCellEventArgs(row.Cells["sel_op"].ColumnIndex, row.Index));
+            F<TextBox>(f, "txt_TaxNo").Text = "No.456";
+            F<ToolStripButton>(f, "Btn_Save").PerformClick();
+            Assert.Equal(new object[] { 120m, 0m, "No.456", (byte)1, (byte)5 },
+                Db.Query("select This_Payer, UnReceipt_Payer, TaxNO, Direction, Order_Type from tb_receipt_detailed where OrderID = @o", ("@o", id)).Rows.Cast<System.Data.DataRow>().Single().ItemArray);
+            Assert.Equal(new object[] { 120m, 80m, 0m, 7m }, Db.Query("select Receipt_Party, UnReceipt_Party, Receipt_Payer, UnReceipt_Payer from tb_receipt_head where BusiID = 4000001").Rows[0].ItemArray);
+            Assert.DoesNotContain(docs.Rows.Cast<DataGridViewRow>(), r => r.Cells["orderid"].Value.ToString() == id.ToString());
         }
     }
 }

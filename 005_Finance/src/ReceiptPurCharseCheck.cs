@@ -17,7 +17,7 @@ namespace Finance
         private Panel panel1;
         private TextBox txt_Remarks;
         private Label label4;
-        private TextBox txt_En;
+        protected TextBox txt_En;
         private Label label2;
         private ComboBox cmb_TaxType;
         private Label label8;
@@ -26,11 +26,11 @@ namespace Finance
         private DateTimePicker startDate;
         private Label label3;
         private ToolStrip toolStrip1;
-        private ToolStripButton Btn_Save;
+        protected ToolStripButton Btn_Save;
         private ToolStripButton Btn_Close;
         private TabControl tabControl1;
         private TabPage tabPage1;
-        private DataGridViewSel dgv;
+        protected DataGridViewSel dgv;
         private TabPage tabPage2;
         private DataGridViewSel dgv_Detailed;
         private DataGridViewTextBoxColumn id;
@@ -51,7 +51,7 @@ namespace Finance
         private DataGridViewTextBoxColumn piece;
         private TextBox txt_TaxCode;
         private Label label6;
-        private TextBox txt_TaxNo;
+        protected TextBox txt_TaxNo;
         private Label label5;
         private TextBox txt_UserName;
         private Label label7;
@@ -59,12 +59,12 @@ namespace Finance
         private Label label9;
         private DataGridViewTextBoxColumn orderid;
         private DataGridViewTextBoxColumn receivdate;
-        private DataGridViewTextBoxColumn saleman;
+        protected DataGridViewTextBoxColumn saleman;
         private DataGridViewTextBoxColumn amount;
-        private DataGridViewTextBoxColumn unreceipt_payer;
+        protected DataGridViewTextBoxColumn unreceipt_payer;
         private DataGridViewCheckBoxColumn sel_op;
         private DataGridViewTextBoxColumn this_payer;
-        private DataGridViewTextBoxColumn receipt_payer;
+        protected DataGridViewTextBoxColumn receipt_payer;
         private DataGridViewTextBoxColumn depart_name;
         private DataGridViewTextBoxColumn remarks;
         private DataGridViewTextBoxColumn departno;
@@ -189,17 +189,24 @@ namespace Finance
             Btn_Ref.PerformClick();
         }
 
+        // What the sales twin ReceiptSaleCheck varies: the documents' tables (Tables + "_head" / "_detailed"), the column of
+        // their buyer, which of them are approved documents that take invoices, and the Direction of the invoice lines.
+        protected virtual string Tables => "tb_roval";
+        protected virtual string Buyer => "Buyer";
+        protected virtual string Approved => "r.Order_Type IN (3, 6, 7) AND r.States = 3";
+        protected virtual byte Direction => 0;
+
         private void Btn_Ref_Click(object sender, EventArgs e)
         {
             // The supplier's purchase documents (receipts 3, returns 6, price adjustments 7) in the date range, with the
             // invoice amounts already received against each; fully received documents are left out.
-            DataTable dt = SqlSugarConfig.Instance.Ado.GetDataTable(@"SELECT * FROM (SELECT r.OrderId AS orderid, r.ReceivDate AS receivdate, r.Buyer AS saleman, r.Amount AS amount,
-  IFNULL((SELECT SUM(x.This_Payer) FROM tb_receipt_detailed x WHERE x.OrderID = r.OrderId AND x.Order_Type = r.Order_Type AND x.Direction = 0), 0) AS receipt_payer,
-  r.Amount - IFNULL((SELECT SUM(x.This_Payer) FROM tb_receipt_detailed x WHERE x.OrderID = r.OrderId AND x.Order_Type = r.Order_Type AND x.Direction = 0), 0) AS unreceipt_payer,
+            DataTable dt = SqlSugarConfig.Instance.Ado.GetDataTable(@"SELECT * FROM (SELECT r.OrderId AS orderid, r.ReceivDate AS receivdate, r." + Buyer + @" AS saleman, r.Amount AS amount,
+  IFNULL((SELECT SUM(x.This_Payer) FROM tb_receipt_detailed x WHERE x.OrderID = r.OrderId AND x.Order_Type = r.Order_Type AND x.Direction = @direction), 0) AS receipt_payer,
+  r.Amount - IFNULL((SELECT SUM(x.This_Payer) FROM tb_receipt_detailed x WHERE x.OrderID = r.OrderId AND x.Order_Type = r.Order_Type AND x.Direction = @direction), 0) AS unreceipt_payer,
   m.Depart_Name AS depart_name, r.Remarks AS remarks, r.DepartNo AS departno, 0 AS receipt_id, r.Order_Type AS order_type, r.BusiID AS busiid
-FROM tb_roval_head r LEFT JOIN tb_department m ON m.DepartNo = r.DepartNo
-WHERE r.BusiID = @busiid AND r.Order_Type IN (3, 6, 7) AND r.States = 3 AND r.ReceivDate >= @s AND r.ReceivDate < @e) t
-WHERE t.unreceipt_payer <> 0 ORDER BY t.orderid", new { busiid = long.Parse(txt_En.Tag.ToString()), s = Convert.ToDateTime(startDate.Text).Date, e = Convert.ToDateTime(endDate.Text).Date.AddDays(1) });
+FROM " + Tables + @"_head r LEFT JOIN tb_department m ON m.DepartNo = r.DepartNo
+WHERE r.BusiID = @busiid AND " + Approved + @" AND r.ReceivDate >= @s AND r.ReceivDate < @e) t
+WHERE t.unreceipt_payer <> 0 ORDER BY t.orderid", new { busiid = long.Parse(txt_En.Tag.ToString()), s = Convert.ToDateTime(startDate.Text).Date, e = Convert.ToDateTime(endDate.Text).Date.AddDays(1), direction = Direction });
             dgv.DataSource = dt;
         }
 
@@ -211,7 +218,7 @@ WHERE t.unreceipt_payer <> 0 ORDER BY t.orderid", new { busiid = long.Parse(txt_
                 dgv_Detailed.DataSource = SqlSugarConfig.Instance.Ado.GetDataTable(@"SELECT w.Id AS id, d.OrderId AS orderid, w.Code AS code, w.TradeName AS tradename, w.Specs AS specs,
   w.EnterPrise AS enterprise, w.Unit AS unit, d.Scalar AS scalar, d.OpenPrice AS openprice, d.New_Price AS new_price, d.Amount AS amount,
   h.Remarks AS remarks, d.Packages AS packages, w.DrugNumber AS drugnumber, w.Holder AS holder, w.Piece AS piece
-FROM tb_roval_detailed d JOIN tb_roval_head h ON h.OrderId = d.OrderId JOIN tb_wares w ON w.Id = d.ID
+FROM " + Tables + "_detailed d JOIN " + Tables + @"_head h ON h.OrderId = d.OrderId JOIN tb_wares w ON w.Id = d.ID
 WHERE d.OrderId = @orderid ORDER BY d.RecNo", new { orderid = int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) });
             }
         }
@@ -259,15 +266,11 @@ WHERE d.OrderId = @orderid ORDER BY d.RecNo", new { orderid = int.Parse(dgv.Curr
                         TaxCode = txt_TaxCode.Text,
                         Tax_Type = (byte)cmb_TaxType.SelectedIndex,
                         TaxDate = txt_TaxDate.Text.Trim() == "" ? DateTime.Now : Convert.ToDateTime(txt_TaxDate.Text),
-                        Direction = 0,
+                        Direction = Direction,
                         Remarks = txt_Remarks.Text
                     }).ExecuteCommand();
                 }
-                db.Updateable<TB_Receipt_Head>().SetColumns(it => new TB_Receipt_Head()
-                {
-                    Receipt_Payer = it.Receipt_Payer + total,
-                    UnReceipt_Payer = it.UnReceipt_Payer - total
-                }).Where(it => it.BusiID == long.Parse(txt_En.Tag.ToString())).ExecuteCommand();
+                BookOnHead(db, long.Parse(txt_En.Tag.ToString()), total);
                 db.CommitTran();
             }
             catch (Exception ex)
@@ -276,6 +279,16 @@ WHERE d.OrderId = @orderid ORDER BY d.RecNo", new { orderid = int.Parse(dgv.Curr
                 throw ex;
             }
             Btn_Ref.PerformClick();
+        }
+
+        /// <summary>Books the invoice total on the partner's receipt head: purchase invoices received lower UnReceipt_Payer.</summary>
+        protected virtual void BookOnHead(SqlSugarClient db, long busiid, decimal total)
+        {
+            db.Updateable<TB_Receipt_Head>().SetColumns(it => new TB_Receipt_Head()
+            {
+                Receipt_Payer = it.Receipt_Payer + total,
+                UnReceipt_Payer = it.UnReceipt_Payer - total
+            }).Where(it => it.BusiID == busiid).ExecuteCommand();
         }
 
         protected override void Dispose(bool disposing)
