@@ -2,7 +2,9 @@
 // the designers use. DataGridViewSel turns Enter into KeyDown(Enter) instead of moving to the next row;
 // DataGridViewEx carries the header check-box cell (type names spelled as KeyCuring.cs/SameCuring.cs use them).
 using System;
+using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
@@ -15,6 +17,8 @@ namespace Utils
     public class DataGridViewSel : DataGridView
     {
         private bool _inKeyDown;
+
+        public DataGridViewSel() { new BoundListWatch(this, BoundListWatch.MakeFirstRowCurrent); }
 
         protected override DataGridViewRowCollection CreateRowsInstance() => new BoundRowCollection(this);
 
@@ -80,6 +84,8 @@ namespace Utils
     /// <summary>A DataGridView with a check-box column header cell that ticks or clears a column.</summary>
     public class DataGridViewEx : DataGridView
     {
+        public DataGridViewEx() { new BoundListWatch(this, BoundListWatch.MakeFirstRowCurrent); }
+
         protected override DataGridViewRowCollection CreateRowsInstance() => new BoundRowCollection(this);
 
         protected override void OnRowLeave(DataGridViewCellEventArgs e)
@@ -178,6 +184,46 @@ namespace Utils
                         _checked ? ButtonState.Checked : ButtonState.Normal);
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// Calls an action on every change of the list a grid is bound to, after the grid has taken it in (Mono's grid
+    /// adds and resets bound rows without raising RowsAdded).
+    /// </summary>
+    internal sealed class BoundListWatch
+    {
+        private readonly DataGridView _grid;
+        private readonly Action<DataGridView, CurrencyManager, ListChangedEventArgs> _changed;
+        private CurrencyManager _list;
+
+        internal BoundListWatch(DataGridView grid, Action<DataGridView, CurrencyManager, ListChangedEventArgs> changed)
+        {
+            _grid = grid;
+            _changed = changed;
+            // Raised right after the grid hooks the list, so this handler comes after the grid's own.
+            grid.DataBindingComplete += (s, e) => Hook();
+            Hook();
+        }
+
+        private void Hook()
+        {
+            if (_list != null) _list.ListChanged -= List_ListChanged;
+            _list = _grid.DataSource == null ? null : _grid.BindingContext?[_grid.DataSource, _grid.DataMember] as CurrencyManager;
+            if (_list != null) _list.ListChanged += List_ListChanged;
+        }
+
+        private void List_ListChanged(object sender, ListChangedEventArgs e) => _changed(_grid, _list, e);
+
+        /// <summary>
+        /// Mono's CurrencyManager moves to a list's first row before the grid has added it, so the grid never makes
+        /// that row current: make it current as .NET Framework does.
+        /// </summary>
+        internal static void MakeFirstRowCurrent(DataGridView grid, CurrencyManager list, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemAdded || list.Count != 1 || grid.CurrentCell != null) return;
+            var col = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (col != null && list.Position >= 0 && list.Position < grid.Rows.Count) grid.CurrentCell = grid.Rows[list.Position].Cells[col.Index];
         }
     }
 

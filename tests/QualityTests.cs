@@ -311,7 +311,6 @@ namespace Tests
             Assert.Equal(0, F<DataGridView>(form, "dgv").Rows.Count);
             var checkedLines = F<DataGridView>(form, "dgv_fh");
             Assert.Equal(2, checkedLines.Rows.Count);
-            Select(checkedLines, checkedLines.Rows[0]);
             F<ToolStripButton>(form, "Btn_Save").PerformClick();
 
             Assert.Equal("2|2", string.Join("|", Db.Query("select States, IsScan from tb_roval_head where OrderId = 6000001").Rows[0].ItemArray));

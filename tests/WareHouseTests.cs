@@ -217,8 +217,6 @@ namespace Tests
             Assert.Equal(0, dgv.Rows.Count);
             Assert.Equal(2, F<DataGridView>(form, "dgv_fh").Rows.Count);
             Assert.Equal("C001,C002", Db.Scalar("select group_concat(DrugCode order by DrugCode) from tb_msc_code_saleout where OrderID = 10000001 and RecNo = 1 and ID = 10000001 and Batch = 'B1'"));
-            var fh = F<DataGridView>(form, "dgv_fh");
-            fh.CurrentCell = fh.Rows[0].Cells["fh_code"];
             Click(form, "Btn_Save");
             Assert.Equal(2L, Convert.ToInt64(Db.Scalar("select count(*) from tb_gsp_saleout where OrderID = 10000001 and BusiID = 10000001")));
             Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from tb_msc_head_saleout where OrderID = 10000001")));
