@@ -13,7 +13,8 @@ namespace Utils
     /// <summary>
     /// The totals line of Comm.ShowSummary: a panel under the grid (never a grid row), Name = grid name +
     /// "_summary", holding a label "合计" and one label per summed column (Name "sum_" + column name, Text =
-    /// the total). It follows the grid's data, cell edits, row changes, column widths and scrolling.
+    /// the total). It follows the grid's data and its bound list's changes, cell edits, row changes, column widths
+    /// and scrolling.
     /// </summary>
     public class SummaryFooter : Panel
     {
@@ -58,6 +59,7 @@ namespace Utils
             grid.CellValueChanged += (s, e) => RefreshTotals();
             grid.RowsAdded += (s, e) => RefreshTotals();
             grid.RowsRemoved += (s, e) => RefreshTotals();
+            new BoundListWatch(grid, (g, l, e) => RefreshTotals());
             grid.DataSourceChanged += (s, e) => RefreshTotals();
             grid.ColumnAdded += (s, e) => RefreshTotals();
             grid.ColumnRemoved += (s, e) => RefreshTotals();

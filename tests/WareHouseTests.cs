@@ -121,6 +121,20 @@ namespace Tests
         }
 
         [Fact]
+        public void LossRequestFooterShowsTheSumOfTheLinesPicked()
+        {
+            var form = Open<OverFlowAndLoss>("损溢申请");
+            foreach (var (code, qty) in new[] { ("WH10000001", "5"), ("WH10000002", "4") })
+            {
+                F<TextBox>(form, "txtAbc").Text = code;
+                Enter(form, "txtAbc_KeyDown");
+                Type(F<DataGridView>(form, "dgvsel"), 0, "sel_type_scalar", qty);
+                DoubleClick(form, "dgvsel", 0, "sel_type_scalar");
+            }
+            Assert.Equal("23", Utils.SummaryFooter.Of(F<DataGridView>(form, "dgv")).Controls["sum_amount"].Text);
+        }
+
+        [Fact]
         public void LossRequestRefusesMissingOrExcessQuantityAndAZeroPrice()
         {
             var form = Open<OverFlowAndLoss>("损溢申请");
