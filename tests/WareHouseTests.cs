@@ -121,6 +121,20 @@ namespace Tests
         }
 
         [Fact]
+        public void LossRequestFooterShowsTheSumOfTheLinesPicked()
+        {
+            var form = Open<OverFlowAndLoss>("损溢申请");
+            foreach (var (code, qty) in new[] { ("WH10000001", "5"), ("WH10000002", "4") })
+            {
+                F<TextBox>(form, "txtAbc").Text = code;
+                Enter(form, "txtAbc_KeyDown");
+                Type(F<DataGridView>(form, "dgvsel"), 0, "sel_type_scalar", qty);
+                DoubleClick(form, "dgvsel", 0, "sel_type_scalar");
+            }
+            Assert.Equal("23", Utils.SummaryFooter.Of(F<DataGridView>(form, "dgv")).Controls["sum_amount"].Text);
+        }
+
+        [Fact]
         public void LossRequestRefusesMissingOrExcessQuantityAndAZeroPrice()
         {
             var form = Open<OverFlowAndLoss>("损溢申请");
@@ -217,8 +231,6 @@ namespace Tests
             Assert.Equal(0, dgv.Rows.Count);
             Assert.Equal(2, F<DataGridView>(form, "dgv_fh").Rows.Count);
             Assert.Equal("C001,C002", Db.Scalar("select group_concat(DrugCode order by DrugCode) from tb_msc_code_saleout where OrderID = 10000001 and RecNo = 1 and ID = 10000001 and Batch = 'B1'"));
-            var fh = F<DataGridView>(form, "dgv_fh");
-            fh.CurrentCell = fh.Rows[0].Cells["fh_code"];
             Click(form, "Btn_Save");
             Assert.Equal(2L, Convert.ToInt64(Db.Scalar("select count(*) from tb_gsp_saleout where OrderID = 10000001 and BusiID = 10000001")));
             Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from tb_msc_head_saleout where OrderID = 10000001")));
