@@ -96,7 +96,8 @@ BEGIN
 END$$
 
 -- Approve a sales document of type 5 (sale), 8 (冲票) or 9 (return): its lines leave (or, with negative
--- quantities, return to) stock of their batch in their store and in the document's department.
+-- quantities, return to) stock of their batch in their store and in the document's department; the document's
+-- amount is booked into the customer's invoices still to be issued (tb_receipt_head Total_Party / UnReceipt_Party).
 -- SaleCheck passes (billid, orderid, orgid = grid storeid, busiid, departNO), SaleCashCheck the same by position.
 DROP PROCEDURE IF EXISTS sp_roval_sale_type_5$$
 CREATE PROCEDURE sp_roval_sale_type_5(IN p_billid BIGINT, IN p_orderid INT, IN p_storeid BIGINT, IN p_busiid BIGINT,
@@ -125,6 +126,8 @@ BEGIN
       p_orderid, v_type, p_busiid, CASE v_type WHEN 8 THEN '销售冲票' WHEN 9 THEN '销售退货' ELSE '销售出库' END);
   END LOOP;
   CLOSE cur;
+  UPDATE tb_receipt_head r JOIN tb_invoice_refer_head h ON h.OrderId = p_orderid
+     SET r.Total_Party = r.Total_Party + h.Amount, r.UnReceipt_Party = r.UnReceipt_Party + h.Amount WHERE r.BusiID = p_busiid;
 END$$
 
 -- Approve a cash sale: as sp_roval_sale_type_5, and record the cash receipt (tb_finance_head / _detailed) that
@@ -145,7 +148,7 @@ BEGIN
 END$$
 
 -- Approve a sales price adjustment (type 10): no quantity moves; the customer's last price of each line's batch
--- becomes the new price, and an amount-only water row records the difference.
+-- becomes the new price, and an amount-only water row records the difference; the amount is booked as type 5's.
 DROP PROCEDURE IF EXISTS sp_roval_sale_type_10$$
 CREATE PROCEDURE sp_roval_sale_type_10(IN p_billid BIGINT, IN p_orderid INT, IN p_storeid BIGINT, IN p_busiid BIGINT,
   IN p_departno VARCHAR(255))
@@ -161,9 +164,12 @@ BEGIN
          IFNULL((SELECT b.Scalar FROM tb_batch b WHERE b.BatchID = d.BatchID AND b.StoreID = IF(d.StoreID = 0, p_storeid, d.StoreID)), 0),
          d.BatchID, d.Batch, IF(d.StoreID = 0, p_storeid, d.StoreID), p_departno, '销售调价'
   FROM tb_invoice_refer_detailed d WHERE d.OrderId = p_orderid;
+  UPDATE tb_receipt_head r JOIN tb_invoice_refer_head h ON h.OrderId = p_orderid
+     SET r.Total_Party = r.Total_Party + h.Amount, r.UnReceipt_Party = r.UnReceipt_Party + h.Amount WHERE r.BusiID = p_busiid;
 END$$
 
--- Approve a purchase return (type 6): the lines' quantities leave stock of their batch.
+-- Approve a purchase return (type 6): the lines' quantities leave stock of their batch; the document's amount is
+-- booked into the supplier's invoices still to be received (tb_receipt_head Total_Payer / UnReceipt_Payer).
 DROP PROCEDURE IF EXISTS sp_roval_return_type_6$$
 CREATE PROCEDURE sp_roval_return_type_6(IN p_billid BIGINT, IN p_orderid INT, IN p_storeid BIGINT, IN p_busiid BIGINT,
   IN p_departno VARCHAR(255))
@@ -186,10 +192,13 @@ BEGIN
       p_orderid, 6, p_busiid, '采购退货');
   END LOOP;
   CLOSE cur;
+  UPDATE tb_receipt_head r JOIN tb_roval_head h ON h.OrderId = p_orderid
+     SET r.Total_Payer = r.Total_Payer + h.Amount, r.UnReceipt_Payer = r.UnReceipt_Payer + h.Amount WHERE r.BusiID = p_busiid;
 END$$
 
 -- Approve a purchase price adjustment (type 7): the remaining stock of each line's batch is costed at New_Price
--- (department stock, ware totals, batch last price), with an amount-only water row of the difference.
+-- (department stock, ware totals, batch last price), with an amount-only water row of the difference; the amount
+-- is booked as type 6's.
 DROP PROCEDURE IF EXISTS sp_roval_differ_type_7$$
 CREATE PROCEDURE sp_roval_differ_type_7(IN p_billid BIGINT, IN p_orderid INT, IN p_storeid BIGINT, IN p_busiid BIGINT,
   IN p_departno VARCHAR(255))
@@ -209,6 +218,8 @@ BEGIN
          IFNULL((SELECT b.Scalar FROM tb_batch b WHERE b.BatchID = d.BatchID AND b.StoreID = IF(d.StoreID = 0, p_storeid, d.StoreID)), 0),
          d.BatchID, d.Batch, IF(d.StoreID = 0, p_storeid, d.StoreID), p_departno, '采购调价'
   FROM tb_roval_detailed d WHERE d.OrderId = p_orderid;
+  UPDATE tb_receipt_head r JOIN tb_roval_head h ON h.OrderId = p_orderid
+     SET r.Total_Payer = r.Total_Payer + h.Amount, r.UnReceipt_Payer = r.UnReceipt_Payer + h.Amount WHERE r.BusiID = p_busiid;
 END$$
 
 DELIMITER ;

@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Finance;
 using Xunit;
@@ -27,7 +29,8 @@ namespace Tests
             "delete from tb_enterprise where BusiId in (5000001, 5000002); delete from tb_account where BusiID in (5000001, 5000002); delete from tb_settled where BusiID = 5000001;" +
             "insert into tb_enterprise (BusiId, eName, eCode, Spell, IsFor, IsSale, States, IsRoval) values" +
             " (5000001, '财务测试客户', 'F50001', 'CWCSKH', 0, 1, 0, 3), (5000002, '财务测试供应商', 'F50002', 'CWCSGYS', 1, 0, 0, 3);" +
-            "insert into tb_account (BusiID) values (5000001), (5000002);");
+            "insert into tb_account (BusiID) values (5000001), (5000002);" +
+            "delete from tb_receipt_head where BusiID in (5000001, 5000002); insert into tb_receipt_head (BusiID) values (5000001), (5000002);");
 
         /// <summary>One ware with one batch of <paramref name="scalar"/> at cost <paramref name="cost"/> in store 1 and department 002.</summary>
         static void Stock(int batchId, decimal scalar, decimal cost) => Db.Query(
@@ -65,6 +68,14 @@ namespace Tests
             "insert into tb_reserve (Reserve_ID, OrderID, RecNO, Order_Type, BatchID, ID, StoreID, Scalar) values (@o, @o, 1, 6, @b, @b, 1, @s);",
             ("@o", orderId), ("@r", orderId + 100), ("@t", type), ("@st", states), ("@b", batchId), ("@s", scalar), ("@p", price), ("@n", newPrice),
             ("@a", type == 6 ? -scalar * price : scalar * (newPrice - price)));
+
+        /// <summary>Clicks the listed row of that document: the click sets the approve / delete buttons by its state.</summary>
+        static void Row(PurCharseCheck f, int id)
+        {
+            var dgv = F<DataGridView>(f, "dgv");
+            Pick(dgv, "orderid", id);
+            Call(f, "dgv_CellClick", dgv, new DataGridViewCellEventArgs(dgv.CurrentCell.ColumnIndex, dgv.CurrentCell.RowIndex));
+        }
 
         static void AssertStock(int batchId, decimal scalar, decimal amount)
         {
@@ -192,10 +203,7 @@ namespace Tests
             RovalDoc(5000009, 6, 4, 5000007, 2, 5);
             Login();
             var f = Open<PurCharseCheck>("采购退货及调价审核");
-            var dgv = F<DataGridView>(f, "dgv");
-            // A click on a row sets the approve / delete buttons by its state.
-            Action<int> row = id => { Pick(dgv, "orderid", id); Call(f, "dgv_CellClick", dgv, new DataGridViewCellEventArgs(dgv.CurrentCell.ColumnIndex, dgv.CurrentCell.RowIndex)); };
-            Click(f, "btn_Ref"); row(5000007);
+            Click(f, "btn_Ref"); Row(f, 5000007);
             Click(f, "btn_Checked");
             AssertStock(5000007, 26, 130);
             Assert.Equal(new object[] { (byte)3, (byte)1 }, Db.Query("select States, IsDrug from tb_roval_head where OrderId = 5000007").Rows[0].ItemArray);
@@ -203,16 +211,16 @@ namespace Tests
             Assert.Equal(new object[] { -20m, (byte)0, (byte)6 }, Db.Query("select Amount, Direction, Order_Type from tb_account_detailed where OrderID = 5000007").Rows[0].ItemArray);
             Assert.Equal(-20m, Dec("select Payer from tb_account where BusiID = @s", ("@s", Supplier)));
 
-            Click(f, "btn_Ref"); row(5000008);
+            Click(f, "btn_Ref"); Row(f, 5000008);
             Click(f, "btn_Checked");
             AssertStock(5000007, 26, 156);
             Assert.Equal(6m, Dec("select CostPrice from tb_stocks where ID = 5000007"));
             Assert.Equal(6m, Dec("select LastPrice from tb_batch where BatchID = 5000007"));
             Assert.Equal(6m, Dec("select Payer from tb_account where BusiID = @s", ("@s", Supplier)));
 
-            Click(f, "btn_Ref"); row(5000007);
+            Click(f, "btn_Ref"); Row(f, 5000007);
             Assert.False(F<ToolStripButton>(f, "btn_Checked").Enabled);
-            row(5000009);
+            Row(f, 5000009);
             Click(f, "btn_Cancel");
             Assert.Equal(0L, Convert.ToInt64(Val("select count(*) from tb_roval_head where OrderId = 5000009")));
             Assert.Equal(0L, Convert.ToInt64(Val("select count(*) from tb_reserve where OrderID = 5000009")));
@@ -226,7 +234,7 @@ namespace Tests
             Partners();
             Db.Query("delete from tb_payment where FrontID in (5000001, 5000002);" +
                      "insert into tb_payment (FrontID, CreateDate, ReceivDate, BusiID, User_ID, Amount, DepartNO, States, Direction) values" +
-                     " (5000001, now(), curdate(), 5000002, 1, 300, '002', 0, 0), (5000002, now(), curdate(), 5000002, 1, 200, '002', 0, 0);");
+                     " (5000001, now(), now(), 5000002, 1, 300, '002', 0, 0), (5000002, now(), now(), 5000002, 1, 200, '002', 0, 0);");
             Login();
             var f = Open<PayMentCheck>("预付款审核");
             var dgv = F<DataGridView>(f, "dgv");
@@ -295,6 +303,64 @@ namespace Tests
             Assert.Equal(new object[] { 60m, 40m }, Db.Query("select Receipt_Payer, UnReceipt_Payer from tb_receipt_head where BusiID = 5000002").Rows[0].ItemArray);
             Pick(docs, "orderid", 5000010);
             Assert.Equal(40m, Convert.ToDecimal(docs.CurrentRow.Cells["unreceipt_payer"].Value));
+        }
+
+        [Fact]
+        public void ApprovalsBookTheAmountsStillToBeInvoicedThatTheInvoiceListsShow()
+        {
+            Partners(); Stock(5000011, 100, 5);
+            SaleDoc(5000011, 5, "记账", 5000011, 10, 8);
+            SaleDoc(5000012, 10, "记账", 5000011, 10, -0.5m, 7.5m);
+            SaleDoc(5000013, 5, "现金", 5000011, 2, 10);
+            RovalDoc(5000014, 6, 4, 5000011, 4, 5);
+            RovalDoc(5000015, 7, 1, 5000011, 10, 5, 6);
+            Login();
+            var sale = Open<SaleCheck>("销售记账审核");
+            foreach (var id in new[] { 5000011, 5000012 }) { Click(sale, "Btn_Ref"); Pick(F<DataGridView>(sale, "dgv"), "orderid", id); Click(sale, "Btn_Check"); }
+            var cash = Open<SaleCashCheck>("销售现金审核");
+            Click(cash, "Btn_Ref"); Pick(F<DataGridView>(cash, "dgv"), "orderid", 5000013); Click(cash, "Btn_Check");
+            var f = Open<PurCharseCheck>("采购退货及调价审核");
+            foreach (var id in new[] { 5000014, 5000015 }) { Click(f, "btn_Ref"); Row(f, id); Click(f, "btn_Checked"); }
+
+            var parties = F<DataGridView>(Open<ReceiptBySale>("销售发票"), "dgv");
+            Pick(parties, "busiid", Customer, "ename");
+            Assert.Equal(new[] { 95m, 95m }, new[] { "total_party", "unreceipt_party" }.Select(c => Convert.ToDecimal(parties.CurrentRow.Cells[c].Value)));
+            var payers = F<DataGridView>(Open<ReceiptByPurcharse>("采购发票"), "dgv");
+            Pick(payers, "busiid", Supplier, "ename");
+            Assert.Equal(new[] { -10m, -10m }, new[] { "total_payer", "unreceipt_payer" }.Select(c => Convert.ToDecimal(payers.CurrentRow.Cells[c].Value)));
+        }
+
+        [Fact]
+        public void SaleChecksHandTheViewTheDoubleClickedDocumentOfASortedList()
+        {
+            Partners(); Stock(5000016, 100, 5);
+            foreach (var (id, way) in new[] { (5000016, "记账"), (5000017, "记账"), (5000018, "现金"), (5000019, "现金") }) SaleDoc(id, 5, way, 5000016, 1, 8);
+            Db.Query("update tb_invoice_refer_head set Remarks = OrderId, BusiID = if(OrderId % 2, 5000002, 5000001) where OrderId between 5000016 and 5000019");
+            Login();
+            foreach (var (f, ids) in new (Form, int[])[] { (Open<SaleCheck>("销售记账审核"), new[] { 5000016, 5000017 }), (Open<SaleCashCheck>("销售现金审核"), new[] { 5000018, 5000019 }) })
+            {
+                var dgv = F<DataGridView>(f, "dgv");
+                Click(f, "Btn_Ref");
+                dgv.Sort(dgv.Columns["orderid"], ListSortDirection.Descending);
+                foreach (var id in ids)
+                {
+                    Pick(dgv, "orderid", id);
+                    DoubleClick(dgv, dgv.CurrentRow.Index);
+                    var head = Dto.ShareUser.OrderHead;
+                    Assert.Equal(Val("select concat(OrderId, '|', BusiID, '|', Remarks) from tb_invoice_refer_head where OrderId = @o", ("@o", id)), $"{head["orderid"]}|{head["busiid"]}|{head["remarks"]}");
+                }
+            }
+        }
+
+        [Fact]
+        public void PurCharseCheckClosedWithAnEmptyListRemovesItsOwnTab()
+        {
+            Login();
+            Open<SaleCheck>("销售记账审核");
+            var f = Open<PurCharseCheck>("采购退货及调价审核");
+            Assert.Equal(0, F<DataGridView>(f, "dgv").Rows.Count);
+            Click(f, "btn_Close");
+            Assert.Equal(new[] { "销售记账审核" }, Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
         }
     }
 }

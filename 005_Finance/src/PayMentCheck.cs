@@ -53,7 +53,7 @@ namespace Finance
             var db = SqlSugarConfig.Instance;
             var list = new List<IConditionalModel>();
             // Both bounds are inclusive and are passed as yyyy-MM-dd strings built from the
-            // pickers' text.
+            // pickers' text, the end one with the end day's last second.
             list.Add(new ConditionalModel()
             {
                 FieldName = "p.receivdate",
@@ -64,7 +64,7 @@ namespace Finance
             {
                 FieldName = "p.receivdate",
                 ConditionalType = SqlSugar.ConditionalType.LessThanOrEqual,
-                FieldValue = Convert.ToDateTime(this.endDate.Text).ToString("yyyy-MM-dd")
+                FieldValue = Convert.ToDateTime(this.endDate.Text).ToString("yyyy-MM-dd") + " 23:59:59"
             });
             // Inner joins keep only payments with a matching operator and enterprise. The
             // department is a left join, so payments without a department still appear with an

@@ -128,7 +128,7 @@ namespace Finance
             }
             else
             {
-                ((TabControl)Tag).TabPages.RemoveAt(Comm.TryStrToIntDef(Text.ToString(), 0));
+                ((TabControl)Tag).TabPages.RemoveAt(((TabControl)Tag).SelectedIndex);
             }
 
         }

@@ -189,18 +189,18 @@ namespace Finance
                     DataRow[] row = ((DataTable)dgv.DataSource).Select("orderid=" + dic["orderid"].ToString());
                     int rowIndex = ((DataTable)dgv.DataSource).Rows.IndexOf(row[0]);
                     dgv.CurrentCell = dgv.Rows[rowIndex].Cells["orderid"];
-                    dic.Add("busiid", dgv.Rows[e.RowIndex].Cells["busiid"].Value);
-                    dic.Add("ename", dgv.Rows[e.RowIndex].Cells["ename"].Value);
-                    dic.Add("departno", dgv.Rows[e.RowIndex].Cells["departno"].Value);
+                    dic.Add("busiid", dgv.Rows[rowIndex].Cells["busiid"].Value);
+                    dic.Add("ename", dgv.Rows[rowIndex].Cells["ename"].Value);
+                    dic.Add("departno", dgv.Rows[rowIndex].Cells["departno"].Value);
                     // The receiving form reads this as "createdate", but it comes from the
                     // receivdate column.
-                    dic.Add("createdate", dgv.Rows[e.RowIndex].Cells["receivdate"].Value);
-                    dic.Add("saleman", dgv.Rows[e.RowIndex].Cells["saleman"].Value);
-                    dic.Add("user_name", dgv.Rows[e.RowIndex].Cells["user_name"].Value);
-                    dic.Add("remarks", dgv.Rows[e.RowIndex].Cells["remarks"].Value);
-                    dic.Add("states", dgv.Rows[e.RowIndex].Cells["states"].Value);
-                    dic.Add("order_type", dgv.Rows[e.RowIndex].Cells["order_type"].Value);
-                    dic.Add("payway", dgv.Rows[e.RowIndex].Cells["payway"].Value);
+                    dic.Add("createdate", dgv.Rows[rowIndex].Cells["receivdate"].Value);
+                    dic.Add("saleman", dgv.Rows[rowIndex].Cells["saleman"].Value);
+                    dic.Add("user_name", dgv.Rows[rowIndex].Cells["user_name"].Value);
+                    dic.Add("remarks", dgv.Rows[rowIndex].Cells["remarks"].Value);
+                    dic.Add("states", dgv.Rows[rowIndex].Cells["states"].Value);
+                    dic.Add("order_type", dgv.Rows[rowIndex].Cells["order_type"].Value);
+                    dic.Add("payway", dgv.Rows[rowIndex].Cells["payway"].Value);
                     ShareUser su = new ShareUser();
                     su.GetOrderHead = dic;
                     // The form is created from its type name as a string, so a rename of
@@ -219,16 +219,16 @@ namespace Finance
                     DataRow[] row = ((DataTable)dgv.DataSource).Select("orderid=" + dic["orderid"].ToString());
                     int rowIndex = ((DataTable)dgv.DataSource).Rows.IndexOf(row[0]);
                     dgv.CurrentCell = dgv.Rows[rowIndex].Cells["orderid"];
-                    dic.Add("busiid", dgv.Rows[e.RowIndex].Cells["busiid"].Value);
-                    dic.Add("ename", dgv.Rows[e.RowIndex].Cells["ename"].Value);
-                    dic.Add("departno", dgv.Rows[e.RowIndex].Cells["departno"].Value);
-                    dic.Add("createdate", dgv.Rows[e.RowIndex].Cells["receivdate"].Value);
-                    dic.Add("saleman", dgv.Rows[e.RowIndex].Cells["saleman"].Value);
-                    dic.Add("user_name", dgv.Rows[e.RowIndex].Cells["user_name"].Value);
-                    dic.Add("remarks", dgv.Rows[e.RowIndex].Cells["remarks"].Value);
-                    dic.Add("states", dgv.Rows[e.RowIndex].Cells["states"].Value);
-                    dic.Add("order_type", dgv.Rows[e.RowIndex].Cells["order_type"].Value);
-                    dic.Add("payway", dgv.Rows[e.RowIndex].Cells["payway"].Value);
+                    dic.Add("busiid", dgv.Rows[rowIndex].Cells["busiid"].Value);
+                    dic.Add("ename", dgv.Rows[rowIndex].Cells["ename"].Value);
+                    dic.Add("departno", dgv.Rows[rowIndex].Cells["departno"].Value);
+                    dic.Add("createdate", dgv.Rows[rowIndex].Cells["receivdate"].Value);
+                    dic.Add("saleman", dgv.Rows[rowIndex].Cells["saleman"].Value);
+                    dic.Add("user_name", dgv.Rows[rowIndex].Cells["user_name"].Value);
+                    dic.Add("remarks", dgv.Rows[rowIndex].Cells["remarks"].Value);
+                    dic.Add("states", dgv.Rows[rowIndex].Cells["states"].Value);
+                    dic.Add("order_type", dgv.Rows[rowIndex].Cells["order_type"].Value);
+                    dic.Add("payway", dgv.Rows[rowIndex].Cells["payway"].Value);
                     ShareUser su = new ShareUser();
                     su.GetOrderHead = dic;
                     // Price-adjustment documents open their own review form instead of the

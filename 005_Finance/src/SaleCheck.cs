@@ -105,24 +105,24 @@ namespace Finance
                     Dy_Page.Text = "销售单据--再现";
                     Dy_Page.Padding = new Padding(10);
                     Dictionary<string, object> maxOrder = new Dictionary<string, object>();
-                    // The id is read before the refresh. The other fields below are read by
-                    // e.RowIndex after it.
+                    // The id is read before the refresh. The other fields below are read from
+                    // the row found again after it.
                     maxOrder.Add("orderid", dgv.Rows[e.RowIndex].Cells["orderid"].Value);
                     this.Btn_Ref.PerformClick();
                     DataRow[] foundRows = ((DataTable)dgv.DataSource).Select("orderid=" + maxOrder["orderid"].ToString());
                     int index = ((DataTable)dgv.DataSource).Rows.IndexOf(foundRows[0]);
                     dgv.CurrentCell = dgv.Rows[index].Cells["orderid"];
-                    maxOrder.Add("busiid", dgv.Rows[e.RowIndex].Cells["busiid"].Value);
-                    maxOrder.Add("ename", dgv.Rows[e.RowIndex].Cells["ename"].Value);
-                    maxOrder.Add("departno", dgv.Rows[e.RowIndex].Cells["departno"].Value);
+                    maxOrder.Add("busiid", dgv.Rows[index].Cells["busiid"].Value);
+                    maxOrder.Add("ename", dgv.Rows[index].Cells["ename"].Value);
+                    maxOrder.Add("departno", dgv.Rows[index].Cells["departno"].Value);
                     // The createdate key is filled from the receivdate column.
-                    maxOrder.Add("createdate", dgv.Rows[e.RowIndex].Cells["receivdate"].Value);
-                    maxOrder.Add("saleman", dgv.Rows[e.RowIndex].Cells["saleman"].Value);
-                    maxOrder.Add("user_name", dgv.Rows[e.RowIndex].Cells["user_name"].Value);
-                    maxOrder.Add("remarks", dgv.Rows[e.RowIndex].Cells["remarks"].Value);
-                    maxOrder.Add("states", dgv.Rows[e.RowIndex].Cells["states"].Value);
-                    maxOrder.Add("order_type", dgv.Rows[e.RowIndex].Cells["order_type"].Value);
-                    maxOrder.Add("payway", dgv.Rows[e.RowIndex].Cells["payway"].Value);
+                    maxOrder.Add("createdate", dgv.Rows[index].Cells["receivdate"].Value);
+                    maxOrder.Add("saleman", dgv.Rows[index].Cells["saleman"].Value);
+                    maxOrder.Add("user_name", dgv.Rows[index].Cells["user_name"].Value);
+                    maxOrder.Add("remarks", dgv.Rows[index].Cells["remarks"].Value);
+                    maxOrder.Add("states", dgv.Rows[index].Cells["states"].Value);
+                    maxOrder.Add("order_type", dgv.Rows[index].Cells["order_type"].Value);
+                    maxOrder.Add("payway", dgv.Rows[index].Cells["payway"].Value);
                     // The head values are set before CreateForm, so they are in place when the
                     // detail form is built.
                     ShareUser orderHead = new ShareUser();
@@ -140,16 +140,16 @@ namespace Finance
                     DataRow[] foundRows = ((DataTable)dgv.DataSource).Select("orderid=" + maxOrder["orderid"].ToString());
                     int index = ((DataTable)dgv.DataSource).Rows.IndexOf(foundRows[0]);
                     dgv.CurrentCell = dgv.Rows[index].Cells["orderid"];
-                    maxOrder.Add("busiid", dgv.Rows[e.RowIndex].Cells["busiid"].Value);
-                    maxOrder.Add("ename", dgv.Rows[e.RowIndex].Cells["ename"].Value);
-                    maxOrder.Add("departno", dgv.Rows[e.RowIndex].Cells["departno"].Value);
-                    maxOrder.Add("createdate", dgv.Rows[e.RowIndex].Cells["receivdate"].Value);
-                    maxOrder.Add("saleman", dgv.Rows[e.RowIndex].Cells["saleman"].Value);
-                    maxOrder.Add("user_name", dgv.Rows[e.RowIndex].Cells["user_name"].Value);
-                    maxOrder.Add("remarks", dgv.Rows[e.RowIndex].Cells["remarks"].Value);
-                    maxOrder.Add("states", dgv.Rows[e.RowIndex].Cells["states"].Value);
-                    maxOrder.Add("order_type", dgv.Rows[e.RowIndex].Cells["order_type"].Value);
-                    maxOrder.Add("payway", dgv.Rows[e.RowIndex].Cells["payway"].Value);
+                    maxOrder.Add("busiid", dgv.Rows[index].Cells["busiid"].Value);
+                    maxOrder.Add("ename", dgv.Rows[index].Cells["ename"].Value);
+                    maxOrder.Add("departno", dgv.Rows[index].Cells["departno"].Value);
+                    maxOrder.Add("createdate", dgv.Rows[index].Cells["receivdate"].Value);
+                    maxOrder.Add("saleman", dgv.Rows[index].Cells["saleman"].Value);
+                    maxOrder.Add("user_name", dgv.Rows[index].Cells["user_name"].Value);
+                    maxOrder.Add("remarks", dgv.Rows[index].Cells["remarks"].Value);
+                    maxOrder.Add("states", dgv.Rows[index].Cells["states"].Value);
+                    maxOrder.Add("order_type", dgv.Rows[index].Cells["order_type"].Value);
+                    maxOrder.Add("payway", dgv.Rows[index].Cells["payway"].Value);
                     ShareUser orderHead = new ShareUser();
                     orderHead.GetOrderHead = maxOrder;
                     Comm.CreateForm("SellManage.SaleDifferPrice", "SellManage", this, (TabControl)this.Tag, Dy_Page);
