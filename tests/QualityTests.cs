@@ -45,21 +45,22 @@ namespace Tests
 
         static void Select(DataGridView dgv, DataGridViewRow row) => dgv.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 
-        // Queries the candidates, keeps only the given batch ticked and saves; returns the new record number.
-        int SaveCuring(Form form, int batchId)
+        // Queries the candidates, keeps only the given batch ticked (edited by the action) and saves; returns the new record number.
+        int SaveCuring(Form form, int batchId, Action<DataGridViewRow> edit = null)
         {
             var dgv = F<DataGridView>(form, "dgv");
             F<ToolStripButton>(form, "Btn_Query").PerformClick();
             Assert.NotNull(Row(dgv, "batchid", batchId));
             foreach (DataGridViewRow r in dgv.Rows) r.Cells["sel_op"].Value = r.Cells["batchid"].Value.ToString() == batchId.ToString();
+            edit?.Invoke(Row(dgv, "batchid", batchId));
             int next = Convert.ToInt32(Db.Scalar("select Order_Number from tb_order_number where Order_Type = 6")) + 1;
             F<ToolStripButton>(form, "Btn_Save").PerformClick();
             Assert.Equal(next, Convert.ToInt32(Db.Scalar("select Order_Number from tb_order_number where Order_Type = 6")));
             return next;
         }
 
-        // Lists the record in CuringList and double-clicks it: the record form opens read-only with the saved line.
-        void Reopen(int orderId, string type, string caption)
+        // Lists the record in CuringList and double-clicks it: the record form opens read-only with the saved line, returned.
+        DataGridViewRow Reopen(int orderId, string type, string caption)
         {
             var list = Open<CuringList>("养护目录");
             F<ToolStripButton>(list, "Btn_Query").PerformClick();
@@ -75,6 +76,7 @@ namespace Tests
             Assert.False(F<ToolStripButton>(record, "Btn_Save").Enabled);
             var lines = F<DataGridView>(record, "dgv");
             Assert.Equal(1, lines.Rows.Count);
+            return lines.Rows[0];
         }
 
         [Fact]
@@ -106,7 +108,21 @@ namespace Tests
             int orderId = SaveCuring(form, 6000002);
             Assert.Equal("1", Db.Scalar("select Curing_Type from tb_curing where OrderID = @o", ("@o", orderId)).ToString());
             Assert.Equal(6000002L, Convert.ToInt64(Db.Scalar("select ID from tb_curing_detailed where OrderID = @o", ("@o", orderId))));
-            Reopen(orderId, "普通养护", "普通养护--记录");
+            // A record line of 35 days ago shows 35 days in store.
+            Db.Query("update tb_curing_detailed set CreateDate = now() - interval 35 day where OrderID = @o", ("@o", orderId));
+            Assert.Equal(35, Convert.ToInt32(Reopen(orderId, "普通养护", "普通养护--记录").Cells["age"].Value));
+        }
+
+        [Fact]
+        public void CuringSavesContinueSaleForAConditionSetBackToPassed()
+        {
+            Stock();
+            Login();
+            foreach (var (form, batchId) in new (Form, int)[] { (Open<KeyCuring>("重点养护"), 6000001), (Open<SameCuring>("普通养护"), 6000002) })
+            {
+                int orderId = SaveCuring(form, batchId, r => { r.Cells["quality_condition"].Value = "不合格"; r.Cells["quality_condition"].Value = "合格"; });
+                Assert.Equal("合格|继续销售", string.Join("|", Db.Query("select Verdict, Opinion from tb_curing_detailed where OrderID = @o", ("@o", orderId)).Rows[0].ItemArray));
+            }
         }
 
         [Fact]
@@ -242,7 +258,8 @@ namespace Tests
             Login();
             var form = OpenLossCheck(6000002);
             F<ToolStripButton>(form, "Btn_Can").PerformClick();
-            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select (select count(*) from tb_overflowloss_head where OrderId = 6000002) + (select count(*) from tb_overflowloss_detailed where OrderId = 6000002)")));
+            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select (select count(*) from tb_overflowloss_head where OrderId = 6000002) + (select count(*) from tb_overflowloss_detailed where OrderId = 6000002)" +
+                " + (select count(*) from tb_reserve where OrderID = 6000002)")));
             var dgv = F<DataGridView>(form, "dgv");
             Assert.Null(Row(dgv, "orderid", 6000002));
             Select(dgv, Row(dgv, "orderid", 6000003));

@@ -167,10 +167,10 @@ namespace Quality
                 DataGridViewComboBoxCell _state = dgv.Rows[e.RowIndex].Cells["quality_condition"] as DataGridViewComboBoxCell;
                 DataGridViewComboBoxCell _opinion = dgv.Rows[e.RowIndex].Cells["opinion"] as DataGridViewComboBoxCell;
                 DataGridViewComboBoxCell _verdict = dgv.Rows[e.RowIndex].Cells["verdict"] as DataGridViewComboBoxCell;
-                // Verdict and opinion are first copied from the quality condition. Only "不合格" then
-                // forces the opinion to "停止销售".
+                // The verdict is copied from the quality condition and the opinion starts at
+                // "继续销售". Only "不合格" then forces the opinion to "停止销售".
                 _verdict.Value = _state.Value.ToString().Trim();
-                _opinion.Value = _state.Value.ToString().Trim();
+                _opinion.Value = "继续销售";
                 if (_state.Value.ToString().Equals("不合格"))
                 {
                     _opinion.Value = "停止销售";

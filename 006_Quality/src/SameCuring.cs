@@ -161,7 +161,7 @@ namespace Quality
 					verdict = o.Verdict,
 					opinion = o.Opinion,
 					store_name = h.Store_Name,
-					age = SqlFunc.DateDiff(DateType.Hour, o.CreateDate, DateTime.Now),
+					age = SqlFunc.DateDiff(DateType.Day, o.CreateDate, DateTime.Now),
 					curdate = b.CurDate,
 					sel_op = 1
 				}).ToDataTable();
@@ -217,15 +217,15 @@ namespace Quality
 
 		private void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-			// A chosen condition is copied into verdict and opinion. 不合格 forces the opinion to
-			// 停止销售.
+			// A chosen condition is copied into the verdict. The opinion is 继续销售, and 不合格
+			// forces it to 停止销售.
 			if (dgv.Columns[e.ColumnIndex].Name == "quality_condition")
 			{
 				DataGridViewComboBoxCell dataGridViewComboBoxCell = ((DataGridView)dgv).Rows[e.RowIndex].Cells["quality_condition"] as DataGridViewComboBoxCell;
 				DataGridViewComboBoxCell dataGridViewComboBoxCell2 = ((DataGridView)dgv).Rows[e.RowIndex].Cells["opinion"] as DataGridViewComboBoxCell;
 				DataGridViewComboBoxCell dataGridViewComboBoxCell3 = ((DataGridView)dgv).Rows[e.RowIndex].Cells["verdict"] as DataGridViewComboBoxCell;
 				dataGridViewComboBoxCell3.Value = dataGridViewComboBoxCell.Value.ToString().Trim();
-				dataGridViewComboBoxCell2.Value = dataGridViewComboBoxCell.Value.ToString().Trim();
+				dataGridViewComboBoxCell2.Value = "继续销售";
 				if (dataGridViewComboBoxCell.Value.ToString().Equals("不合格"))
 				{
 					dataGridViewComboBoxCell2.Value = "停止销售";
