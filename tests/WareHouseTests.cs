@@ -32,8 +32,8 @@ namespace Tests
         /// and ware 10000002 (batch expiring in 10 days, 20 in 001 at cost 2, not traced).</summary>
         public WareHouseTests()
         {
-            Db.Query("delete from tb_wares where Id in (10000001,10000002); delete from tb_batch_info where BatchID in (10000001,10000002);" +
-                     "delete from tb_batch where BatchID in (10000001,10000002); delete from tb_stocks_depart where BatchID in (10000001,10000002);" +
+            Db.Query("delete from tb_wares where Id in (10000001,10000002); delete from tb_batch_info where BatchID in (10000001,10000002,10000003);" +
+                     "delete from tb_batch where BatchID in (10000001,10000002,10000003); delete from tb_stocks_depart where BatchID in (10000001,10000002,10000003);" +
                      "delete from tb_stocks where ID in (10000001,10000002); delete from tb_enterprise where BusiId = 10000001;" +
                      "insert into tb_wares (Id, Code, TradeName, Spell, Specs, Unit, EnterPrise, Piece, IsRoval, States, IsScan) values" +
                      " (10000001, 'WH10000001', '仓测甲片', 'CCJP', '10片', '盒', '仓测药厂', 10, 3, 1, 1), (10000002, 'WH10000002', '仓测乙片', 'CCYP', '20片', '盒', '仓测药厂', 20, 3, 1, 0);" +
@@ -118,6 +118,19 @@ namespace Tests
             Assert.Equal("5.0000/001", Db.Scalar("select concat(Scalar, '/', DepartNo) from tb_reserve where OrderID = @o and Order_Type = 14", ("@o", next)));
             Assert.Equal(next, Convert.ToInt32(Db.Scalar("select Order_Number from tb_order_number where Order_Type = 4")));
             Db.Query("delete from tb_overflowloss_head where OrderId = @o; delete from tb_overflowloss_detailed where OrderId = @o; delete from tb_reserve where OrderID = @o and Order_Type = 14;", ("@o", next));
+        }
+
+        [Fact]
+        public void LossRequestListsEachBatchOfAWareOnce()
+        {
+            Db.Query("insert into tb_batch_info (BatchID, ID, Batch, InDate, ProDate) values (10000003, 10000001, 'B3', '2031-12-31', '2025-01-01');" +
+                     "insert into tb_batch (BatchID, ID, StoreID, Scalar, LastPrice) values (10000003, 10000001, 1, 30, 3);" +
+                     "insert into tb_stocks_depart (BatchID, DepartNo, ID, CostPrice, Scalar, Amount) values (10000003, '001', 10000001, 3, 30, 90);");
+            var form = Open<OverFlowAndLoss>("损溢申请");
+            F<TextBox>(form, "txtAbc").Text = "WH10000001";
+            Enter(form, "txtAbc_KeyDown");
+            Assert.Equal(new[] { "10000001/50.0000", "10000003/30.0000" },
+                F<DataGridView>(form, "dgvsel").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sel_batchid"].Value + "/" + r.Cells["sel_scalar"].Value).OrderBy(x => x));
         }
 
         [Fact]
@@ -298,6 +311,28 @@ namespace Tests
             Type(pick, 0, "sel_scalar", "3");
             pick.EndEdit();
             Assert.Equal(3m, Convert.ToDecimal(Db.Scalar("select Scalar from tb_sale_pick where OrderID = 10000003 and RecNo = 1")));
+        }
+
+        [Fact]
+        public void SaleOutCheckPicksTheNextInvoiceAnewAndKeepsTheStoredQuantityOfARefusedOne()
+        {
+            Sale(10000003, 1);
+            Sale(10000004, 1);
+            var form = Open<SaleOutCheck>("销售出库扫描复核");
+            foreach (var id in new[] { "10000003", "10000004" })
+            {
+                F<TextBox>(form, "txt_Orderid").Text = id;
+                Enter(form, "txt_Orderid_KeyDown");
+                F<TextBox>(form, "txt_ABC").Text = "WH10000001";
+                Enter(form, "txt_ABC_KeyDown");
+                DoubleClick(form, "dgvsel", 0, "sel_type_scalar");
+            }
+            var pick = F<DataGridView>(form, "dgv_Pick");
+            Assert.Equal(1, pick.Rows.Count);
+            foreach (var qty in new[] { "2", "-2", "6" }) { Type(pick, 0, "sel_scalar", qty); pick.EndEdit(); }
+            Assert.Equal(2, Messages.Count(m => m == "复核数量不能大于开票数量"));
+            Assert.Equal(2m, Convert.ToDecimal(pick.Rows[0].Cells["sel_scalar"].Value));
+            Assert.Equal("10000003:5.0000,10000004:2.0000", Db.Scalar("select group_concat(concat(OrderID, ':', Scalar) order by OrderID) from tb_sale_pick where OrderID in (10000003, 10000004) and RecNo = 1"));
         }
     }
 }

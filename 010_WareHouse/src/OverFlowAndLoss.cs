@@ -235,7 +235,7 @@ namespace WareHouse
 					FieldValue = ((cmb_depart.Text == "") ? ShareUser.Operator["orgcode"].ToString() : cmb_depart.SelectedValue.ToString())
 				}
 			};
-			DataTable dataTable = SqlSugarConfig.Instance.Queryable<TB_Wares, TB_Stocks_Depart, TB_Batch_Info, TB_Batch>((TB_Wares w, TB_Stocks_Depart s, TB_Batch_Info c, TB_Batch b) => w.Id == s.ID && s.ID == c.ID && w.Id == b.ID && s.BatchID == c.BatchID).Where(exp)
+			DataTable dataTable = SqlSugarConfig.Instance.Queryable<TB_Wares, TB_Stocks_Depart, TB_Batch_Info, TB_Batch>((TB_Wares w, TB_Stocks_Depart s, TB_Batch_Info c, TB_Batch b) => w.Id == s.ID && s.ID == c.ID && w.Id == b.ID && s.BatchID == c.BatchID && b.BatchID == c.BatchID).Where(exp)
 				.Where(conditionalList)
 				.Select((TB_Wares w, TB_Stocks_Depart s, TB_Batch_Info c, TB_Batch b) => new
 				{

@@ -18,7 +18,7 @@ namespace WareHouse
     {
         DataTable TB_Order_Details;
         /// <summary>
-        /// Set once per form load and shared by every pick record this form inserts. The quantity
+        /// Set anew for each loaded invoice and shared by every pick record of it. The quantity
         /// update in dgv_Pick_CellEndEdit finds its row by this value together with RecNo.
         /// </summary>
         long ref_NewID = 0;
@@ -71,12 +71,6 @@ namespace WareHouse
             // The handlers cast dgv_Pick.DataSource back to DataTable, so this binding must stay a
             // DataTable.
             dgv_Pick.DataSource = TB_Order_Details;
-
-            // Generated once here rather than per line, so all lines checked in this session group
-            // under one PickID.
-            IdGeneratorOptions options = new IdGeneratorOptions() { WorkerId = 1 };
-            long newid = new DefaultIdGenerator(options).NewLong();
-            ref_NewID = newid;
         }
 
         private void dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -239,12 +233,13 @@ namespace WareHouse
             {
                 if (dgv_Pick.CurrentCell == dgv_Pick.Rows[e.RowIndex].Cells["sel_scalar"])
                 {
-                    // The absolute value is compared, so with an invoiced 10, entering -12 is
-                    // rejected (12 > 10) and 8 passes. A rejected value is left in the cell
-                    // without being saved.
-                    if (Math.Abs(Comm.TryStrToDecimal(dgv_Pick.Rows[e.RowIndex].Cells["sel_scalar"].EditedFormattedValue.ToString(), 0)) > Comm.TryStrToDecimal(dgv_Pick.Rows[e.RowIndex].Cells["roval_scalar"].EditedFormattedValue.ToString(), 0))
+                    // With an invoiced 10, entering -2 or 12 is rejected and 8 passes. A rejected
+                    // value is not saved, and the cell shows the stored quantity again.
+                    decimal scalar = Comm.TryStrToDecimal(dgv_Pick.Rows[e.RowIndex].Cells["sel_scalar"].EditedFormattedValue.ToString(), 0);
+                    if (scalar < 0 || scalar > Comm.TryStrToDecimal(dgv_Pick.Rows[e.RowIndex].Cells["roval_scalar"].EditedFormattedValue.ToString(), 0))
                     { 
                         MessageBox.Show("复核数量不能大于开票数量", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        dgv_Pick.Rows[e.RowIndex].Cells["sel_scalar"].Value = SqlSugarConfig.Instance.Queryable<TB_Sale_Pick>().Where(it => it.PickID == ref_NewID && it.RecNo == int.Parse(dgv_Pick.Rows[e.RowIndex].Cells["sel_recno"].Value.ToString())).ToList()[0].Scalar;
                         return;
                     }
                     //实例化
@@ -278,6 +273,9 @@ namespace WareHouse
                     txt_BidDate.Text = dt.Rows[0]["receivdate"].ToString();
                     Fetch_Way.Text = dt.Rows[0]["fetch_way"].ToString();
                     cmb_depart.SelectedValue = dt.Rows[0]["departno"].ToString();
+                    // A new invoice starts a new pick: an empty checked list under a new PickID.
+                    TB_Order_Details.Clear();
+                    ref_NewID = new DefaultIdGenerator(new IdGeneratorOptions() { WorkerId = 1 }).NewLong();
                     dgv.DataSource = db.Queryable<TB_Wares, TB_Invoice_Refer_Detailed>((w, o) =>
                         o.OrderId == Comm.TryStrToIntDef(txt_Orderid.Text, 0) && w.Id == o.ID)
                         .OrderBy((w, o) => o.RecNo)
