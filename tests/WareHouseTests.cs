@@ -237,6 +237,34 @@ namespace Tests
         }
 
         [Fact]
+        public void SaleOutSavesOnlyTheInvoiceLoadedLast()
+        {
+            Sale(10000001, 1);
+            Sale(10000002, 1);
+            Db.Query("update tb_invoice_refer_head set BusiID = 10000002 where OrderId = 10000002");
+            var form = Open<SaleMscOut>("销售出库码上传");
+            foreach (var id in new[] { "10000001", "10000002" })
+            {
+                F<TextBox>(form, "txt_Orderid").Text = id;
+                Enter(form, "txt_Orderid_KeyDown");
+                DoubleClick(form, "dgv", 1, "code");
+            }
+            Assert.Equal(1, F<DataGridView>(form, "dgv_fh").Rows.Count);
+            OnDialog<ScanCode>(d =>
+            {
+                var code = (TextBox)d.Controls.Find("txt_Code", true).Single();
+                code.Text = "C003";
+                Call(d, "txt_Code_KeyDown", code, new KeyEventArgs(Keys.Return));
+                Click(d, "Btn_Save");
+            });
+            DoubleClick(form, "dgv", 0, "code");
+            Click(form, "Btn_Save");
+            Assert.Equal("1:10000002,2:10000002", Db.Scalar("select group_concat(concat(RecNo, ':', BusiID) order by OrderID, RecNo) from tb_gsp_saleout where OrderID in (10000001, 10000002)"));
+            Assert.Equal("10000002", Db.Scalar("select group_concat(OrderID) from tb_msc_head_saleout where OrderID in (10000001, 10000002)").ToString());
+            Assert.Equal("1,2", Db.Scalar("select group_concat(IsScan order by OrderId) from tb_invoice_refer_head where OrderId in (10000001, 10000002)"));
+        }
+
+        [Fact]
         public void SaleOutScanRefusesNoOrRepeatedCodesAndSavesNothingWhileLinesArePending()
         {
             Sale(10000001, 1);

@@ -102,6 +102,8 @@ namespace WareHouse
                         Fetch_Way.Text = dt.Rows[0]["fetch_way"].ToString();
 
                         cmb_depart.SelectedValue = dt.Rows[0]["departno"].ToString();
+                        // Loading an invoice starts from an empty checked list.
+                        TB_Order_Details.Clear();
                         // The join condition sits in the lambda, so only lines with a matching
                         // ware are kept. Ordering by RecNo keeps the invoice's line order.
                         var dt2 = db.Queryable<TB_Wares, TB_Invoice_Refer_Detailed>((w, o) =>
