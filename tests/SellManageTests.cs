@@ -193,7 +193,7 @@ namespace Tests
             Assert.Equal(5m, Dec(Db.Scalar("select Scalar from tb_invoice_refer_detailed where OrderId = @r", ("@r", refer))));
             Assert.Equal(12.5m, Dec(Db.Scalar("select OpenPrice from tb_invoice_lastprice where ID = 8000001 and BusiID = 8000001")));
             Assert.Equal(refer, Convert.ToInt64(Db.Scalar("select Related_ID from tb_invoice where ID = 8000001")));
-            Assert.Equal(Counter(4) + 1, F<int>(f, "Order_ID")); // the next invoice's number
+            Assert.Equal(Counter(4), F<int>(f, "Order_ID")); // the next invoice's number, reserved
         }
 
         /// <summary>A draft is reopened as the draft list does: ShareUser.OrderHead filled, tab "销售开票单--草拟".</summary>
@@ -335,9 +335,109 @@ namespace Tests
             long no = Counter(4) + 1;
             Click(f, "btnSave");
             var head = Head("OrderId = " + no);
-            Assert.Equal(new object[] { 9, -37.5m }, new object[] { Convert.ToInt32(head["Order_Type"]), Dec(head["Amount"]) });
+            Assert.Equal(new object[] { 9, -37.5m, -24m }, new object[] { Convert.ToInt32(head["Order_Type"]), Dec(head["Amount"]), Dec(head["Cost"]) });
             Assert.Equal(-3m, Dec(Db.Scalar("select Scalar from tb_invoice_detailed where OrderId = @n", ("@n", no))));
             Assert.Equal(no, Counter(4));
+        }
+
+        [Fact]
+        public void AfterPostingTheInvoiceTabsNextNumberIsNotTakenByTheNextScreen()
+        {
+            var f = NewInvoice();
+            Pick(f, "S8000001", "5");
+            F<DataGridView>(f, "dgv").EndEdit(); // the offered price is taken
+            Click(f, "btn_Post");
+            var ret = Open<SaleReturnType>("销售退货单");
+            Enter(F<TextBox>(ret, "txtEn"), "sm8000001");
+            DoubleClick(F<DataGridView>(ret, "dgven"), 0);
+            Pick(ret, "S8000001", "3");
+            Click(ret, "btnSave");
+            Tabs.SelectedTab = (TabPage)f.Parent; // back to the invoice tab
+            Pick(f, "S8000001", "2");
+            Click(f, "btnSave");
+            Assert.Equal(-3m, Dec(Db.Scalar("select sum(d.Scalar) from tb_invoice_detailed d join tb_invoice_head h on h.OrderId = d.OrderId where h.BusiID = 8000001 and h.Order_Type = 9")));
+            Assert.Equal(2m, Dec(Db.Scalar("select sum(d.Scalar) from tb_invoice_detailed d join tb_invoice_head h on h.OrderId = d.OrderId where h.BusiID = 8000001 and h.States = 0")));
+        }
+
+        /// <summary>Makes the approved sale two lines (the second 10 of S8000002 at 12.5), each with a profit of 45,
+        /// and opens it in the given screen (销售退货 or 销售冲票).</summary>
+        T OnTwoLineSale<T>(string caption) where T : Form
+        {
+            Db.Query("update tb_invoice_refer_detailed set Profit = 45 where OrderId = 8000001;" +
+                "insert into tb_invoice_refer_detailed (OrderId, RecNo, ID, Scalar, OpenPrice, Amount, Piece, CostPrice, Profit, BatchID, Batch, Indate, ProDate, StoreID, DepartNO)" +
+                " values (8000001, 2, 8000001, 10, 12.5, 125, 10, 8, 45, 8000002, 'S8000002', '2099-12-31', '2024-01-01', 1, '001')");
+            var f = Open<T>(caption);
+            Enter(F<TextBox>(f, "roval_ID"), "8000001");
+            return f;
+        }
+
+        static decimal[] Values(DataRow row, params string[] columns) => columns.Select(c => Dec(row[c])).ToArray();
+
+        [Fact]
+        public void ReturningPartOfASaleTotalsOnlyTheReturnedLine()
+        {
+            var f = OnTwoLineSale<SaleReturn>("销售退货");
+            F<DataGridView>(f, "dgv").Rows[0].Cells["return_scalar"].Value = 2m;
+            long no = Counter(4) + 1;
+            Click(f, "btnSave");
+            Assert.Equal(new[] { -25m, -9m, -16m }, Values(Head("OrderId = " + no), "Amount", "Profit", "Cost"));
+            Assert.Equal(0.2m, Dec(Db.Scalar("select Packages from tb_invoice_detailed where OrderId = @n", ("@n", no))));
+        }
+
+        [Fact]
+        public void OffSetOfOneLineAfterDeletingAnotherSavesThatLine()
+        {
+            var f = OnTwoLineSale<SaleOffSet>("销售冲票");
+            F<DataGridView>(f, "dgv").Rows[1].Cells["return_scalar"].Value = 4m;
+            Click(f, "Btn_Del"); // the first line, current as loaded
+            long no = Counter(5) + 1;
+            Click(f, "btnSave");
+            Assert.Equal(new[] { -50m, -18m, -32m }, Values(Db.Query("select * from tb_invoice_refer_head where OrderId = @n", ("@n", no)).Rows[0], "Amount", "Profit", "Cost"));
+            Assert.Equal(new[] { -18m, 0.4m }, Values(Db.Query("select * from tb_invoice_refer_detailed where OrderId = @n", ("@n", no)).Rows[0], "Profit", "Packages"));
+        }
+
+        [Fact]
+        public void AdjustPriceTakesAGeneratedWareIdAndAppliesATickedCost()
+        {
+            Db.Query("delete from tb_wares where Id = 8000000000001; delete from tb_adjust_price where ID = 8000000000001;" +
+                     "insert into tb_wares (Id, Code, TradeName, Unit, Spell, States, IsRoval, SalePrice, MinPrice, BidPrice, RetailPrice, Piece)" +
+                     " values (8000000000001, 'SM8000009', '生成号片', '盒', 'SCHP', 1, 3, 12, 5, 9, 15, 10)");
+            var f = Open<SaleAdjustPrice>("销售价格调整");
+            Enter(F<TextBox>(f, "txt_Code"), "SM8000009");
+            DoubleClick(F<DataGridView>(f, "dgvsel"), 0);
+            F<TextBox>(f, "SalePrice").Text = "13";
+            Click(f, "Btn_Save");
+            Assert.Equal(13m, Dec(Db.Scalar("select SalePrice from tb_wares where Id = 8000000000001")));
+            Enter(F<TextBox>(f, "txt_Code"), "SM8000001");
+            DoubleClick(F<DataGridView>(f, "dgvsel"), 0);
+            F<CheckBox>(f, "IsUpdate_Cost").Checked = true;
+            F<TextBox>(f, "CostPrice").Text = "9";
+            Click(f, "Btn_Save");
+            Assert.Equal(9m, Dec(Db.Scalar("select CostPrice from tb_adjust_price where ID = 8000001")));
+            Assert.Equal(new[] { 9m, 9m, 9m }, Db.Query("select CostPrice from tb_stocks where ID = 8000001 union all select CostPrice from tb_stocks_depart where ID = 8000001")
+                .Rows.Cast<DataRow>().Select(r => Dec(r[0])));
+        }
+
+        [Fact]
+        public void ACustomerWhoseLicenceEndsTodayIsAccepted()
+        {
+            Db.Query("update tb_enterprise_doc set EndDate = curdate() where BusiId = 8000001 and DocId = 1");
+            var f = NewInvoice();
+            var ret = Open<SaleReturnType>("销售退货单");
+            Enter(F<TextBox>(ret, "txtEn"), "sm8000001");
+            DoubleClick(F<DataGridView>(ret, "dgven"), 0);
+            Assert.Equal(new object[] { "8000001", "8000001" }, new[] { F<TextBox>(f, "customer").Tag, F<TextBox>(ret, "txtEn").Tag });
+            Assert.Empty(Messages);
+        }
+
+        [Fact]
+        public void APickAtADiscountHoldsTheDiscountedAmount()
+        {
+            var f = NewInvoice();
+            F<TextBox>(f, "Rate").Text = "90";
+            Pick(f, "S8000001", "2");
+            Assert.Equal(22.5m, Dec(F<DataGridView>(f, "dgv").Rows[0].Cells["amount"].Value));
+            Assert.Equal(22.5m, Dec(Db.Scalar("select Amount from tb_invoice where ID = 8000001")));
         }
     }
 }

@@ -178,7 +178,7 @@ namespace SellManage
             if (dgvsel.Rows.Count > 0)
             {
                 // Tag holds the chosen ware Id as a string. Save treats a non-empty Tag as "a ware
-                // is selected" and parses it with int.Parse. A DBNull cell, such as a cost from a
+                // is selected" and parses it with long.Parse. A DBNull cell, such as a cost from a
                 // ware with no stock row, ToString()s to "".
                 txt_Code.Tag = dgvsel.CurrentRow.Cells["sel_id"].Value.ToString();
                 txt_Code.Text = dgvsel.CurrentRow.Cells["sel_code"].Value.ToString();
@@ -205,7 +205,7 @@ namespace SellManage
                 dgvsel.Visible = false;
                 // The inner join with Client_Users drops history rows whose User_ID has no
                 // matching user.
-                var dgvQuery = SqlSugarConfig.Instance.Queryable<TB_Adjust_Price, Client_Users>((p, u) => p.User_ID == u.User_Id && p.ID == int.Parse(txt_Code.Tag.ToString()))
+                var dgvQuery = SqlSugarConfig.Instance.Queryable<TB_Adjust_Price, Client_Users>((p, u) => p.User_ID == u.User_Id && p.ID == long.Parse(txt_Code.Tag.ToString()))
                     .Select((p, u) => new
                     {
                         user_name = u.User_Name,
@@ -284,15 +284,20 @@ namespace SellManage
                 }
 
                 var db = SqlSugarConfig.Instance;
-                // Neither update sets a cost column. The cost price typed here is only written to
-                // the history row below.
+                // With 更新成本价 ticked, the cost price typed here, which the history row below
+                // records, is applied to the stock and the department stock.
+                if (IsUpdate_Cost.Checked)
+                {
+                    db.Updateable<TB_Stocks>().SetColumns(it => it.CostPrice == Comm.TryStrToDecimal(CostPrice.Text, 0)).Where(it => it.ID == long.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
+                    db.Updateable<TB_Stocks_Depart>().SetColumns(it => it.CostPrice == Comm.TryStrToDecimal(CostPrice.Text, 0)).Where(it => it.ID == long.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
+                }
                 db.Updateable<TB_Stocks>().SetColumns(it => new TB_Stocks()
                 {
                     MinPrice = Comm.TryStrToDecimal(MinPrice.Text, 0),
                     SalePrice = Comm.TryStrToDecimal(SalePrice.Text, 0),
                     BidPrice = Comm.TryStrToDecimal(BidPrice.Text, 0),
                     RetailPrice = Comm.TryStrToDecimal(RetailPrice.Text, 0),
-                }).Where(it => it.ID == int.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
+                }).Where(it => it.ID == long.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
 
                 db.Updateable<TB_Wares>().SetColumns(it => new TB_Wares()
                 {
@@ -300,7 +305,7 @@ namespace SellManage
                     SalePrice = Comm.TryStrToDecimal(SalePrice.Text, 0),
                     BidPrice = Comm.TryStrToDecimal(BidPrice.Text, 0),
                     RetailPrice = Comm.TryStrToDecimal(RetailPrice.Text, 0)
-                }).Where(it => it.Id == int.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
+                }).Where(it => it.Id == long.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
 
                 //实例化生成唯一主键
                 var options = new IdGeneratorOptions() { WorkerId = 1 };

@@ -168,10 +168,9 @@ namespace SellManage
             if (dgven.Rows.Count > 0)
             {
                 DateTime validate = Convert.ToDateTime(dgven.CurrentRow.Cells["en_indate"].Value.ToString());
-                DateTime NowTime = DateTime.Now;
-                // A licence date earlier than the current moment rejects the customer, so a record
-                // expiring later today still passes. Convert.ToDateTime throws on an empty or
-                // unparsable date.
+                DateTime NowTime = DateTime.Today;
+                // A licence date earlier than today rejects the customer, so a record ending today
+                // still passes. Convert.ToDateTime throws on an empty or unparsable date.
                 if (validate < NowTime)
                 {
                     MessageBox.Show(dgven.Rows[e.RowIndex].Cells["docname"].Value.ToString() + "档案最近有效期已过期", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

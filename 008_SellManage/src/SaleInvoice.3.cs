@@ -123,8 +123,8 @@ namespace SellManage
 					dataRow.SetField("prodate", dgvsel.Rows[j].Cells["sel_prodate"].Value.ToString());
 					dataRow.SetField("batchid", dgvsel.Rows[j].Cells["sel_batchid"].Value.ToString());
 					dataRow.SetField("storeid", dgvsel.Rows[j].Cells["sel_storeid"].Value.ToString());
-					// The row's amount uses the rate-adjusted open price, while the TB_Invoice
-					// Amount further down uses the history price.
+					// The row's amount uses the rate-adjusted open price, as does the TB_Invoice
+					// Amount further down.
 					dataRow.SetField("amount", Comm.TryStrToDecimal(dataRow["scalar"].ToString(), 0m) * Comm.TryStrToDecimal(dataRow["openprice"].ToString(), 0m));
 					dataRow.SetField("rateamount", Comm.TryStrToDecimal(dataRow["scalar"].ToString(), 0m) * Comm.TryStrToDecimal(dataRow["rateprice"].ToString(), 0m));
 					dataRow.SetField("profit", Comm.TryStrToDecimal(dataRow["scalar"].ToString(), 0m) * (Comm.TryStrToDecimal(dataRow["openprice"].ToString(), 0m) - Comm.TryStrToDecimal(dataRow["costprice"].ToString(), 0m)));
@@ -144,7 +144,7 @@ namespace SellManage
 						Scalar = Comm.TryStrToDecimal(dgvsel.Rows[j].Cells["sel_type_scalar"].Value.ToString(), 0m),
 						RatePrice = Comm.TryStrToDecimal(dgvsel.Rows[j].Cells["sel_history_price"].Value.ToString(), 0m),
 						OpenPrice = Comm.TryStrToDecimal(dgvsel.Rows[j].Cells["sel_history_price"].Value.ToString(), 0m) * Comm.TryStrToDecimal(Rate.Text, 100m) / 100m,
-						Amount = Comm.TryStrToDecimal(dgvsel.Rows[j].Cells["sel_type_scalar"].Value.ToString(), 0m) * Comm.TryStrToDecimal(dgvsel.Rows[j].Cells["sel_history_price"].Value.ToString(), 0m),
+						Amount = Comm.TryStrToDecimal(dataRow["amount"].ToString(), 0m),
 						Batch = dgvsel.Rows[j].Cells["sel_batch"].Value.ToString(),
 						Indate = dgvsel.Rows[j].Cells["sel_indate"].Value.ToString(),
 						ProDate = dgvsel.Rows[j].Cells["sel_prodate"].Value.ToString(),

@@ -260,7 +260,7 @@ namespace SellManage
                         //再次获取新的订单号
                         var dataTable_new = db.Queryable<Entity.TB_Order_Number>().TranLock().Where(it => it.Order_Type == 4).Select(it => new
                         {
-                            order_number = it.Order_Number + 1
+                            order_number = it.Order_Number
                         }).ToDataTable();
                         Order_ID = Utils.Comm.TryStrToIntDef(dataTable_new.Rows[0]["order_number"].ToString(), 0);
                         db.CommitTran();

@@ -146,7 +146,8 @@ namespace SellManage
                                 related_id = o.Related_ID,
                                 batchid = o.BatchID,
                                 storeid = o.StoreID,
-                                costprice = o.CostPrice
+                                costprice = o.CostPrice,
+                                profit = o.Profit
                             }).ToDataTable();
 
                         dgv.DataSource = L_Table;
@@ -242,9 +243,9 @@ namespace SellManage
                 // Recomputed from EditedFormattedValue so totals follow the edit; e.g. return
                 // quantity 3 at open price 12.5 gives a reversal amount of 37.5.
                 this.dgv.Rows[e.RowIndex].Cells["differ_amount"].Value = Comm.TryStrToDecimal(this.dgv.Rows[e.RowIndex].Cells["return_scalar"].EditedFormattedValue.ToString(), 0) * Comm.TryStrToDecimal(this.dgv.Rows[e.RowIndex].Cells["openprice"].Value.ToString(), 0);
-                // Whole packages from loose units, e.g. 25 units with 10 per piece gives 2.5,
-                // which Math.Round rounds to even as 2.
-                this.dgv.Rows[e.RowIndex].Cells["packages"].Value = Math.Round(Comm.TryStrToDecimal(this.dgv.Rows[e.RowIndex].Cells["return_scalar"].EditedFormattedValue.ToString(), 0) / Comm.TryStrToDecimal(this.dgv.Rows[e.RowIndex].Cells["piece"].Value.ToString(), 0), 0);
+                // Packages from loose units, rounded to two places, e.g. 25 units with 10 per
+                // piece gives 2.5.
+                this.dgv.Rows[e.RowIndex].Cells["packages"].Value = Math.Round(Comm.TryStrToDecimal(this.dgv.Rows[e.RowIndex].Cells["return_scalar"].EditedFormattedValue.ToString(), 0) / Comm.TryStrToDecimal(this.dgv.Rows[e.RowIndex].Cells["piece"].Value.ToString(), 0), 2);
                 // Gross profit is quantity times price minus cost, e.g. 3 × (12.5 − 10) = 7.5; it
                 // is negated when saved.
                 this.dgv.Rows[e.RowIndex].Cells["profit"].Value = Comm.TryStrToDecimal(this.dgv.Rows[e.RowIndex].Cells["return_scalar"].EditedFormattedValue.ToString(), 0) * (Comm.TryStrToDecimal(this.dgv.Rows[e.RowIndex].Cells["openprice"].Value.ToString(), 0) - Comm.TryStrToDecimal(this.dgv.Rows[e.RowIndex].Cells["costprice"].Value.ToString(), 0));
@@ -348,29 +349,6 @@ namespace SellManage
                         DataTable S_Order = db.Queryable<TB_Order_Number>().TranLock(DbLockType.Wait).Where(it => it.Order_Type == 5).Select(it => new { order_number = it.Order_Number + 1 }).ToDataTable();
                         Order_ID = Comm.TryStrToIntDef(S_Order.Rows[0]["order_number"].ToString(), 0);
                         #endregion
-                        // Amount and Profit are stored negated so the reversal offsets the
-                        // original order's totals.
-                        var root_head = db.Storageable(new TB_Invoice_Refer_Head()
-                        {
-                            OrderId = Order_ID,
-                            OrgID = long.Parse(orgname.Tag.ToString()),
-                            BusiID = long.Parse(txtEn.Tag.ToString()),
-                            User_ID = long.Parse(Dto.ShareUser.Operator["user_id"].ToString()),
-                            SaleMan = saleman.Text,
-                            Remarks = remarks.Text,
-                            DepartNo = cmb_depart.Text == "" ? Dto.ShareUser.Operator["orgcode"].ToString() : cmb_depart.SelectedValue.ToString(),
-                            Amount = -1 * Comm.SumDataGridViewDecimal(dgv, "differ_amount"),
-                            Profit = -1 * Comm.SumDataGridViewDecimal(dgv, "profit"),
-                            Order_Type = 8,
-                            States = 1,
-                            CreateDate = DateTime.Now,
-                            Related_ID = int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()),
-                            PayWay = Payway.Text,
-                            Fetch_Way = Fetch_Way.Text,
-                            Reson = Reson.Text,
-                            Cost = Comm.SumDataGridViewDecimal(dgv, "differ_amount") - Comm.SumDataGridViewDecimal(dgv, "profit")
-                        }).ToStorage();
-
                         //处理订单明细
                         List<TB_Invoice_Refer_Detailed> Ledger = new List<TB_Invoice_Refer_Detailed>();
                         for (int i = 0; i < this.dgv.Rows.Count; i++)
@@ -401,6 +379,29 @@ namespace SellManage
                                 });
                             }
                         }
+
+                        // Amount, Profit and Cost are the sums of the written-off lines, negative so
+                        // the reversal offsets the original order's totals.
+                        var root_head = db.Storageable(new TB_Invoice_Refer_Head()
+                        {
+                            OrderId = Order_ID,
+                            OrgID = long.Parse(orgname.Tag.ToString()),
+                            BusiID = long.Parse(txtEn.Tag.ToString()),
+                            User_ID = long.Parse(Dto.ShareUser.Operator["user_id"].ToString()),
+                            SaleMan = saleman.Text,
+                            Remarks = remarks.Text,
+                            DepartNo = cmb_depart.Text == "" ? Dto.ShareUser.Operator["orgcode"].ToString() : cmb_depart.SelectedValue.ToString(),
+                            Amount = Ledger.Sum(d => d.Amount),
+                            Profit = Ledger.Sum(d => d.Profit),
+                            Order_Type = 8,
+                            States = 1,
+                            CreateDate = DateTime.Now,
+                            Related_ID = int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()),
+                            PayWay = Payway.Text,
+                            Fetch_Way = Fetch_Way.Text,
+                            Reson = Reson.Text,
+                            Cost = Ledger.Sum(d => d.Amount - d.Profit)
+                        }).ToStorage();
 
                         root_head.AsInsertable.ExecuteCommand();
                         var root_Ledger = db.Storageable(Ledger).ToStorage();

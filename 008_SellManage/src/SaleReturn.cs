@@ -215,16 +215,16 @@ namespace SellManage
         /// <summary>
         /// Recomputes the row's amount, package count and profit from the typed return quantity.
         /// EditedFormattedValue is used so the text still being edited counts. Example: return 12,
-        /// openprice 3.50, piece 10, costprice 2.80 gives differ_amount 42.00, packages
-        /// Math.Round(1.2) = 1 and profit 12 × 0.70 = 8.40. Math.Round on decimal rounds halves to
-        /// even, so 2.5 gives 2. piece must be nonzero, since decimal division by zero throws.
+        /// openprice 3.50, piece 10, costprice 2.80 gives differ_amount 42.00, packages 1.20
+        /// (rounded to two places) and profit 12 × 0.70 = 8.40. piece must be nonzero, since
+        /// decimal division by zero throws.
         /// </summary>
         private void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (dgv.Rows.Count > 0)
             {
                 dgv.Rows[e.RowIndex].Cells["differ_amount"].Value = Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["return_scalar"].EditedFormattedValue.ToString(), 0) * Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["openprice"].Value.ToString(), 0);
-                dgv.Rows[e.RowIndex].Cells["packages"].Value = Math.Round(Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["return_scalar"].EditedFormattedValue.ToString(), 0) / Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["piece"].Value.ToString(), 0), 0);
+                dgv.Rows[e.RowIndex].Cells["packages"].Value = Math.Round(Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["return_scalar"].EditedFormattedValue.ToString(), 0) / Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["piece"].Value.ToString(), 0), 2);
                 dgv.Rows[e.RowIndex].Cells["profit"].Value = Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["return_scalar"].EditedFormattedValue.ToString(), 0) * (Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["openprice"].Value.ToString(), 0) - Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["costprice"].Value.ToString(), 0));
             }
         }
@@ -334,12 +334,6 @@ namespace SellManage
                     var Q_Number = db.Queryable<TB_Order_Number>().TranLock(SqlSugar.DbLockType.Wait).Where(it => it.Order_Type == 4).Select(it => new { order_number = it.Order_Number + 1 }).ToDataTable();
                     ordernumber = Comm.TryStrToIntDef(Q_Number.Rows[0]["order_number"].ToString(), 0);
 
-                    // The return header is type 9, state 1. Amount and Profit are the negated grid
-                    // sums and Cost stays positive. Example: sums 42.00 and 8.40 give Amount
-                    // -42.00, Profit -8.40, Cost 33.60. Related_ID comes from the current row, and
-                    // every row shares one orderid because the load filtered on a single order. An
-                    // empty department falls back to the operator's orgcode.
-                    var st = db.Storageable(new TB_Invoice_Head() { OrderId = ordernumber, OrgID = long.Parse(this.orgname.Tag.ToString()), BusiID = long.Parse(this.txtEn.Tag.ToString()), User_ID = long.Parse(ShareUser.Operator["user_id"].ToString()), SaleMan = this.saleman.Text, Remarks = this.remarks.Text, DepartNo = this.cmb_depart.Text == "" ? Dto.ShareUser.Operator["orgcode"].ToString() : this.cmb_depart.SelectedValue.ToString(), Amount = -1 * Comm.SumDataGridViewDecimal(dgv, "differ_amount"), Profit = -1 * Comm.SumDataGridViewDecimal(dgv, "profit"), Order_Type = 9, States = 1, CreateDate = DateTime.Now, Related_ID = int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()), PayWay = Payway.Text, Fetch_Way = this.Fetch_Way.Text, Reson = this.Reson.Text, Cost = Comm.SumDataGridViewDecimal(dgv, "differ_amount") - Comm.SumDataGridViewDecimal(dgv, "profit") }).ToStorage();
                     List<TB_Invoice_Detailed> details = new List<TB_Invoice_Detailed>();
                     #region 明细行处理
                     for (int i = 0; i < dgv.Rows.Count; i++)
@@ -352,6 +346,12 @@ namespace SellManage
                             details.Add(new TB_Invoice_Detailed() { OrderId = ordernumber, RecNo = i + 1, ID = long.Parse(dgv.Rows[i].Cells["sel_id"].Value.ToString()), Scalar = -1 * Comm.TryStrToDecimal(dgv.Rows[i].Cells["return_scalar"].Value.ToString(), 0), Return_Scalar = -1 * Comm.TryStrToDecimal(dgv.Rows[i].Cells["return_scalar"].Value.ToString(), 0), OpenPrice = Comm.TryStrToDecimal(dgv.Rows[i].Cells["openprice"].Value.ToString(), 0), Amount = -1 * Comm.TryStrToDecimal(dgv.Rows[i].Cells["differ_amount"].Value.ToString(), 0), Differ_Amount = -1 * Comm.TryStrToDecimal(dgv.Rows[i].Cells["differ_amount"].Value.ToString(), 0), Packages = Comm.TryStrToDecimal(dgv.Rows[i].Cells["packages"].Value.ToString(), 0), Piece = Comm.TryStrToIntDef(dgv.Rows[i].Cells["piece"].Value.ToString(), 0), StoreID = long.Parse(dgv.Rows[i].Cells["storeid"].Value.ToString()), BatchID = int.Parse(dgv.Rows[i].Cells["batchid"].Value.ToString()), Batch = dgv.Rows[i].Cells["batch"].Value.ToString(), Indate = dgv.Rows[i].Cells["indate"].Value.ToString(), ProDate = dgv.Rows[i].Cells["prodate"].Value.ToString(), Related_ID = int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()), CostPrice = Comm.TryStrToDecimal(dgv.Rows[i].Cells["costprice"].Value.ToString(), 0), Profit = -1 * Comm.TryStrToDecimal(dgv.Rows[i].Cells["profit"].Value.ToString(), 0), DepartNO = this.cmb_depart.Text == "" ? Dto.ShareUser.Operator["orgcode"].ToString() : this.cmb_depart.SelectedValue.ToString() });
                         }
                     }
+                    // The return header is type 9, state 1. Amount, Profit and Cost are the sums of
+                    // the returned lines, negative as they are. Example: lines -42.00 and -8.40 give
+                    // Amount -42.00, Profit -8.40, Cost -33.60. Related_ID comes from the current row, and
+                    // every row shares one orderid because the load filtered on a single order. An
+                    // empty department falls back to the operator's orgcode.
+                    var st = db.Storageable(new TB_Invoice_Head() { OrderId = ordernumber, OrgID = long.Parse(this.orgname.Tag.ToString()), BusiID = long.Parse(this.txtEn.Tag.ToString()), User_ID = long.Parse(ShareUser.Operator["user_id"].ToString()), SaleMan = this.saleman.Text, Remarks = this.remarks.Text, DepartNo = this.cmb_depart.Text == "" ? Dto.ShareUser.Operator["orgcode"].ToString() : this.cmb_depart.SelectedValue.ToString(), Amount = details.Sum(d => d.Amount), Profit = details.Sum(d => d.Profit), Order_Type = 9, States = 1, CreateDate = DateTime.Now, Related_ID = int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()), PayWay = Payway.Text, Fetch_Way = this.Fetch_Way.Text, Reson = this.Reson.Text, Cost = details.Sum(d => d.Amount - d.Profit) }).ToStorage();
                     // The header is inserted before its detail lines.
                     st.AsInsertable.ExecuteCommand();
 

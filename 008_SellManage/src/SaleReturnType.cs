@@ -235,7 +235,7 @@ namespace SellManage
             {               
                 // A customer whose document validity date is already past cannot be selected.
                 DateTime dttemp = Convert.ToDateTime(dgven.CurrentRow.Cells["en_indate"].Value.ToString());
-                DateTime dttemp1 = DateTime.Now;
+                DateTime dttemp1 = DateTime.Today;
                 if (dttemp < dttemp1)
                 {
                     MessageBox.Show(dgven.Rows[e.RowIndex].Cells["docname"].Value.ToString() + "档案最近有效期已过期", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -476,9 +476,9 @@ namespace SellManage
                                .ToDataTable();
                     re = Utils.Comm.TryStrToIntDef(aa.Rows[0]["order_number"].ToString(), 0);
 
-                    // Amount and Profit are stored negated so the return offsets the original
-                    // sale, while Cost stays positive. For example, line amounts summing to 100
-                    // with profit 20 give Amount -100, Profit -20 and Cost 80. The head is only
+                    // Amount, Profit and Cost are stored negated so the return offsets the original
+                    // sale. For example, line amounts summing to 100 with profit 20 give Amount
+                    // -100, Profit -20 and Cost -80. The head is only
                     // prepared here and is inserted further down.
                     var result = db.Storageable(new Entity.SellManage.TB_Invoice_Head
                     {
@@ -498,7 +498,7 @@ namespace SellManage
                         PayWay = PayWay.Text,
                         Fetch_Way = Fetch_Way.Text,
                         Reson = Reson.Text,
-                        Cost = Utils.Comm.SumDataGridViewDecimal(dgv, "amount") - Utils.Comm.SumDataGridViewDecimal(dgv, "profit")
+                        Cost = Utils.Comm.SumDataGridViewDecimal(dgv, "profit") - Utils.Comm.SumDataGridViewDecimal(dgv, "amount")
                     }).ToStorage();
                    
                     List<Entity.SellManage.TB_Invoice_Detailed> tb_d = new List<Entity.SellManage.TB_Invoice_Detailed>();
