@@ -92,6 +92,10 @@ INSERT INTO client_menu (MenuId, Menu_Name, ParentId, WinName, AssemblyName, Rec
 INSERT INTO tb_report (ReportID, Report_Type, Report_Name, Report_Path, Report_File) VALUES
   (801, 4, '销售开票单', '', CAST('<?xml version="1.0" encoding="utf-8"?><Report ReportInfo.Name="销售开票单"><Dictionary><TableDataSource Name="t_fileds" ReferenceName="t_fileds"/></Dictionary></Report>' AS BINARY));
 
+-- 003_Delivery: print template of the chain invoice (ChainInvoice Btn_Print, data source t_fileds).
+INSERT INTO tb_report (ReportID, Report_Type, Report_Name, Report_Path, Report_File) VALUES
+  (301, 31, '配送开票单', '', CAST('<?xml version="1.0" encoding="utf-8"?><Report ReportInfo.Name="配送开票单"><Dictionary><TableDataSource Name="t_fileds" ReferenceName="t_fileds"/></Dictionary></Report>' AS BINARY));
+
 -- 007_Query: print templates (data source t_fileds): QueryOverFlowLoss type 9 (the loss sheet's lines),
 -- QuerySaleList type 71 and QueryRovalPutIn type 72 (the listed documents).
 INSERT INTO tb_report (ReportID, Report_Type, Report_Name, Report_Path, Report_File) VALUES

@@ -313,5 +313,91 @@ namespace Tests
             Assert.Equal(2, Messages.Count(m => m == "价格不能为零！"));
             Assert.Null(Head());
         }
+
+        [Fact]
+        public void AfterPostingTheTabsNextNumberIsNotTakenByTheNextInvoice()
+        {
+            var f = NewInvoice();
+            Pick(f, "D3000001", "5");
+            F<DataGridView>(f, "dgv").EndEdit(); // the offered price is taken
+            Click(f, "btn_Post");
+            var g = NewInvoice();
+            Pick(g, "D3000001", "3");
+            Click(g, "btnSave");
+            Tabs.SelectedTab = (TabPage)f.Parent; // back to the first tab
+            Pick(f, "D3000001", "2");
+            Click(f, "btnSave");
+            Assert.Equal(new[] { 2m, 3m }, Db.Query("select d.Scalar from tb_invoice_detailed d join tb_invoice_head h on h.OrderId = d.OrderId" +
+                " where h.BusiID = 3000001 and h.States = 0 order by d.Scalar").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
+        }
+
+        [Fact]
+        public void EditingThePriceRepricesTheLineAndPrintListsIt()
+        {
+            var f = NewInvoice();
+            Pick(f, "D3000001", "2");
+            var dgv = F<DataGridView>(f, "dgv");
+            dgv.EditingControl.Text = "7.50"; // typed where the form put the cursor: 折前单价
+            dgv.EndEdit();
+            var line = dgv.Rows[0];
+            Assert.Equal(new[] { 7.5m, 15m }, new[] { "openprice", "amount" }.Select(c => Convert.ToDecimal(line.Cells[c].Value)));
+            Click(f, "btnSave");
+            string title = null; object[] amounts = null;
+            OnDialog<FastReport.ReportPreviewForm>(p =>
+            {
+                title = p.Text;
+                amounts = ((DataGridView)p.Controls.Find("grid_t_fileds", true)[0]).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["amount"].Value).ToArray();
+                p.Close();
+            });
+            Click(f, "Btn_Print");
+            Assert.Equal("配送开票单", title);
+            Assert.Equal(15m, Convert.ToDecimal(Assert.Single(amounts)));
+        }
+
+        [Fact]
+        public void AReopenedDraftKeepsItsSalesmanAndRemarks()
+        {
+            var f = NewInvoice();
+            Raise(F<TextBox>(f, "sale_man"), "OnEnter", EventArgs.Empty);
+            DoubleClick(F<DataGridView>(f, "dgv_man"), 0, 0);
+            var man = F<TextBox>(f, "sale_man").Text;
+            F<TextBox>(f, "remarks").Text = "午后送达";
+            Pick(f, "D3000001", "5");
+            Click(f, "btnSave");
+            var id = Head()["OrderId"];
+            var draft = Reopen(DraftList(), id);
+            Assert.Equal(new[] { man, "午后送达" }, new[] { F<TextBox>(draft, "sale_man").Text, F<TextBox>(draft, "remarks").Text });
+            Click(draft, "btn_Post");
+            var head = Head("OrderId = " + id);
+            Assert.Equal(new object[] { man, "午后送达" }, new[] { head["SaleMan"], head["Remarks"] });
+        }
+
+        [Fact]
+        public void AStoreWhoseLicenceEndsTodayIsAccepted()
+        {
+            Db.Query("update tb_enterprise_doc set EndDate = curdate() where BusiId = 3000001");
+            var f = NewInvoice();
+            Assert.Equal("3000001", F<TextBox>(f, "customer").Tag);
+            Assert.Empty(Messages);
+        }
+
+        [Fact]
+        public void ADraftDoubleClickedInASortedListOpensUnderItsOwnStore()
+        {
+            var f = NewInvoice();
+            Pick(f, "D3000001", "5");
+            Click(f, "btnSave");
+            var id = Head()["OrderId"];
+            Db.Query("insert into tb_invoice_head (OrderId, OrgID, BusiID, User_ID, DepartNo, Order_Type, States, PlatForm, CreateDate, Rate)" +
+                     " values (@o, 1, 3000003, 1, '001', 4, 0, 3, now(), 100)", ("@o", Convert.ToInt64(id) + 1000000));
+            var q = DraftList();
+            var g = F<DataGridView>(q, "dgv");
+            var header = new DataGridViewCellMouseEventArgs(g.Columns["orderid"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Raise(g, "OnColumnHeaderMouseClick", header);
+            Raise(g, "OnColumnHeaderMouseClick", header); // newest first
+            Assert.Equal(id.ToString(), g.Rows[1].Cells["orderid"].Value.ToString());
+            var draft = Reopen(q, id);
+            Assert.Equal(new object[] { "配送门店甲", 3000001L }, new object[] { F<TextBox>(draft, "customer").Text, Convert.ToInt64(F<TextBox>(draft, "customer").Tag) });
+        }
     }
 }

@@ -107,6 +107,8 @@ namespace Delivery
                 fetch_way.Text = ShareUser.OrderHead["fetch_way"].ToString();
                 pay_way.Text = ShareUser.OrderHead["payway"].ToString();
                 Rate.Text = ShareUser.OrderHead["rate"].ToString();
+                sale_man.Text = ShareUser.OrderHead["saleman"].ToString();
+                remarks.Text = ShareUser.OrderHead["remarks"].ToString();
                 // Any state other than 草拟 opens read-only: saving, posting, deleting and editing
                 // are all disabled.
                 if (!ShareUser.OrderHead["states"].ToString().Equals("草拟"))

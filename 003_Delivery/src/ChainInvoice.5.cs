@@ -286,13 +286,13 @@ namespace Delivery
 						.ExecuteCommand();
 					instance.Updateable<TB_Order_Number>().Where((TB_Order_Number it) => it.Order_Type == 4).SetColumns((TB_Order_Number it) => it.Order_Number == it.Order_Number + 1)
 						.ExecuteCommand();
-					// The next sale number is read after the type-4 increment. For example, a
-					// counter of 880 moves to 881 and Order_ID becomes 882, ready for the
-					// following invoice on this screen.
+					// The next sale number is the one the type-4 increment just reserved. For
+					// example, a counter of 880 moves to 881 and Order_ID becomes 881, ready for
+					// the following invoice on this screen.
 					Order_ID = Comm.TryStrToIntDef(instance.Queryable<TB_Order_Number>().TranLock().Where((TB_Order_Number it) => it.Order_Type == 4)
 						.Select((TB_Order_Number it) => new
 						{
-							order_number = it.Order_Number + 1
+							order_number = it.Order_Number
 						})
 						.ToDataTable()
 						.Rows[0]["order_number"]

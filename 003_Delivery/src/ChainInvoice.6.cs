@@ -102,6 +102,18 @@ namespace Delivery
             }
         }
 
+        // 修改开票价,重算开票单价、金额、税金、毛利, as 销售开票 does.
+        private void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            SellManage.SaleInvoice.Reprice(dgv, e, Rate.Text);
+        }
+
+        // 打印配送开票单: the saved lines with the chain invoice's template (Report_Type 31).
+        private void Btn_Print_Click(object sender, EventArgs e)
+        {
+            SellManage.SaleInvoice.Print(dgv, Order_ID, 31);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -202,6 +202,7 @@ namespace Delivery
             Btn_Print.Name = "Btn_Print";
             Btn_Print.Size = new System.Drawing.Size(67, 21);
             Btn_Print.Text = "打印[&P]";
+            Btn_Print.Click += Btn_Print_Click;
             // 
             // btn_Close
             // 
@@ -1018,6 +1019,7 @@ namespace Delivery
             dgv.Size = new System.Drawing.Size(1086, 292);
             dgv.TabIndex = 4;
             dgv.CellDoubleClick += dgv_CellDoubleClick;
+            dgv.CellValueChanged += dgv_CellValueChanged;
             dgv.EditingControlShowing += dgv_EditingControlShowing;
             dgv.KeyDown += dgv_KeyDown;
             // 

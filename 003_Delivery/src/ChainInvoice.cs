@@ -331,11 +331,10 @@ namespace Delivery
         {
             if (dgven.Rows.Count > 0)
             {
-                // The expiry text is parsed with the current culture and compared with
-                // DateTime.Now, time included, so a licence expiring today at midnight already
-                // counts as expired once the day has begun.
+                // The expiry text is parsed with the current culture and compared with today's
+                // date, so a licence ending today still passes on its last day.
                 var validdate = Convert.ToDateTime(dgven.CurrentRow.Cells["en_indate"].Value.ToString());
-                var curdate = DateTime.Now;
+                var curdate = DateTime.Today;
                 // An expired record only shows a warning; the customer, address and legal person
                 // fields stay as they were and the list stays open.
                 if (validdate < curdate)

@@ -86,27 +86,27 @@ namespace Delivery
                 dic.Add("orderid", this.dgv.Rows[e.RowIndex].Cells["orderid"].Value);
                 btn_Ref.PerformClick();
                 // The refresh above rebinds the grid to a new table, so the clicked order is found
-                // again by its orderid and made the current cell.
+                // again by its orderid, made the current cell, and its values are read from that row.
                 DataRow[] dr = ((DataTable)(this.dgv.DataSource)).Select("orderid="+dic["orderid"].ToString());
                 var rowindex=((DataTable)(this.dgv.DataSource)).Rows.IndexOf(dr[0]);
                 this.dgv.CurrentCell = this.dgv.Rows[rowindex].Cells["orderid"];
                 btn_Del.Enabled = false;
-                dic.Add("busiid", this.dgv.Rows[e.RowIndex].Cells["busiid"].Value);
-                dic.Add("ename", this.dgv.Rows[e.RowIndex].Cells["ename"].Value);
-                dic.Add("departno", this.dgv.Rows[e.RowIndex].Cells["departno"].Value);
-                dic.Add("createdate", this.dgv.Rows[e.RowIndex].Cells["createdate"].Value);
-                dic.Add("saleman", this.dgv.Rows[e.RowIndex].Cells["saleman"].Value);
-                dic.Add("user_name", this.dgv.Rows[e.RowIndex].Cells["user_name"].Value);
-                dic.Add("remarks", this.dgv.Rows[e.RowIndex].Cells["remarks"].Value);
-                dic.Add("states", this.dgv.Rows[e.RowIndex].Cells["states"].Value);
-                dic.Add("payway", this.dgv.Rows[e.RowIndex].Cells["payway"].Value);
-                dic.Add("fetch_way", this.dgv.Rows[e.RowIndex].Cells["fetch_way"].Value);
-                dic.Add("order_type", this.dgv.Rows[e.RowIndex].Cells["order_type"].Value);
+                dic.Add("busiid", dr[0]["busiid"]);
+                dic.Add("ename", dr[0]["ename"]);
+                dic.Add("departno", dr[0]["departno"]);
+                dic.Add("createdate", dr[0]["createdate"]);
+                dic.Add("saleman", dr[0]["saleman"]);
+                dic.Add("user_name", dr[0]["user_name"]);
+                dic.Add("remarks", dr[0]["remarks"]);
+                dic.Add("states", dr[0]["states"]);
+                dic.Add("payway", dr[0]["payway"]);
+                dic.Add("fetch_way", dr[0]["fetch_way"]);
+                dic.Add("order_type", dr[0]["order_type"]);
                 dic.Add("btn_ref", btn_Ref);
                 dic.Add("btn_del", btn_Del);
                 dic.Add("order_no", string.Empty);
                 dic.Add("platform", string.Empty);
-                dic.Add("rate", this.dgv.Rows[e.RowIndex].Cells["rate"].Value);
+                dic.Add("rate", dr[0]["rate"]);
                 ShareUser shareUser = new ShareUser();
                 // The row values must be set here before CreateForm so the opened edit form can
                 // read them.
