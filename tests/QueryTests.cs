@@ -39,7 +39,7 @@ namespace Tests
                 "delete from tb_invoice_refer_head where OrderId between 7000001 and 7000009; delete from tb_invoice_refer_detailed where OrderId between 7000001 and 7000009;" +
                 "delete from tb_overflowloss_head where OrderId = 7000001; delete from tb_overflowloss_detailed where OrderId = 7000001;" +
                 "delete from tb_settled where Settled_ID in (7000001, 7000002); delete from tb_settled_detailed where Settled_ID in (7000001, 7000002);" +
-                "delete from tb_post_role where Post_Role_Id = 7000001;" +
+                "delete from tb_post_role where Post_Role_Id in (7000001, 7000002); delete from client_users where User_Id = 7000001;" +
                 "insert into tb_enterprise (BusiId, eName, eCode, Spell, IsFor, IsSale, States, IsRoval) values" +
                 " (7000001, '查询测试客户', 'Q70001', 'CXCSKH', 0, 1, 0, 3), (7000002, '查询测试供应商', 'Q70002', 'CXCSGYS', 1, 0, 0, 3);" +
                 "insert into tb_account (BusiID, Party, Settled_Party) values (7000001, 500, 200), (7000002, 0, 0);" +
@@ -208,6 +208,106 @@ namespace Tests
             F<DateTimePicker>(f, "endDate").Value = DateTime.Now.AddMinutes(1);
             F<ToolStripButton>(f, "Btn_Query").PerformClick();
             Assert.Contains(Grid(f, "dgv").Rows.Cast<DataRow>(), r => r["post_role_name"].ToString() == "销售员" && r["rovalbyname"].ToString() == "管理员");
+        }
+
+        [Fact]
+        public void Ranges_ending_today_list_todays_rows_and_take_the_chosen_days_whole()
+        {
+            Db.Query("update tb_settled set ReceivDate = now() where Settled_ID in (7000001, 7000002); update tb_post_role set RovalDate = curdate() where Post_Role_Id = 7000001;" +
+                "insert into tb_post_role (Post_Role_Id, PostID, User_ID, IsRoval, RovalDate, RovalBy) values (7000002, 1, 1, 1, curdate() + interval 86399 second, 1);" +
+                "insert into tb_water (ID, OrderID, Order_Type, BusiID, CreateDate, InScalar) values (7000001, 7000002, 9, 7000001, now(), 5);");
+            var w = Open<QueryWater>("商品流水查询");
+            F<TextBox>(w, "txtAbc").Text = "查询测试药";
+            Call(w, "txtAbc_KeyDown", F<TextBox>(w, "txtAbc"), new KeyEventArgs(Keys.Return));
+            Assert.Single(Rows(w, "dgv", "orderid = 7000002"));
+            foreach (var (f, id) in new[] { ((Form)Open<QuerySaleSettled>("销售结算"), 7000001), ((Form)Open<QueryPurcharseSettled>("采购结算查询"), 7000002) })
+            {
+                F<ToolStripButton>(f, "Btn_Query").PerformClick();
+                Assert.Single(Rows(f, "dgv", "settled_id = " + id));
+            }
+            // the pickers hold today with the time they were opened at: approvals at 00:00:00 and 23:59:59 are in
+            var r = Open<QueryRoleCheck>("权限审核记录");
+            F<ToolStripButton>(r, "Btn_Query").PerformClick();
+            var days = Grid(r, "dgv").Rows.Cast<DataRow>().Select(x => (DateTime)x["rovaldate"]).ToList();
+            Assert.Contains(DateTime.Today, days);
+            Assert.Contains(DateTime.Today.AddSeconds(86399), days);
+        }
+
+        [Fact]
+        public void Settled_query_after_a_pick_lists_only_the_picked_partner()
+        {
+            foreach (var (f, direction, name, id) in new[] { ((Form)Open<QuerySaleSettled>("销售结算"), 1, "查询测试客户", 7000001L), ((Form)Open<QueryPurcharseSettled>("采购结算查询"), 0, "查询测试供应商", 7000002L) })
+            {
+                Db.Query("update tb_settled set Direction = @d where Settled_ID in (7000001, 7000002)", ("@d", direction));
+                Search(f, "txt_En", name, "dgven");
+                F<DateTimePicker>(f, "startDate").Value = DateTime.Today.AddDays(-1);
+                F<ToolStripButton>(f, "Btn_Query").PerformClick();
+                Assert.Equal(new[] { id }, Rows(f, "dgv", "settled_id in (7000001, 7000002)").Select(r => Convert.ToInt64(r["settled_id"])));
+            }
+        }
+
+        [Fact]
+        public void Water_query_after_a_single_hit_lists_that_ware()
+        {
+            var f = Open<QueryWater>("商品流水查询");
+            F<TextBox>(f, "txtAbc").Text = "查询测试药";
+            Call(f, "txtAbc_KeyDown", F<TextBox>(f, "txtAbc"), new KeyEventArgs(Keys.Return));
+            F<ToolStripButton>(f, "toolStripButton1").PerformClick();
+            Assert.Equal(new[] { "7000001", "7000001" }, Grid(f, "dgv").Rows.Cast<DataRow>().Select(r => r["waresid"].ToString()));
+        }
+
+        [Fact]
+        public void SaleList_double_click_in_a_customers_list_hands_on_the_clicked_sale()
+        {
+            Db.Query("update tb_invoice_refer_head set BusiID = 7000002 where OrderId = 7000001");
+            var f = Open<QuerySaleList>("销售目录");
+            Search(f, "txt_En", "查询测试客户", "dgven");
+            DoubleClick(F<DataGridView>(f, "dgv"), 0);
+            var head = new Dto.ShareUser().GetOrderHead;
+            Assert.Equal("7000002:7000001:9", head["orderid"] + ":" + head["busiid"] + ":" + head["order_type"]);
+        }
+
+        [Fact]
+        public void A_picked_partner_and_a_changed_range_show_in_every_tab()
+        {
+            Db.Query("update tb_enterprise set IsFor = 1 where BusiId = 7000001");
+            var s = Open<QuerySuplies>("供应商查询");
+            var tabs = F<TabControl>(s, "tabControl1");
+            F<DateTimePicker>(s, "startDate").Value = DateTime.Today.AddDays(-1);
+            Search(s, "txt_En", "查询测试供应商", "dgven");
+            tabs.SelectedIndex = 1;
+            tabs.SelectedIndex = 0;
+            Search(s, "txt_En", "查询测试客户", "dgven"); // bought nothing from
+            tabs.SelectedIndex = 1;
+            Assert.Equal(0, Grid(s, "dgv_xs").Rows.Count);
+
+            var w = Open<QueryNewWater>("单品流向");
+            F<DateTimePicker>(w, "startDate").Value = DateTime.Today.AddDays(-1);
+            Search(w, "txtAbc", "查询测试药", "dgvsel");
+            F<DateTimePicker>(w, "startDate").Value = F<DateTimePicker>(w, "endDate").Value = DateTime.Today.AddDays(-30);
+            F<TabControl>(w, "tabControl1").SelectedIndex = 1;
+            F<TabControl>(w, "tabControl1").SelectedIndex = 0;
+            Assert.Equal(0, Grid(w, "dgv").Rows.Count);
+        }
+
+        [Fact]
+        public void NewWater_hides_the_last_purchase_price_from_an_operator_who_may_not_see_prices()
+        {
+            Db.Query("insert into client_users (User_Id, User_Name, User_Pwd, IsAdmin, User_Code, IsLeave, ISSee_Price) values (7000001, '查询测试员', @p, 0, 'q7', 0, 0)",
+                ("@p", Utils.Comm.DesEncrypt("pw")));
+            Login("q7", "pw");
+            var f = Open<QueryNewWater>("单品流向");
+            Search(f, "txtAbc", "查询测试药", "dgvsel");
+            Assert.False(F<DataGridView>(f, "dgvsel").Columns["sel_lastprice"].Visible);
+            Assert.False(F<DataGridView>(f, "dgv_kc").Columns["kc_openprce"].Visible);
+        }
+
+        [Fact]
+        public void Balance_close_removes_its_own_tab()
+        {
+            Open<QuerySaleList>("销售目录");
+            F<ToolStripButton>(Open<QueryBalance>("往来余额"), "Btn_Close").PerformClick();
+            Assert.Equal(new[] { "销售目录" }, Tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
         }
     }
 }

@@ -56,7 +56,7 @@ namespace Query
         /// </summary>
         private void Btn_Close_Click(object sender, EventArgs e)
         {
-            ((TabControl)this.Tag).TabPages.RemoveAt(Comm.TryStrToIntDef(this.Text.ToString(), 0));
+            ((TabControl)this.Tag).TabPages.Remove((TabPage)this.Parent);
             this.Close();
         }
 

@@ -103,10 +103,12 @@ namespace Query
         {
             ShareUser su = new ShareUser();
             this.dgv.ContextMenuStrip = su.contextMenuStrip1;
-            // Price columns follow the operator's issee_price flag. The stock grid is not covered.
+            // Price columns follow the operator's issee_price flag, in the product list and every tab.
             Comm.See_PriceDgv(dgv, (bool)su.GetOperator["issee_price"]);
             this.dgv_xs.ContextMenuStrip = su.contextMenuStrip1;
             Comm.See_PriceDgv(dgv_xs, (bool)su.GetOperator["issee_price"]);
+            Comm.See_PriceDgv(dgv_kc, (bool)su.GetOperator["issee_price"]);
+            Comm.See_PriceDgv(dgvsel, (bool)su.GetOperator["issee_price"]);
             // The default range starts 180 days back. The end picker keeps its own default.
             this.startDate.Value = DateTime.Now.AddDays(-180);
             dgvxSelectEvent += new dgvxEnterClick(sf_dgvxSelectEvent);
@@ -174,29 +176,8 @@ namespace Query
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.txtAbc.Tag.ToString().Length > 0)
-            {
-                // Tabs are matched by their caption text, so renaming a tab page silently stops
-                // its reload. The purchase tab is never reloaded here.
-                if (this.tabControl1.SelectedTab.Text == "销售详情")
-                {
-                    DataTable dt1 = SqlSugarConfig.Instance.Ado.UseStoredProcedure().GetDataTable("sp_single_sale", new
-                    {
-                        id = long.Parse(this.txtAbc.Tag.ToString()),
-                        beginDate = this.startDate.Value,
-                        endDate = this.endDate.Value
-                    });
-                    this.dgv_xs.DataSource = dt1;
-                }
-                if (this.tabControl1.SelectedTab.Text == "库存")
-                {
-                    DataTable dt2 = SqlSugarConfig.Instance.Ado.UseStoredProcedure().GetDataTable("sp_single_stocks", new
-                    {
-                        id = long.Parse(this.txtAbc.Tag.ToString())
-                    });
-                    this.dgv_kc.DataSource = dt2;
-                }
-            }
+            // Each tab switch reloads the three tabs with the product and range of that moment.
+            this.toolStripButton1_Click(sender, e);
         }
     }
 }

@@ -68,17 +68,19 @@ namespace Query
         {
             var _db = SqlSugarConfig.Instance;
             List<IConditionalModel> _lst = new List<IConditionalModel>();
-            // The bounds are sent as yyyy-MM-dd text, so only the picked day counts and not the
-            // picker's time of day. "s." refers to the settlement table through the alias taken
-            // from the lambda parameter S.
+            // The bounds are sent as text, the end day up to its last second, so the picked days
+            // count whole, whatever the picker's time of day. "s." refers to the settlement table
+            // through the alias taken from the lambda parameter S.
             _lst.Add(new ConditionalModel() { FieldName = "s.receivdate", ConditionalType = ConditionalType.GreaterThanOrEqual, FieldValue = Convert.ToDateTime(this.startDate.Text).ToString("yyyy-MM-dd") });
-            _lst.Add(new ConditionalModel() { FieldName = "s.receivdate", ConditionalType = ConditionalType.LessThanOrEqual, FieldValue = Convert.ToDateTime(this.endDate.Text).ToString("yyyy-MM-dd") });
+            _lst.Add(new ConditionalModel() { FieldName = "s.receivdate", ConditionalType = ConditionalType.LessThanOrEqual, FieldValue = Convert.ToDateTime(this.endDate.Text).ToString("yyyy-MM-dd 23:59:59") });
             // Only settlements with direction 0 are listed. The same three conditions are built
             // again in dgven_CellDoubleClick, so a change here must be repeated there.
             _lst.Add(new ConditionalModel() { FieldName = "s.direction", ConditionalType = ConditionalType.Equal, FieldValue = "0" });
+            // A picked enterprise (its busiid in txt_En.Tag) narrows the list to its settlements.
+            if (this.txt_En.Tag.ToString().Length > 0)
+                _lst.Add(new ConditionalModel() { FieldName = "s.busiid", ConditionalType = ConditionalType.Equal, FieldValue = this.txt_En.Tag.ToString() });
             // The inner join to TB_Enterprise drops any settlement without a matching enterprise.
-            // The left join keeps settlements that have no user, with user_name left empty. This
-            // query never reads txt_En or its Tag, so it lists every enterprise.
+            // The left join keeps settlements that have no user, with user_name left empty.
             DataTable dt = _db.Queryable<TB_Settled, TB_Enterprise>((S,C) =>S.BusiID==C.BusiId)
                 .LeftJoin<Client_Users>((S, C, U) => S.User_ID == U.User_Id)
                 .Where(_lst).Select(
@@ -167,7 +169,7 @@ namespace Query
                 var _db = SqlSugarConfig.Instance;
                 List<IConditionalModel> _lst = new List<IConditionalModel>();
                 _lst.Add(new ConditionalModel() { FieldName = "s.receivdate", ConditionalType = ConditionalType.GreaterThanOrEqual, FieldValue = Convert.ToDateTime(this.startDate.Text).ToString("yyyy-MM-dd") });
-                _lst.Add(new ConditionalModel() { FieldName = "s.receivdate", ConditionalType = ConditionalType.LessThanOrEqual, FieldValue = Convert.ToDateTime(this.endDate.Text).ToString("yyyy-MM-dd") });
+                _lst.Add(new ConditionalModel() { FieldName = "s.receivdate", ConditionalType = ConditionalType.LessThanOrEqual, FieldValue = Convert.ToDateTime(this.endDate.Text).ToString("yyyy-MM-dd 23:59:59") });
                 _lst.Add(new ConditionalModel() { FieldName = "s.direction", ConditionalType = ConditionalType.Equal, FieldValue = "0" });
                 // The busiid test sits in the join condition, so only the chosen enterprise's
                 // settlements come back. The Tag must hold a numeric busiid by now, or long.Parse

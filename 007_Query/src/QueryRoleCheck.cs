@@ -49,9 +49,8 @@ namespace Query
         private void Btn_Query_Click(object sender, EventArgs e)
         {
             var db = DBHelper.GetDbByLinkName(CurrentPubVar.gcinfo.LinkName);
-            // Both bounds are inclusive and compare the pickers' full values, time of day
-            // included, so the end day counts only up to the picker's time.
-            IList<Sqlbill_role_check> Lst_modi = db.Queryable<Sqlbill_role_check>().Where(it => it.rovaldate >= startDate.Value && it.rovaldate <= endDate.Value).Select(it => it).ToList();
+            // The pickers' days count whole, whatever time of day they hold.
+            IList<Sqlbill_role_check> Lst_modi = db.Queryable<Sqlbill_role_check>().Where(it => it.rovaldate >= startDate.Value.Date && it.rovaldate < endDate.Value.Date.AddDays(1)).Select(it => it).ToList();
             // Must be set before DataSource so only the five designer columns show, bound by
             // DataPropertyName.
             dgv.AutoGenerateColumns = false;

@@ -57,14 +57,15 @@ namespace Query
 
                 // The order id is read before the refresh below rebinds the grid.
                 gethead.Add("orderid", dgv.Rows[e.RowIndex].Cells["orderid"].Value);
-                // The refresh reloads the list without any partner filter, so a chosen partner's
-                // filter is dropped.
+                // The refresh reloads the list without any partner filter, so the order is found
+                // again in it and the head below is read from the found row.
                 btn_Ref.PerformClick();
                 // The id goes into the filter unquoted, so it is compared as a number. The order
                 // must still be in the refreshed range, because dr[0] needs at least one match.
                 DataRow[] dr = ((DataTable)dgv.DataSource).Select("orderid=" + gethead["orderid"].ToString());
                 int index = ((DataTable)dgv.DataSource).Rows.IndexOf(dr[0]);
                 dgv.CurrentCell = dgv.Rows[index].Cells["orderid"];
+                e = new DataGridViewCellEventArgs(e.ColumnIndex, index);
 
                 gethead.Add("busiid", dgv.Rows[e.RowIndex].Cells["busiid"].Value);
                 gethead.Add("ename", dgv.Rows[e.RowIndex].Cells["ename"].Value);
@@ -96,6 +97,7 @@ namespace Query
                 DataRow[] dr = ((DataTable)dgv.DataSource).Select("orderid=" + gethead["orderid"].ToString());
                 int index = ((DataTable)dgv.DataSource).Rows.IndexOf(dr[0]);
                 dgv.CurrentCell = dgv.Rows[index].Cells["orderid"];
+                e = new DataGridViewCellEventArgs(e.ColumnIndex, index);
                 gethead.Add("busiid", dgv.Rows[e.RowIndex].Cells["busiid"].Value);
                 gethead.Add("ename", dgv.Rows[e.RowIndex].Cells["ename"].Value);
                 gethead.Add("departno", dgv.Rows[e.RowIndex].Cells["departno"].Value);

@@ -28,8 +28,9 @@ namespace Query
         {
             SqlSugarClient sc = SqlSugarConfig.Instance;
             List<IConditionalModel> conModels = new List<IConditionalModel>();
-            // Both date bounds are inclusive and are sent as yyyy-MM-dd text, with the time of day
-            // dropped. These three conditions are duplicated for the single-company query.
+            // Both date bounds are inclusive and are sent as text, with the time of day dropped and
+            // the end day taken up to its last second. These three conditions are duplicated for
+            // the single-company query.
             conModels.Add(new ConditionalModel()
             {
                 FieldName = "s.receivdate",
@@ -40,7 +41,7 @@ namespace Query
             {
                 FieldName = "s.receivdate",
                 ConditionalType = ConditionalType.LessThanOrEqual,
-                FieldValue = Convert.ToDateTime(this.endDate.Text).ToString("yyyy-MM-dd"),//结束日期
+                FieldValue = Convert.ToDateTime(this.endDate.Text).ToString("yyyy-MM-dd 23:59:59"),//结束日期
             });
             // Only settlements with direction 1 are listed. The same condition is repeated in
             // dgven_CellDoubleClick, so change both together.
@@ -50,6 +51,9 @@ namespace Query
                 ConditionalType = ConditionalType.Equal,
                 FieldValue = "1",
             });
+            // A picked company narrows the list to its settlements.
+            if (this.txt_En.Tag.ToString().Length > 0)
+                conModels.Add(new ConditionalModel() { FieldName = "s.busiid", ConditionalType = ConditionalType.Equal, FieldValue = this.txt_En.Tag.ToString() });
 
             // The inner join drops settlements with no matching enterprise. The left join keeps
             // settlements with no matching user, so user_name can be null. The anonymous member
@@ -158,7 +162,7 @@ namespace Query
                 {
                     FieldName = "s.receivdate",
                     ConditionalType = ConditionalType.LessThanOrEqual,
-                    FieldValue = Convert.ToDateTime(this.endDate.Text).ToString("yyyy-MM-dd"),//结束日期
+                    FieldValue = Convert.ToDateTime(this.endDate.Text).ToString("yyyy-MM-dd 23:59:59"),//结束日期
                 });
                 conModels.Add(new ConditionalModel()
                 {

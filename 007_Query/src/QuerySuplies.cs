@@ -108,34 +108,28 @@ namespace Query
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Sales and stock load only when their tab is selected and purchases have rows; they
-            // reuse the range and partner id of that moment.
+            // Sales and stock load when their tab is selected; they reuse the range and partner id
+            // of that moment.
             if (tabControl1.SelectedIndex == 1)
             {
-                if (dgv_Purcharse.Rows.Count > 0)
+                DataTable dt = SqlSugarORM.SqlSugarConfig.Instance.Ado.UseStoredProcedure().GetDataTable("sp_suplies_sale", new
                 {
-                    DataTable dt = SqlSugarORM.SqlSugarConfig.Instance.Ado.UseStoredProcedure().GetDataTable("sp_suplies_sale", new
-                    {
-                        @sd = Convert.ToDateTime(startDate.Value),
-                        @ed = Convert.ToDateTime(endDate.Value),
-                        @busiid = long.Parse(txt_En.Tag.ToString()),
-                    });
-                    dgv_xs.DataSource = dt;
-                }
+                    @sd = Convert.ToDateTime(startDate.Value),
+                    @ed = Convert.ToDateTime(endDate.Value),
+                    @busiid = long.Parse(txt_En.Tag.ToString()),
+                });
+                dgv_xs.DataSource = dt;
             }
 
             if (tabControl1.SelectedIndex == 2)
             {
-                if (dgv_Purcharse.Rows.Count > 0)
+                DataTable dt = SqlSugarORM.SqlSugarConfig.Instance.Ado.UseStoredProcedure().GetDataTable("sp_suplies_stocks", new
                 {
-                    DataTable dt = SqlSugarORM.SqlSugarConfig.Instance.Ado.UseStoredProcedure().GetDataTable("sp_suplies_stocks", new
-                    {
-                        @sd = Convert.ToDateTime(startDate.Value),
-                        @ed = Convert.ToDateTime(endDate.Value),
-                        @busiid = long.Parse(txt_En.Tag.ToString()),
-                    });
-                    dgv_kc.DataSource = dt;
-                }
+                    @sd = Convert.ToDateTime(startDate.Value),
+                    @ed = Convert.ToDateTime(endDate.Value),
+                    @busiid = long.Parse(txt_En.Tag.ToString()),
+                });
+                dgv_kc.DataSource = dt;
             }
         }
 

@@ -59,10 +59,11 @@ namespace Query
                     {
                         Comm.SetSearchBoxState(dgvsel, panel1, dgv);
                     }
-                    // A single match loads its movements at once. Only the picker path writes the
-                    // chosen id into txtAbc.Tag; this path leaves Tag as it was.
+                    // A single match loads its movements at once and, as the picker does, keeps its
+                    // id in txtAbc.Tag for the query button.
                     if(dgvsel.Rows.Count==1)
                     {
+                        txtAbc.Tag = ts.Rows[0]["id"].ToString();
                         // This links the ware to its movements. Each ware row repeats once per
                         // movement found.
                         ObjectFuncModel g_id = new ObjectFuncModel()
@@ -106,10 +107,10 @@ namespace Query
                         };
                         List<IConditionalModel> conList = new List<IConditionalModel>();
                         conList.Add(new ConditionalModel() { FieldName = "g.id", ConditionalType = ConditionalType.Equal, FieldValue = ts.Rows[0]["id"].ToString() });
-                        // Only the date part is sent. For example, a picker showing 14:30 on some
-                        // day yields that day with no time.
+                        // Only the date part is sent, the end date with the last second of its day, so
+                        // the first and the last day count whole.
                         conList.Add(new ConditionalModel() { FieldName = "w.createdate", ConditionalType = ConditionalType.GreaterThanOrEqual, FieldValue = Convert.ToDateTime(startDate.Text).ToString("yyyy-MM-dd") });
-                        conList.Add(new ConditionalModel() { FieldName = "w.createdate", ConditionalType = ConditionalType.LessThanOrEqual, FieldValue = Convert.ToDateTime(endDate.Text).ToString("yyyy-MM-dd") });
+                        conList.Add(new ConditionalModel() { FieldName = "w.createdate", ConditionalType = ConditionalType.LessThanOrEqual, FieldValue = Convert.ToDateTime(endDate.Text).ToString("yyyy-MM-dd 23:59:59") });
                         var orders = SqlSugarConfig.Instance.Queryable<object>().AS("tb_wares", "g").Where(conList)
                             .AddJoinInfo("tb_water", "w",g_id,JoinType.Left)
                             .AddJoinInfo("tb_enterprise", "e", e_busiid, JoinType.Left)
@@ -171,7 +172,7 @@ namespace Query
                 // sel_id is the hidden column bound to the ware id.
                 conList.Add(new ConditionalModel() { FieldName = "g.id", ConditionalType = ConditionalType.Equal, FieldValue = dgvsel.Rows[e.RowIndex].Cells["sel_id"].Value.ToString() });
                 conList.Add(new ConditionalModel() { FieldName = "w.createdate", ConditionalType = ConditionalType.GreaterThanOrEqual, FieldValue = Convert.ToDateTime(startDate.Text).ToString("yyyy-MM-dd") });
-                conList.Add(new ConditionalModel() { FieldName = "w.createdate", ConditionalType = ConditionalType.LessThanOrEqual, FieldValue = Convert.ToDateTime(endDate.Text).ToString("yyyy-MM-dd") });
+                conList.Add(new ConditionalModel() { FieldName = "w.createdate", ConditionalType = ConditionalType.LessThanOrEqual, FieldValue = Convert.ToDateTime(endDate.Text).ToString("yyyy-MM-dd 23:59:59") });
                 var orders = SqlSugarConfig.Instance.Queryable<object>().AS("tb_wares", "g").Where(conList)
                     .AddJoinInfo("tb_water", "w", g_id, JoinType.Left)
                     .AddJoinInfo("tb_enterprise", "e", e_busiid, JoinType.Left)
@@ -296,7 +297,7 @@ namespace Query
                 // pressing this button reloads that ware.
                 conList.Add(new ConditionalModel() { FieldName = "g.id", ConditionalType = ConditionalType.Equal, FieldValue =txtAbc.Tag.ToString() });
                 conList.Add(new ConditionalModel() { FieldName = "w.createdate", ConditionalType = ConditionalType.GreaterThanOrEqual, FieldValue =Convert.ToDateTime(startDate.Text).ToString("yyyy-MM-dd") });
-                conList.Add(new ConditionalModel() { FieldName = "w.createdate", ConditionalType = ConditionalType.LessThanOrEqual, FieldValue = Convert.ToDateTime(endDate.Text).ToString("yyyy-MM-dd") });
+                conList.Add(new ConditionalModel() { FieldName = "w.createdate", ConditionalType = ConditionalType.LessThanOrEqual, FieldValue = Convert.ToDateTime(endDate.Text).ToString("yyyy-MM-dd 23:59:59") });
                 var orders = SqlSugarConfig.Instance.Queryable<object>().AS("tb_wares", "g").Where(conList)
                     .AddJoinInfo("tb_water", "w", g_id, JoinType.Left)
                     .AddJoinInfo("tb_enterprise", "e", e_busiid, JoinType.Left)
