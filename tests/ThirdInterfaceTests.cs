@@ -84,6 +84,10 @@ namespace Tests
             Assert.Empty(Messages);
             Assert.Equal("KEEP", Db.Scalar("select YPBWM from tb_wares where Id = 9000004"));
 
+            // a company with more approvals than one page of 20 shows them all
+            Enter(form, "txt_Dm", "91430100STANDIN03C");
+            Until(() => dgv.Rows.Count == 21);
+
             // an approval number the service does not know shows nothing
             Enter(form, "txt_Pzwh", "国药准字H99999999");
             Until(() => dgv.Rows.Count == 0);
@@ -148,6 +152,20 @@ namespace Tests
             Assert.Contains("请先保存数据再关闭,要关闭吗", Messages);
             Assert.Single(Tabs.TabPages.Cast<TabPage>());
             Assert.False(form.IsDisposed);
+        }
+
+        [Fact]
+        public void Import_gives_both_buttons_back_when_it_ends_also_on_an_empty_list()
+        {
+            foreach (var form in new Form[] { Open<FetchEnterPrise>("药帮忙客户"), Open<YSB_EnterPrise>("药士帮客户") })
+            {
+                var buttons = new[] { F<ToolStripButton>(form, "Open"), F<ToolStripButton>(form, "Btn_Save") };
+                buttons[1].PerformClick();
+                Until(() => buttons.All(b => b.Enabled));
+                buttons[0].PerformClick();
+                Import(form, F<DataGridView>(form, "dgv"));
+                Until(() => buttons.All(b => b.Enabled));
+            }
         }
 
         /// <summary>导入 runs on a thread of its own and empties the grid when it has committed.</summary>

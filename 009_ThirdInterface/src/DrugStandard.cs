@@ -89,22 +89,28 @@ namespace ThirdInterface
                 drugData.Path = "yppz";
                 drugData.AuthType = RealToken;
                 drugData.UserId = "";
-                // Only the first page of up to 20 records is shown, so a company with more
-                // approvals is cut off.
+                // Pages of up to 20 records are fetched until RecordCount records have come (or a
+                // page comes back empty), so a company with more approvals shows them all.
                 drugData.PageSize = 20;
-                drugData.PageIndex = 1;
+                drugData.PageIndex = 0;
                 drugData.Conditions = new Conditions_Tyshxydm { TYSHXYDM = txt_Dm.Text };
+                var rows = new System.Collections.Generic.List<DataRowsItem>();
+                TB_DrugData dt_Data;
+                do
+                {
+                    drugData.PageIndex++;
+                    string jsonString = JsonConvert.SerializeObject(drugData);
+                    HttpContent content = new StringContent(jsonString, Encoding.UTF8, "application/json");
 
-                string jsonString = JsonConvert.SerializeObject(drugData);
-                HttpContent content = new StringContent(jsonString, Encoding.UTF8, "application/json");
+                    var clientStream = await httpClient.PostAsync(Comm.GetAppSettingsKeyValue("datashare") + "GetData", content);
 
-                var clientStream = await httpClient.PostAsync(Comm.GetAppSettingsKeyValue("datashare") + "GetData", content);
+                    var responseBody = clientStream.Content.ReadAsStringAsync().Result;
 
-                var responseBody = clientStream.Content.ReadAsStringAsync().Result;
+                    dt_Data = JsonConvert.DeserializeObject<TB_DrugData>(responseBody);
+                    rows.AddRange(dt_Data.Data.DataRows);
+                } while (rows.Count < dt_Data.Data.RecordCount && dt_Data.Data.DataRows.Count > 0);
 
-                TB_DrugData dt_Data = JsonConvert.DeserializeObject<TB_DrugData>(responseBody);
-
-                DataTable dt_Rows = Comm.ItemToDataTable(dt_Data.Data.DataRows);
+                DataTable dt_Rows = Comm.ItemToDataTable(rows);
 
                 dgv.DataSource = dt_Rows;
             }

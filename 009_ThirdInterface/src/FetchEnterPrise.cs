@@ -166,6 +166,8 @@ namespace ThirdInterface
                     }
                 }
             }
+            // The import has ended: both buttons are given back, on the form's own thread.
+            this.BeginInvoke((MethodInvoker)(() => this.Btn_Save.Enabled = this.Open.Enabled = true));
         }
 
         /// <summary>
