@@ -265,5 +265,17 @@ namespace Utils
             }
             finally { _removing = false; }
         }
+
+        /// <summary>
+        /// Mono's grid clears its rows on a reset of the bound list with a cell still in edit mode; when the list has
+        /// dropped that cell's row, the open edit makes the grid throw on this and every later change of the list, so
+        /// rows added later are never shown. End the edit first, as .NET Framework does on a reset (cancelled when its
+        /// row is gone, as Mono's grid does when it is rebound).
+        /// </summary>
+        public override void Clear()
+        {
+            if (_grid.DataSource != null && _grid.IsCurrentCellInEditMode && !_grid.EndEdit()) _grid.CancelEdit();
+            base.Clear();
+        }
     }
 }

@@ -319,7 +319,6 @@ namespace Tests
         {
             var f = NewInvoice();
             Pick(f, "D3000001", "5");
-            F<DataGridView>(f, "dgv").EndEdit(); // the offered price is taken
             Click(f, "btn_Post");
             var g = NewInvoice();
             Pick(g, "D3000001", "3");

@@ -345,7 +345,6 @@ namespace Tests
         {
             var f = NewInvoice();
             Pick(f, "S8000001", "5");
-            F<DataGridView>(f, "dgv").EndEdit(); // the offered price is taken
             Click(f, "btn_Post");
             var ret = Open<SaleReturnType>("销售退货单");
             Enter(F<TextBox>(ret, "txtEn"), "sm8000001");
