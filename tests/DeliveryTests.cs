@@ -78,7 +78,7 @@ namespace Tests
         {
             var g = F<DataGridView>(q, "dgv");
             var row = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["orderid"].Value.ToString() == orderid.ToString());
-            g.CurrentCell = row.Cells["orderid"];
+            ClickCell(g, row.Index, "orderid");
             return row.Index;
         }
 

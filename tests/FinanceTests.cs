@@ -17,11 +17,11 @@ namespace Tests
         static object Val(string sql, params (string, object)[] a) => Db.Scalar(sql, a);
         static decimal Dec(string sql, params (string, object)[] a) => Convert.ToDecimal(Db.Scalar(sql, a));
 
-        /// <summary>Makes the listed row with that key current (cell: a visible column).</summary>
+        /// <summary>Clicks the listed row with that key (cell: a visible column).</summary>
         static void Pick(DataGridView dgv, string key, object id, string cell = "orderid")
         {
             foreach (DataGridViewRow r in dgv.Rows)
-                if (r.Cells[key].Value.ToString() == id.ToString()) { dgv.CurrentCell = r.Cells[cell]; return; }
+                if (r.Cells[key].Value.ToString() == id.ToString()) { ClickCell(dgv, r.Index, cell); return; }
             throw new Exception(id + " is not listed");
         }
 

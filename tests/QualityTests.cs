@@ -43,7 +43,7 @@ namespace Tests
             d.BeginInvoke(new Action(() => action(d)));
         });
 
-        static void Select(DataGridView dgv, DataGridViewRow row) => dgv.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        static void Select(DataGridView dgv, DataGridViewRow row) => ClickCell(dgv, row.Index, row.Cells.Cast<DataGridViewCell>().First(c => c.Visible).ColumnIndex);
 
         // Queries the candidates, keeps only the given batch ticked (edited by the action) and saves; returns the new record number.
         int SaveCuring(Form form, int batchId, Action<DataGridViewRow> edit = null)
@@ -238,7 +238,7 @@ namespace Tests
             F<ToolStripButton>(form, "Btn_Check").PerformClick();
             Assert.Equal("已报损，无需再审", Messages.Last());
 
-            Call(form, "dgv_CellClick", dgv, new DataGridViewCellEventArgs(0, dgv.CurrentRow.Index));
+            Select(dgv, dgv.CurrentRow);
             var log = F<DataGridView>(form, "dgv_Check");
             Assert.Equal(new[] { "质检同意报损", "总经理同意报损", "财务同意报损" }.OrderBy(s => s), log.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["content"].Value.ToString()).OrderBy(s => s));
 

@@ -24,8 +24,9 @@ namespace Tests
             Call(form, box + "_KeyDown", F<TextBox>(form, box), new KeyEventArgs(Keys.Return));
             var dgv = F<DataGridView>(form, popup);
             Assert.True(dgv.Rows.Count > 0);
-            dgv.CurrentCell = dgv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-            Call(form, popup + "_CellDoubleClick", dgv, new DataGridViewCellEventArgs(dgv.CurrentCell.ColumnIndex, 0));
+            int col = dgv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible).ColumnIndex;
+            ClickCell(dgv, 0, col);
+            Call(form, popup + "_CellDoubleClick", dgv, new DataGridViewCellEventArgs(col, 0));
             Application.DoEvents();
         }
 
@@ -178,7 +179,7 @@ namespace Tests
             F<ToolStripButton>(f, "btn_Ref").PerformClick();
             Assert.Equal("已报损", Rows(f, "dgv", "orderid = 7000001").Single()["states"]);
             var dgv = F<DataGridView>(f, "dgv");
-            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["orderid"].Value.ToString() == "7000001").Cells["orderid"];
+            ClickCell(dgv, dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["orderid"].Value.ToString() == "7000001").Index, "orderid");
             string printed = null;
             OnDialog<FastReport.ReportPreviewForm>(p => { printed = p.Text + ":" + p.Controls.Find("grid_t_fileds", true).OfType<DataGridView>().Single().RowCount; p.Close(); });
             F<ToolStripButton>(f, "Btn_Print").PerformClick();

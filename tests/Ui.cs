@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -49,6 +50,36 @@ namespace Tests
         {
             c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
             Application.DoEvents();
+        }
+
+        /// <summary>Clicks a grid cell as the user does: drags the scrollbars to bring it into view if it is not, then sends the
+        /// grid a left button press and release at the cell, so the grid's own mouse handling makes it current (and edits, ticks…).</summary>
+        protected static void ClickCell(DataGridView g, int row, string col) => ClickCell(g, row, g.Columns[col].Index);
+
+        protected static void ClickCell(DataGridView g, int row, int col)
+        {
+            var bars = new[] { "VerticalScrollBar", "HorizontalScrollBar" }.Select(n => (ScrollBar)typeof(DataGridView).GetProperty(n, Members).GetValue(g)).ToArray();
+            var view = new Size(g.ClientSize.Width - (bars[0].Visible ? bars[0].Width : 0), g.ClientSize.Height - (bars[1].Visible ? bars[1].Height : 0));
+            Point Centre() { var r = g.GetCellDisplayRectangle(col, row, true); return r.Width > 0 && r.Height > 0 ? new Point(r.X + r.Width / 2, r.Y + r.Height / 2) : (Point)view; }
+            if (Centre().Y >= view.Height) Drag(bars[0], g.Rows.Cast<DataGridViewRow>().Take(row).Where(x => x.Visible && !x.Frozen).Sum(x => x.Height));
+            if (Centre().X >= view.Width) Drag(bars[1], g.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible && !x.Frozen && x.DisplayIndex < g.Columns[col].DisplayIndex).Sum(x => x.Width));
+            var at = Centre();
+            Assert.True(at.X < view.Width && at.Y < view.Height, $"cell {row},{col} cannot be brought into view");
+            foreach (int msg in new[] { 0x201, 0x202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
+            {
+                var m = Message.Create(g.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)(at.Y << 16 | at.X));
+                typeof(Control).GetMethod("WndProc", Members).Invoke(g, new object[] { m });
+                Application.DoEvents();
+            }
+        }
+
+        // Moves a scrollbar's thumb as a drag does (the grid scrolls on the bar's Scroll event); the bar cannot go past its end.
+        static void Drag(ScrollBar bar, int to)
+        {
+            if (!bar.Visible) return;
+            to = Math.Min(to, bar.Maximum - bar.LargeChange + 1);
+            Raise(bar, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value, to));
+            bar.Value = to;
         }
 
         protected static void DoubleClick(DataGridView g, int row, int col = 1) => Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(col, row));

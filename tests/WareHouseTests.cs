@@ -16,7 +16,7 @@ namespace Tests
         /// <summary>Types a value into a grid cell as the user does (the form commits the edit itself).</summary>
         static void Type(DataGridView g, int row, string col, string value)
         {
-            g.CurrentCell = g.Rows[row].Cells[col];
+            ClickCell(g, row, col);
             g.BeginEdit(true);
             if (g.EditingControl != null) g.EditingControl.Text = value; else g.CurrentCell.Value = value;
         }
@@ -24,7 +24,7 @@ namespace Tests
         static void DoubleClick(object form, string grid, int row, string col)
         {
             var g = F<DataGridView>(form, grid);
-            g.CurrentCell = g.Rows[row].Cells[col];
+            ClickCell(g, row, col);
             Call(form, grid + "_CellDoubleClick", g, new DataGridViewCellEventArgs(g.Columns[col].Index, row));
         }
 
@@ -180,7 +180,7 @@ namespace Tests
         {
             Click(form, "btn_Ref");
             var dgv = F<DataGridView>(form, "dgv");
-            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["orderid"].Value.ToString() == orderid.ToString()).Cells["orderid"];
+            ClickCell(dgv, dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["orderid"].Value.ToString() == orderid.ToString()).Index, "orderid");
             Click(form, "toolStripButton1");
         }
 
@@ -217,8 +217,7 @@ namespace Tests
             var dgv = F<DataGridView>(form, "dgv");
             int row = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["sel_id"].Value.ToString() == "10000001").Index;
             Type(dgv, row, "shelfno", "B-09");
-            dgv.CurrentCell = dgv.Rows[1 - row].Cells["shelfno"];
-            Application.DoEvents();
+            ClickCell(dgv, 1 - row, "shelfno");
             Assert.Equal("B-09", Db.Scalar("select ShelfNo from tb_stocks where ID = 10000001 and StoreID = 1"));
             Assert.Equal("B-09", Db.Scalar("select ShelfNo from tb_batch_info where ID = 10000001"));
             Assert.Equal("A-02", Db.Scalar("select ShelfNo from tb_stocks where ID = 10000002"));
