@@ -23,7 +23,10 @@ namespace Tests
         static DataRow[] Rows(DataGridView dgv, string filter) => ((DataTable)dgv.DataSource).Select(filter);
         static int RowIndex(DataGridView dgv, DataRow row) => dgv.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem).Row == row).Index;
         static string Next(string sql) => ((int.TryParse(Convert.ToString(Db.Scalar(sql)), out int n) ? n : 0) + 1).ToString().PadLeft(6, '0');
+        /// <summary>The code the add dialogs propose: the highest numeric code plus one (codes with letters are passed over).</summary>
+        static string NextCode(string column, string table) => Next("select max(cast(" + column + " as unsigned)) from " + table + " where " + column + " regexp '^[0-9]+$'");
         static TreeNode Node(TreeView tv, string text) => All(tv.Nodes).First(n => n.Text == text);
+        static void Page(Form form, string text) { var tabs = F<TabControl>(form, "tabControl1"); tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == text); }
         /// <summary>OnDialog, acting once the dialog's own message loop runs (inside the timer tick that finds it, the
         /// message boxes the dialog shows would never be answered under Mono). The dialogs, which their openers leave
         /// undisposed, are disposed with the test: Mono's finalizer would do it at unload and fail there.</summary>
@@ -83,7 +86,7 @@ namespace Tests
             string name = "基础测试企业" + firstcheck;
             Db.Query("delete a from tb_account a join tb_enterprise e on e.BusiId = a.BusiID where e.eName = @n; delete r from tb_receipt_head r join tb_enterprise e on e.BusiId = r.BusiID where e.eName = @n; delete from tb_enterprise where eName = @n", ("@n", name));
             Login();
-            string code = Next("select max(eCode) from tb_enterprise"), region = null;
+            string code = NextCode("eCode", "tb_enterprise"), region = null;
             // Mono builds AppSettings afresh from the configuration it has loaded: the setting is changed there.
             Utils.Comm.GetAppSettingsKeyValue("firstcheck");
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
@@ -111,10 +114,11 @@ namespace Tests
             Assert.Contains("新增成功", Messages);
         }
 
+        /// <summary>The partner has GradeId/TypeId 0, as 导入企业 leaves them: the edit saves the lists' first entries.</summary>
         [Fact]
-        public void BusinessManageFindsPartnerBySpellAndEditsIt()
+        public void BusinessManageFindsAnImportedPartnerBySpellAndEditsIt()
         {
-            Db.Query("delete from tb_enterprise where BusiId = 1000001; insert into tb_enterprise (BusiId, eCode, eName, Spell, GradeId, TypeId, Region_Name, States, IsRoval) values (1000001, '0000001', '基础测试甲', 'JCCSJ', 1, 1, '本省', 0, 3)");
+            Db.Query("delete from tb_enterprise where BusiId = 1000001; insert into tb_enterprise (BusiId, eCode, eName, Spell, GradeId, TypeId, Region_Name, States, IsRoval) values (1000001, '0000001', '基础测试甲', 'JCCSJ', 0, 0, '本省', 0, 3)");
             Login();
             var bm = Open<BusinessManage>("往来企业");
             var dgv = F<DataGridView>(bm, "dgv");
@@ -124,21 +128,47 @@ namespace Tests
             dgv.CurrentCell = dgv.Rows[0].Cells["ename"];
             Dialog<AddBusiness>(d => { Assert.Equal("0000001", F<TextBox>(d, "Ecode").Text); Set(d, "linkman", "王五"); d.btnSave.PerformClick(); });
             Click(bm, "btnEdit");
-            Assert.Equal("王五", Db.Scalar("select LinkMan from tb_enterprise where BusiId = 1000001"));
+            Assert.Equal("王五/1/1", Db.Scalar("select concat_ws('/', LinkMan, GradeId, TypeId) from tb_enterprise where BusiId = 1000001"));
             Assert.Equal("王五", dgv.Rows[0].Cells["linkman"].Value);
             Assert.Equal(new[] { "修改成功" }, Messages);
         }
 
         [Fact]
+        public void AddedPartnerIsEditedOnTheSameScreenKeepingItsFieldsAndTakesTheNextNumericCode()
+        {
+            Db.Query("delete from tb_enterprise where BusiId in (1000011, 1000012) or eName = '基础测试同仁堂'; insert into tb_enterprise (BusiId, eCode, eName, GradeId, TypeId, States, IsRoval) values (1000011, 'KH001', '基础测试字母码', 1, 1, 0, 3), (1000012, '000777', '基础测试数字码', 1, 1, 0, 3)");
+            Login();
+            string code = NextCode("eCode", "tb_enterprise");
+            var bm = Open<BusinessManage>("往来企业");
+            var dgv = F<DataGridView>(bm, "dgv");
+            Dialog<AddBusiness>(d =>
+            {
+                Assert.Equal(code, F<TextBox>(d, "Ecode").Text);
+                foreach (var (box, text) in new[] { ("ename", "基础测试同仁堂"), ("headbyname", "马云飞"), ("head_phone", "1301"), ("qualitybyname", "赵敏"), ("quality_phone", "1302"), ("docuno", "TRT-09") }) Set(d, box, text);
+                d.btnSave.PerformClick();
+            });
+            Click(bm, "btnSave");
+            ClickCell(dgv.Rows[RowIndex(dgv, Rows(dgv, "ename = '基础测试同仁堂'").Single())].Cells["ename"]);
+            Dialog<AddBusiness>(d => { Set(d, "linkman", "王五"); Set(d, "qualitybyname", "赵敏敏"); d.btnSave.PerformClick(); });
+            Click(bm, "btnEdit");
+            Assert.Equal(new[] { "新增成功", "修改成功" }, Messages);
+            Assert.Equal(code + "/王五/马云飞/1301/赵敏敏/1302/TRT-09", Db.Scalar("select concat_ws('/', eCode, LinkMan, HeadByName, Head_Phone, QualityByName, Quality_Phone, DocuNo) from tb_enterprise where eName = '基础测试同仁堂'"));
+        }
+
+        [Fact]
         public void DocumentTypesAndBusinessScopesAreAddedRenamedInTheGridAndDeleted()
         {
-            Db.Query("delete from tb_enterprise_doc_list where DocName like '基础测试%'; delete from tb_enterprise_cope where BusiCope like '基础测试%'");
+            Db.Query("delete from tb_enterprise_doc where DocName like '基础测试%'; delete from tb_enterprise_doc_list where DocName like '基础测试%'; delete from tb_enterprise_cope where BusiCope like '基础测试%';" +
+                     "delete from tb_enterprise where BusiId = 1000002; insert into tb_enterprise (BusiId, eCode, eName, GradeId, TypeId, States, IsRoval) values (1000002, '0000004', '基础测试档案企业', 1, 1, 0, 3)");
             Login();
             var bm = Open<BusinessManage>("往来企业");
             var tabs = F<TabControl>(bm, "tabControl1");
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == "档案类别");
             Set(bm, "tmp_docuname", "基础测试档案"); Set(bm, "tmp_docuno", "91");
             Click(bm, "toolStripButton1");
+            var list = F<DataGridView>(bm, "dgv_List");
+            DoubleClick(list, RowIndex(list, Rows(list, "docname = '基础测试档案'").Single()));
+            Assert.Equal("0/0/0", Db.Scalar("select concat_ws('/', For_Need, Sale_Need, Pro_Need) from tb_enterprise_doc where DocName = '基础测试档案'"));
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == "经营范围");
             Set(bm, "copename", "基础测试范围"); Set(bm, "copeno", "92");
             Click(bm, "toolStripButton2");
@@ -211,6 +241,19 @@ namespace Tests
             Assert.Null(Db.Scalar("select Region_Id from tb_region where Region_Name like '基础测试%'"));
             Assert.DoesNotContain(All(tv.Nodes), n => n.Text.StartsWith("基础测试"));
             Assert.Empty(Rows(dgv, "region_name like '基础测试%'"));
+        }
+
+        [Fact]
+        public void TwoRegionsAreDeletedInOneVisit()
+        {
+            Db.Query("delete from tb_region where Region_Name like '基础测试%'; insert into tb_region (Region_Id, Region_Name, ParentID) values (1000001, '基础测试区一', -1), (1000002, '基础测试区二', -1), (1000003, '基础测试区三', -1)");
+            Login();
+            var bm = Open<BusinessManage>("往来企业");
+            Page(bm, "区域分类维护");
+            var tv = F<TreeView>(bm, "treeView");
+            foreach (string name in new[] { "基础测试区一", "基础测试区二" }) { tv.SelectedNode = Node(tv, name); Click(bm, "toolStripButton9"); }
+            Assert.Equal("基础测试区三", Db.Scalar("select group_concat(Region_Name) from tb_region where Region_Name like '基础测试%'"));
+            Assert.Equal(new object[] { "基础测试区三" }, Rows(F<DataGridView>(bm, "dgv_region"), "region_name like '基础测试%'").Select(r => r["region_name"]));
         }
 
         [Fact]

@@ -53,6 +53,17 @@ namespace Tests
 
         protected static void DoubleClick(DataGridView g, int row, int col = 1) => Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(col, row));
 
+        /// <summary>Clicks a grid cell with the mouse, its row scrolled into view first, as a user picks a row.</summary>
+        protected static void ClickCell(DataGridViewCell cell)
+        {
+            var g = cell.DataGridView;
+            if (!cell.Displayed) g.FirstDisplayedScrollingRowIndex = cell.RowIndex;
+            var r = g.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Raise(g, "OnMouseDown", e);
+            Raise(g, "OnMouseUp", e);
+        }
+
         /// <summary>Logs in as the given user through the program's login form (fills ShareUser.Operator).</summary>
         protected void Login(string code = "admin", string password = "123456")
         {

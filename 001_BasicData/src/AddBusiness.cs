@@ -117,6 +117,11 @@ namespace BasicData
                     dr.SetField<string>("ename", model.eName);
                     dr.SetField<string>("linkman", model.LinkMan);
                     dr.SetField<string>("phone", model.Phone);
+                    dr.SetField<string>("headbyname", model.HeadByName);
+                    dr.SetField<string>("head_phone", model.Head_Phone);
+                    dr.SetField<string>("qualitybyname", model.QualityByName);
+                    dr.SetField<string>("quality_phone", model.Quality_Phone);
+                    dr.SetField<string>("docuno", model.DocuNo);
                     dr.SetField<string>("gmppermit", model.GmpPermit);
                     dr.SetField<DateTime?>("gmpdate", model.GmpDate);
                     dr.SetField<string>("bank", model.Bank);
@@ -212,7 +217,6 @@ namespace BasicData
                     it.LegalDate,
                     it.Legal_Person,
                     it.QualityBy,
-                    it.QualityByName,
                     it.QualityDate,
                     it.Busi_Check,
                     it.Busi_Year,
@@ -311,9 +315,11 @@ namespace BasicData
                 isfor.Checked = _dgv.CurrentRow.Cells["isfor"].Value.ToString() == "1" ? true : false;
                 issale.Checked = _dgv.CurrentRow.Cells["issale"].Value.ToString() == "1" ? true : false;
                 region.Text = _dgv.CurrentRow.Cells["sel_region_name"].Value.ToString();
-                // An empty cell becomes 0.
+                // An empty cell becomes 0. An id not in the list leaves the combo on its first entry.
                 grade.SelectedValue = long.Parse(_dgv.CurrentRow.Cells["gradeid"].Value.ToString() == "" ? "0" : _dgv.CurrentRow.Cells["gradeid"].Value.ToString());
                 category.SelectedValue = long.Parse(_dgv.CurrentRow.Cells["sel_typeid"].Value.ToString() == "" ? "0" : _dgv.CurrentRow.Cells["sel_typeid"].Value.ToString());
+                if (grade.SelectedIndex < 0) grade.SelectedIndex = 0;
+                if (category.SelectedIndex < 0) category.SelectedIndex = 0;
                 islock.Checked = _dgv.CurrentRow.Cells["islock"].Value.ToString() == "1" ? true : false;
                 nature.SelectedIndex = Comm.TryStrToIntDef(_dgv.CurrentRow.Cells["nature"].Value.ToString(), 0);
                 chaincode.Text = _dgv.CurrentRow.Cells["chaincode"].Value.ToString();
@@ -330,15 +336,15 @@ namespace BasicData
 
         }
         /// <summary>
-        /// Suggests the next company code: the highest stored eCode plus one, six digits wide. For
-        /// example, a highest code of "000123" gives "000124", and "123456" gives "123457". A
-        /// maximum that converts to 0 gives "000001".
+        /// Suggests the next company code: the highest numeric eCode plus one, six digits wide. For
+        /// example, a highest code of "000123" gives "000124", and "123456" gives "123457". Codes
+        /// with letters are passed over; with no numeric code the result is "000001".
         /// </summary>
         private void label1_Click(object sender, EventArgs e)
         {
             //自动生成企业代码
 
-            int saleOID = SqlSugarConfig.Instance.Queryable<TB_Enterprise>().Max(it => it.eCode).ObjToInt();
+            int saleOID = SqlSugarConfig.Instance.Queryable<TB_Enterprise>().Select(it => it.eCode).ToList().Select(c => c.ObjToInt()).DefaultIfEmpty().Max();
             int NewOID = 0;
             string SaleCode = string.Empty;
             NewOID = saleOID + 1;

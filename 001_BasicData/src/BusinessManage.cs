@@ -5,6 +5,7 @@ using SqlSugarORM;
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Utils;
 using Yitter.IdGenerator;
@@ -383,17 +384,17 @@ namespace BasicData
             {
                 // Storageable checks the key against the database and splits the entity into an
                 // insert part and an update part, so only one of the two commands below does any
-                // work. A flag cell whose text is not exactly "0" counts as required: "1", "True"
-                // and an empty cell all give 1.
+                // work. Only a flag cell holding "1" counts as required; "0" and an empty cell
+                // give 0.
                 var storageable = SqlSugarConfig.Instance.Storageable(new TB_Enterprise_Doc
                 {
                     DocId = long.Parse(dgv_List.Rows[e.RowIndex].Cells["sel_docid"].Value.ToString()),
                     BusiId = long.Parse(dgv.CurrentRow.Cells["busiid"].Value.ToString()),
                     DocName = dgv_List.Rows[e.RowIndex].Cells["sel_docname"].Value.ToString(),
                     DocNO = dgv_List.Rows[e.RowIndex].Cells["sel_docno"].Value.ToString(),
-                    For_Need = byte.Parse(dgv_List.Rows[e.RowIndex].Cells["for_need"].Value.ToString() == "0" ? "0" : "1"),
-                    Sale_Need = byte.Parse(dgv_List.Rows[e.RowIndex].Cells["sale_need"].Value.ToString() == "0" ? "0" : "1"),
-                    Pro_Need = byte.Parse(dgv_List.Rows[e.RowIndex].Cells["pro_need"].Value.ToString() == "0" ? "0" : "1"),
+                    For_Need = byte.Parse(dgv_List.Rows[e.RowIndex].Cells["for_need"].Value.ToString() == "1" ? "1" : "0"),
+                    Sale_Need = byte.Parse(dgv_List.Rows[e.RowIndex].Cells["sale_need"].Value.ToString() == "1" ? "1" : "0"),
+                    Pro_Need = byte.Parse(dgv_List.Rows[e.RowIndex].Cells["pro_need"].Value.ToString() == "1" ? "1" : "0"),
                     Remarks = dgv_List.Rows[e.RowIndex].Cells["sel_remarks"].Value.ToString()
                 }).ToStorage();
                 storageable.AsInsertable.ExecuteCommand();//不存在插入
@@ -679,11 +680,8 @@ namespace BasicData
                     var result = SqlSugarConfig.Instance.Deleteable<TB_Region>().Where(exp).ExecuteCommand();
                     if (dgv_region.Rows.Count > 0)
                     {
-                        // The row's index in the DataTable is used as the grid index. This holds
-                        // only while the grid shows the table's rows in their own order, with no
-                        // sort or filter applied.
-                        DataRow[] dr = ((DataTable)dgv_region.DataSource).Select("region_id=" + long.Parse(treeView.SelectedNode.Tag.ToString()).ToString());
-                        int Index = ((DataTable)dgv_region.DataSource).Rows.IndexOf(dr[0]);
+                        // The grid row is found by its region id.
+                        int Index = dgv_region.Rows.Cast<DataGridViewRow>().First(r => r.Cells["regionid"].Value.ToString() == treeView.SelectedNode.Tag.ToString()).Index;
                         dgv_region.Rows.RemoveAt(Index);
                     }
                     treeView.SelectedNode.Remove();
