@@ -290,9 +290,13 @@ namespace Tests
                 Click(form, "btnAdd");
                 Assert.Equal(no + "/-1/1", Db.Scalar("select concat(DepartNo, '/', ParentID, '/', IsActive) from tb_department where Depart_Name = '基础测试部门'"));
                 Assert.Single(Rows(F<DataGridView>(form, "dgv"), "depart_name = '基础测试部门'"));
+                tv.SelectedNode = Node(tv, "基础测试部门");
+                Dialog<AddDepart>(d => { Set(d, "childName", "基础测试部门甲"); d.btnSave.PerformClick(); d.Close(); });
+                Click(form, "btnEdit");
+                Assert.Equal(no, Db.Scalar("select DepartNo from tb_department where Depart_Name = '基础测试部门甲'"));
                 form = Open<DepartManage>("部门管理");
                 tv = F<TreeView>(form, "treeView");
-                tv.SelectedNode = Node(tv, "基础测试部门");
+                tv.SelectedNode = Node(tv, "基础测试部门甲");
                 Dialog<AddDepart>(d => { Set(d, "childName", "基础测试部门改"); d.btnSave.PerformClick(); });
                 Click(form, "btnEdit");
                 Assert.Equal(no, Db.Scalar("select DepartNo from tb_department where Depart_Name = '基础测试部门改'"));
@@ -311,13 +315,13 @@ namespace Tests
                 var form = Open<OrganManage>("机构管理");
                 var tv = F<TreeView>(form, "treeView");
                 tv.SelectedNode = Node(tv, "总公司");
-                Dialog<AddOrgan>(d => { Set(d, "orgname", "基础测试机构"); d.btnSave.PerformClick(); });
+                Dialog<AddOrgan>(d => { Set(d, "orgname", "基础测试机构"); Set(d, "address", "滨江路1号"); Set(d, "phone", "0571-1"); d.btnSave.PerformClick(); });
                 Click(form, "btnAdd");
                 Assert.Equal("001", Db.Scalar("select OrgCode from tb_organ where OrgName = '基础测试机构'"));
                 tv.SelectedNode = Node(tv, "基础测试机构");
                 Dialog<AddOrgan>(d => { Set(d, "orgname", "基础测试机构改"); Set(d, "leader", "赵六"); d.btnSave.PerformClick(); });
                 Click(form, "btnEdit");
-                Assert.Equal("赵六", Db.Scalar("select Leader from tb_organ where OrgName = '基础测试机构改'"));
+                Assert.Equal("滨江路1号/赵六/0571-1", Db.Scalar("select concat_ws('/', Address, Leader, Phone) from tb_organ where OrgName = '基础测试机构改'"));
                 Assert.Equal("总公司", Db.Scalar("select OrgName from tb_organ where OrgId = 1"));
             }
             finally { Db.Query(clean); }
@@ -326,14 +330,18 @@ namespace Tests
         [Fact]
         public void AddWaresNumbersAddsAndEditsAProductFromTheProductList()
         {
-            Db.Query("delete from tb_wares where TradeName like '基础测试药品%'");
+            Db.Query("delete from tb_wares where TradeName like '基础测试药品%' or Id in (1000011, 1000012); insert into tb_wares (Id, Code, TradeName) values (1000011, 'YP001', '基础测试字母码'), (1000012, '000777', '基础测试数字码')");
             Login();
-            string code = Next("select max(Code) from tb_wares");
+            string code = NextCode("Code", "tb_wares");
             var form = Open<WaresManage>("商品资料");
             var dgv = F<DataGridView>(form, "dgv");
-            Dialog<AddWares>(d => { Assert.Equal(code, F<TextBox>(d, "Code").Text); Set(d, "tradename", "基础测试药品"); d.btnSave.PerformClick(); });
+            Dialog<AddWares>(d => { Assert.Equal(code, F<TextBox>(d, "Code").Text); Set(d, "tradename", "基础测试药品"); Set(d, "piece", "100"); d.btnSave.PerformClick(); });
             Click(form, "btnAdd");
             Assert.Equal(code + "/JCCSYP/0/1", Db.Scalar("select concat(Code, '/', Spell, '/', IsRoval, '/', Creator_Id) from tb_wares where TradeName = '基础测试药品'"));
+            ClickCell(dgv.Rows[RowIndex(dgv, Rows(dgv, "tradename = '基础测试药品'").Single())].Cells["code"]);
+            Dialog<AddWares>(d => { Set(d, "specs", "10mg"); d.btnSave.PerformClick(); });
+            Click(form, "btnEdit");
+            Assert.Equal("10mg/100", Db.Scalar("select concat_ws('/', Specs, Piece) from tb_wares where TradeName = '基础测试药品'"));
             form = Open<WaresManage>("商品资料");
             dgv = F<DataGridView>(form, "dgv");
             dgv.CurrentCell = dgv.Rows[RowIndex(dgv, Rows(dgv, "tradename = '基础测试药品'").Single())].Cells["code"];
@@ -341,7 +349,7 @@ namespace Tests
             Click(form, "btnEdit");
             Assert.Equal("10mg*12", Db.Scalar("select Specs from tb_wares where TradeName = '基础测试药品'"));
             Assert.Equal("10mg*12", dgv.CurrentRow.Cells["specs"].Value);
-            Assert.Equal(new[] { "新增成功", "修改成功" }, Messages);
+            Assert.Equal(new[] { "新增成功", "修改成功", "修改成功" }, Messages);
         }
 
         [Fact]

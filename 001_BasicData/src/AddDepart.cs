@@ -64,6 +64,7 @@ namespace BasicData
                 node.Tag = maxId;
                 //选项显示的文字
                 node.Text =childName.Text;
+                node.ToolTipText = DepartNo.Text;
                 _treeView.SelectedNode.Nodes.Add(node);
 
 

@@ -105,6 +105,17 @@ namespace BasicData
                 orgcode.Tag = _treeView.SelectedNode.ToolTipText==""?"1": _treeView.SelectedNode.ToolTipText;
                 orgcode.Text = _treeView.SelectedNode.Tag.ToString();
                 orgname.Text = _DepartName;
+                // In edit mode the stored address, leader and phone are shown, so only what the
+                // user changes is written back.
+                if (!btnSave.Tag.ToString().Equals("0"))
+                {
+                    foreach (TB_Organ organ in SqlSugarConfig.Instance.Queryable<TB_Organ>().Where(it => it.OrgId == long.Parse(orgcode.Tag.ToString())).ToList())
+                    {
+                        address.Text = organ.Address;
+                        leader.Text = organ.Leader;
+                        phone.Text = organ.Phone;
+                    }
+                }
             }
         }
 

@@ -201,6 +201,9 @@ namespace BasicData
                         DR.SetField("drugnumber", tbWares.DrugNumber);
                         DR.SetField("attention", tbWares.Attention);
                         DR.SetField("indate", tbWares.Indate);
+                        DR.SetField("piece", tbWares.Piece);
+                        DR.SetField("spell", tbWares.Spell);
+                        DR.SetField("creator_id", tbWares.Creator_Id);
                         DR.SetField("barcode", tbWares.BarCode);
                         DR.SetField("quality_standard", tbWares.Quality_Standard);
                         DR.SetField("adverse", tbWares.Adverse);
@@ -356,10 +359,10 @@ namespace BasicData
 
         private void label1_Click(object sender, EventArgs e)
         {
-            // Codes are padded to six digits. A stored maximum of "000041" becomes 41, then 42,
-            // then "000042". A six-digit maximum such as 999999 yields 1000000, because PadLeft
-            // never shortens.
-            int iSer = SqlSugarConfig.Instance.Queryable<TB_Wares>().Max(it => it.Code).ObjToInt();
+            // Codes are padded to six digits. A numeric maximum of "000041" becomes 41, then 42,
+            // then "000042"; codes with letters are passed over. A six-digit maximum such as
+            // 999999 yields 1000000, because PadLeft never shortens.
+            int iSer = SqlSugarConfig.Instance.Queryable<TB_Wares>().Select(it => it.Code).ToList().Select(c => c.ObjToInt()).DefaultIfEmpty().Max();
             int iNewCode = 0;
             string sNewCode=string.Empty;
             iNewCode = iSer + 1;
