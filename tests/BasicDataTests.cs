@@ -378,16 +378,18 @@ namespace Tests
             Db.Query("delete d from tb_enterprise_doc d join tb_enterprise e on e.BusiId = d.BusiId where e.eName like '基础测试导入%'; delete a from tb_account a join tb_enterprise e on e.BusiId = a.BusiID where e.eName like '基础测试导入%'; delete r from tb_receipt_head r join tb_enterprise e on e.BusiId = r.BusiID where e.eName like '基础测试导入%'; delete from tb_enterprise where eName like '基础测试导入%'; delete from tb_enterprise_doc_list where DocName = '基础测试证照'");
             string[] head = { "busiid", "ecode", "ename", "address", "linkman", "phone", "issale", "isfor", "docuno", "docname", "permitno", "bank", "bankcode", "taxno", "legal_person", "headbyname", "qualitybyname", "shipaddress", "receiver", "recphone", "enddate", "busipermit", "busi_check", "busi_year", "medcode" };
             string path = Sheet(head, new[] { "", "0000002", "基础测试导入甲", "", "", "", "1", "0", "", "基础测试证照", "P1", "", "", "", "", "", "", "", "", "", "2030-01-01", "", "", "", "" },
-                                      new[] { "", "0000003", "基础测试导入乙", "", "", "", "0", "1", "", "基础测试证照", "P2", "", "", "", "", "", "", "", "", "", "2030-01-01", "", "", "", "" });
+                                      new[] { "", "0000003", "基础测试导入乙", "", "", "", "0", "1", "", "基础测试证照", "P2", "", "", "", "", "", "", "", "", "", "2030-01-01", "", "", "", "" },
+                                      new[] { "", "0000002", "基础测试导入甲", "", "", "", "1", "0", "", "营业执照", "P3", "", "", "", "", "", "", "", "", "", "2030-01-01", "", "", "", "" });
             Login();
             var form = Open<ExportEnterPrise>("导入企业");
             OnFileDialog(path);
             Click(form, "Open");
-            Assert.Equal(2, F<DataGridView>(form, "dgv").Rows.Count);
+            Assert.Equal(3, F<DataGridView>(form, "dgv").Rows.Count);
             Click(form, "Btn_Save");
             WaitFor("导入成功");
-            var rows = Db.Query("select e.eCode, e.IsRoval, e.IsSale, (select group_concat(d.PermitNo) from tb_enterprise_doc d where d.BusiId = e.BusiId) docs, (select count(*) from tb_account a where a.BusiID = e.BusiId) acc, (select count(*) from tb_receipt_head r where r.BusiID = e.BusiId) rh from tb_enterprise e where e.eName like '基础测试导入%' order by e.eCode");
-            Assert.Equal(new[] { "0000002/3/1/P1/1/1", "0000003/3/0/P2/1/1" }, rows.Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)));
+            var rows = Db.Query("select e.eCode, e.IsRoval, e.IsSale, (select group_concat(d.PermitNo order by d.PermitNo) from tb_enterprise_doc d where d.BusiId = e.BusiId) docs, (select count(*) from tb_account a where a.BusiID = e.BusiId) acc, (select count(*) from tb_receipt_head r where r.BusiID = e.BusiId) rh from tb_enterprise e where e.eName like '基础测试导入%' order by e.eCode");
+            Assert.Equal(new[] { "0000002/3/1/P1,P3/1/1", "0000003/3/0/P2/1/1" }, rows.Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)));
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from tb_enterprise_doc_list where DocName = '营业执照'")));
         }
 
         [Fact]
@@ -397,8 +399,8 @@ namespace Tests
                      "delete from tb_water where ID in (select id from t); delete from tb_stocks where ID in (select id from t); delete from tb_stocks_depart where ID in (select id from t);" +
                      "delete from tb_batch where ID in (select id from t); delete from tb_batch_info where ID in (select id from t); delete from tb_wares where Id in (select id from t)");
             string[] head = { "id", "code", "tradename", "specs", "enterprise", "unit", "address", "scalar", "batch", "indate", "prodate", "drugnumber", "costprice", "saleprice", "minprice", "bidprice", "retailprice", "dosage", "holder", "filingno", "temperature", "humidity", "barcode", "quality_standard", "piece", "days", "docuno", "storage_conditions", "entrust", "entrust_address", "category", "validity" };
-            string[] Line(string batch, string scalar, string cost) => new[] { "", "0000011", "基础测试导入药A", "10mg", "厂家", "盒", "", scalar, batch, "2027-01-01", "2025-01-01", "", cost, "5", "4", cost, "6", "", "", "", "", "", "", "", "10", "24", "", "", "", "", "西药", "" };
-            string path = Sheet(head, Line("B1", "10", "2"), Line("B2", "5", "3"));
+            string[] Line(string batch, string scalar, string cost, string ware = "A") => new[] { "", ware == "A" ? "0000011" : "0000012", "基础测试导入药" + ware, "10mg", "厂家", "盒", "", scalar, batch, "2027-01-01", "2025-01-01", "", cost, "5", "4", cost, "6", "", "", "", "", "", "", "", "10", "24", "", "", "", "", "西药", "" };
+            string path = Sheet(head, Line("B1", "10", "2"), Line("C1", "1", "1", "B"), Line("B2", "5", "3"));
             Login();
             var form = Open<ExportWares>("导入商品");
             OnFileDialog(path);
@@ -406,6 +408,7 @@ namespace Tests
             Click(form, "Btn_Save");
             WaitFor("导入成功");
             Assert.Equal("3/1/5.0000/2", Db.Scalar("select concat(IsRoval, '/', States, '/', SalePrice, '/', (select count(*) from tb_batch_info b where b.ID = w.Id)) from tb_wares w where TradeName = '基础测试导入药A'"));
+            Assert.Equal("C1", Db.Scalar("select group_concat(b.Batch) from tb_batch_info b join tb_wares w on w.Id = b.ID where w.TradeName = '基础测试导入药B'"));
             Assert.Equal("1/15.0000/35.0000", Db.Scalar("select concat(k.StoreID, '/', k.Scalar, '/', k.Amount) from tb_stocks k join tb_wares w on w.Id = k.ID where w.TradeName = '基础测试导入药A'"));
             Assert.Equal(new[] { "B1/1/10.0000/001/10.0000", "B2/1/5.0000/001/5.0000" }, Db.Query(
                 "select concat(c.Batch, '/', b.StoreID, '/', b.Scalar, '/', s.DepartNo, '/', s.Scalar) from tb_batch_info c join tb_wares w on w.Id = c.ID join tb_batch b on b.BatchID = c.BatchID join tb_stocks_depart s on s.BatchID = c.BatchID where w.TradeName = '基础测试导入药A' order by c.Batch")
@@ -413,6 +416,18 @@ namespace Tests
             Assert.Equal(new[] { "B1/10.0000/10.0000/10.0000/期初", "B2/5.0000/15.0000/5.0000/期初" }, Db.Query(
                 "select concat(r.Batch, '/', r.InScalar, '/', r.Total, '/', r.Total_Batch, '/', r.Remarks) from tb_water r join tb_wares w on w.Id = r.ID where w.TradeName = '基础测试导入药A' order by r.WaterID")
                 .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        [Fact]
+        public void ClosingAnImportScreenRemovesItsOwnTab()
+        {
+            Login();
+            Open<BusinessManage>("往来企业");
+            foreach (var open in new Func<Form>[] { () => Open<ExportWares>("导入商品"), () => Open<ExportEnterPrise>("导入企业") })
+            {
+                Click(open(), "Btn_Close");
+                Assert.Equal(new[] { "往来企业" }, Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+            }
         }
 
         /// <summary>Answers the next file dialog (Mono's dialog form) with the given file.</summary>

@@ -71,10 +71,12 @@ namespace BasicData.SysManage
                     {
                         for (int i = 0; i < dgv.Rows.Count; i++)
                         {
-                            // Doc names are kept once per file. DocNO is the 1-based grid row
-                            // where a name first appears, so names first seen on rows 1 and 4 get
-                            // "1" and "4".
-                            bool has1 = dl.Any(p => p.DocName == dgv.Rows[i].Cells["docname"].Value.ToString());
+                            // Doc names are kept once per file, and a name already in the doc
+                            // list is not added again. DocNO is the 1-based grid row where a new
+                            // name first appears, so names first seen on rows 1 and 4 get "1" and
+                            // "4".
+                            bool has1 = dl.Any(p => p.DocName == dgv.Rows[i].Cells["docname"].Value.ToString())
+                                || db.Queryable<TB_Enterprise_Doc_List>().Where(it => it.DocName == dgv.Rows[i].Cells["docname"].Value.ToString()).Count() > 0;
                             if (!has1)
                             {
                                 var options = new IdGeneratorOptions { WorkerId = 1 };
@@ -137,6 +139,14 @@ namespace BasicData.SysManage
                                     MedCode = dgv.Rows[i].Cells["medcode"].Value.ToString(),
                                     IsRoval = 3
                                 });
+                                acc.Add(new TB_Account
+                                {
+                                    BusiID = busiid
+                                });
+                                rh.Add(new TB_Receipt_Head
+                                {
+                                    BusiID = busiid
+                                });
                             }
                             else
                             {
@@ -165,17 +175,6 @@ namespace BasicData.SysManage
                                     }
                                 }
                             }
-                            // One account and one receipt head are added per grid row, not per
-                            // company, so two rows sharing an ecode give two of each for the same
-                            // BusiId.
-                            acc.Add(new TB_Account
-                            {
-                                BusiID = busiid
-                            });
-                            rh.Add(new TB_Receipt_Head
-                            {
-                                BusiID = busiid
-                            });
                         }
                         // The four inserts commit together or roll back together.
                         db.BeginTran();
@@ -228,8 +227,7 @@ namespace BasicData.SysManage
             // is not cleared. Cancel is the default button.
             if (dgv.Rows.Count > 0)
             {
-                // Tag must hold the TabControl hosting this form. The tab index comes from
-                // Comm.TryStrToIntDef over the form's Text, with default 0.
+                // Tag must hold the TabControl hosting this form; its selected page is removed.
                 DialogResult result = MessageBox.Show("请先保存数据再关闭,要关闭吗", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (result == DialogResult.Cancel)
                 {
@@ -237,13 +235,13 @@ namespace BasicData.SysManage
                 }
                 else
                 {
-                    ((TabControl)this.Tag).TabPages.RemoveAt(Comm.TryStrToIntDef(this.Text.ToString(), 0));
+                    ((TabControl)this.Tag).TabPages.RemoveAt(((TabControl)this.Tag).SelectedIndex);
                     e.Cancel = false;
                 }
             }
             else
             {
-                ((TabControl)this.Tag).TabPages.RemoveAt(Comm.TryStrToIntDef(this.Text.ToString(), 0));
+                ((TabControl)this.Tag).TabPages.RemoveAt(((TabControl)this.Tag).SelectedIndex);
             }
         }
         /// <summary>

@@ -82,9 +82,8 @@ namespace BasicData.SysManage
                         db.Deleteable<TB_ExpData>().Where(it => it.RecNO > 0).ExecuteCommand();
                         for (int i = 0; i < dgv.Rows.Count; i++)
                         {
-                            // A row whose code was already seen adds no product and keeps the
-                            // current WareId, which is the id of the most recently added product,
-                            // not a lookup by code.
+                            // A row whose code was already seen adds no product and takes the id
+                            // of the product added for that code.
                             bool flag = wareModels.Any(p => p.Code == dgv.Rows[i].Cells["code"].Value.ToString());
                             if (!flag)
                             {
@@ -122,6 +121,10 @@ namespace BasicData.SysManage
                                     States = 1,
                                     IsRoval = 3
                                 });
+                            }
+                            else
+                            {
+                                WareId = wareModels.First(p => p.Code == dgv.Rows[i].Cells["code"].Value.ToString()).Id;
                             }
                             // The id is written back into the grid because the batch check and the
                             // staging record both read it from the cell rather than from WareId.
@@ -234,14 +237,14 @@ namespace BasicData.SysManage
                     e.Cancel = true;
                 else
                 {
-                    ((TabControl)this.Tag).TabPages.RemoveAt(Utils.Comm.TryStrToIntDef(this.Text.ToString(), 0));
+                    ((TabControl)this.Tag).TabPages.RemoveAt(((TabControl)this.Tag).SelectedIndex);
                     e.Cancel = false;
                 }
 
             }
             else
             {
-                ((TabControl)this.Tag).TabPages.RemoveAt(Utils.Comm.TryStrToIntDef(this.Text.ToString(), 0));
+                ((TabControl)this.Tag).TabPages.RemoveAt(((TabControl)this.Tag).SelectedIndex);
             }
         }
 
