@@ -25,6 +25,12 @@ namespace Tests
         static string Next(string sql) => ((int.TryParse(Convert.ToString(Db.Scalar(sql)), out int n) ? n : 0) + 1).ToString().PadLeft(6, '0');
         /// <summary>The code the add dialogs propose: the highest numeric code plus one (codes with letters are passed over).</summary>
         static string NextCode(string column, string table) => Next("select max(cast(" + column + " as unsigned)) from " + table + " where " + column + " regexp '^[0-9]+$'");
+        /// <summary>Stores a code with letters (as imports bring) and 000777 in the table; returns the code to propose next.</summary>
+        static string AfterCodes(string table, string id, string column, string name, string letters)
+        {
+            Db.Query("delete from " + table + " where " + id + " in (1000011, 1000012); insert into " + table + " (" + id + ", " + column + ", " + name + ") values (1000011, @l, '基础测试字母码'), (1000012, '000777', '基础测试数字码')", ("@l", letters));
+            return NextCode(column, table);
+        }
         static TreeNode Node(TreeView tv, string text) => All(tv.Nodes).First(n => n.Text == text);
         static void Page(Form form, string text) { var tabs = F<TabControl>(form, "tabControl1"); tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == text); }
         /// <summary>OnDialog, acting once the dialog's own message loop runs (inside the timer tick that finds it, the
@@ -136,9 +142,9 @@ namespace Tests
         [Fact]
         public void AddedPartnerIsEditedOnTheSameScreenKeepingItsFieldsAndTakesTheNextNumericCode()
         {
-            Db.Query("delete from tb_enterprise where BusiId in (1000011, 1000012) or eName = '基础测试同仁堂'; insert into tb_enterprise (BusiId, eCode, eName, GradeId, TypeId, States, IsRoval) values (1000011, 'KH001', '基础测试字母码', 1, 1, 0, 3), (1000012, '000777', '基础测试数字码', 1, 1, 0, 3)");
+            Db.Query("delete from tb_enterprise where eName = '基础测试同仁堂'");
+            string code = AfterCodes("tb_enterprise", "BusiId", "eCode", "eName", "KH001");
             Login();
-            string code = NextCode("eCode", "tb_enterprise");
             var bm = Open<BusinessManage>("往来企业");
             var dgv = F<DataGridView>(bm, "dgv");
             Dialog<AddBusiness>(d =>
@@ -330,9 +336,9 @@ namespace Tests
         [Fact]
         public void AddWaresNumbersAddsAndEditsAProductFromTheProductList()
         {
-            Db.Query("delete from tb_wares where TradeName like '基础测试药品%' or Id in (1000011, 1000012); insert into tb_wares (Id, Code, TradeName) values (1000011, 'YP001', '基础测试字母码'), (1000012, '000777', '基础测试数字码')");
+            Db.Query("delete from tb_wares where TradeName like '基础测试药品%'");
+            string code = AfterCodes("tb_wares", "Id", "Code", "TradeName", "YP001");
             Login();
-            string code = NextCode("Code", "tb_wares");
             var form = Open<WaresManage>("商品资料");
             var dgv = F<DataGridView>(form, "dgv");
             Dialog<AddWares>(d => { Assert.Equal(code, F<TextBox>(d, "Code").Text); Set(d, "tradename", "基础测试药品"); Set(d, "piece", "100"); d.btnSave.PerformClick(); });
