@@ -23,7 +23,16 @@ namespace Tests
         static DataRow[] Rows(DataGridView dgv, string filter) => ((DataTable)dgv.DataSource).Select(filter);
         static int RowIndex(DataGridView dgv, DataRow row) => dgv.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem).Row == row).Index;
         static string Next(string sql) => ((int.TryParse(Convert.ToString(Db.Scalar(sql)), out int n) ? n : 0) + 1).ToString().PadLeft(6, '0');
+        /// <summary>The code the add dialogs propose: the highest numeric code plus one (codes with letters are passed over).</summary>
+        static string NextCode(string column, string table) => Next("select max(cast(" + column + " as unsigned)) from " + table + " where " + column + " regexp '^[0-9]+$'");
+        /// <summary>Stores a code with letters (as imports bring) and 000777 in the table; returns the code to propose next.</summary>
+        static string AfterCodes(string table, string id, string column, string name, string letters)
+        {
+            Db.Query("delete from " + table + " where " + id + " in (1000011, 1000012); insert into " + table + " (" + id + ", " + column + ", " + name + ") values (1000011, @l, '基础测试字母码'), (1000012, '000777', '基础测试数字码')", ("@l", letters));
+            return NextCode(column, table);
+        }
         static TreeNode Node(TreeView tv, string text) => All(tv.Nodes).First(n => n.Text == text);
+        static void Page(Form form, string text) { var tabs = F<TabControl>(form, "tabControl1"); tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == text); }
         /// <summary>OnDialog, acting once the dialog's own message loop runs (inside the timer tick that finds it, the
         /// message boxes the dialog shows would never be answered under Mono). The dialogs, which their openers leave
         /// undisposed, are disposed with the test: Mono's finalizer would do it at unload and fail there.</summary>
@@ -83,7 +92,7 @@ namespace Tests
             string name = "基础测试企业" + firstcheck;
             Db.Query("delete a from tb_account a join tb_enterprise e on e.BusiId = a.BusiID where e.eName = @n; delete r from tb_receipt_head r join tb_enterprise e on e.BusiId = r.BusiID where e.eName = @n; delete from tb_enterprise where eName = @n", ("@n", name));
             Login();
-            string code = Next("select max(eCode) from tb_enterprise"), region = null;
+            string code = NextCode("eCode", "tb_enterprise"), region = null;
             // Mono builds AppSettings afresh from the configuration it has loaded: the setting is changed there.
             Utils.Comm.GetAppSettingsKeyValue("firstcheck");
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
@@ -111,10 +120,11 @@ namespace Tests
             Assert.Contains("新增成功", Messages);
         }
 
+        /// <summary>The partner has GradeId/TypeId 0, as 导入企业 leaves them: the edit saves the lists' first entries.</summary>
         [Fact]
-        public void BusinessManageFindsPartnerBySpellAndEditsIt()
+        public void BusinessManageFindsAnImportedPartnerBySpellAndEditsIt()
         {
-            Db.Query("delete from tb_enterprise where BusiId = 1000001; insert into tb_enterprise (BusiId, eCode, eName, Spell, GradeId, TypeId, Region_Name, States, IsRoval) values (1000001, '0000001', '基础测试甲', 'JCCSJ', 1, 1, '本省', 0, 3)");
+            Db.Query("delete from tb_enterprise where BusiId = 1000001; insert into tb_enterprise (BusiId, eCode, eName, Spell, GradeId, TypeId, Region_Name, States, IsRoval) values (1000001, '0000001', '基础测试甲', 'JCCSJ', 0, 0, '本省', 0, 3)");
             Login();
             var bm = Open<BusinessManage>("往来企业");
             var dgv = F<DataGridView>(bm, "dgv");
@@ -124,21 +134,47 @@ namespace Tests
             dgv.CurrentCell = dgv.Rows[0].Cells["ename"];
             Dialog<AddBusiness>(d => { Assert.Equal("0000001", F<TextBox>(d, "Ecode").Text); Set(d, "linkman", "王五"); d.btnSave.PerformClick(); });
             Click(bm, "btnEdit");
-            Assert.Equal("王五", Db.Scalar("select LinkMan from tb_enterprise where BusiId = 1000001"));
+            Assert.Equal("王五/1/1", Db.Scalar("select concat_ws('/', LinkMan, GradeId, TypeId) from tb_enterprise where BusiId = 1000001"));
             Assert.Equal("王五", dgv.Rows[0].Cells["linkman"].Value);
             Assert.Equal(new[] { "修改成功" }, Messages);
         }
 
         [Fact]
+        public void AddedPartnerIsEditedOnTheSameScreenKeepingItsFieldsAndTakesTheNextNumericCode()
+        {
+            Db.Query("delete from tb_enterprise where eName = '基础测试同仁堂'");
+            string code = AfterCodes("tb_enterprise", "BusiId", "eCode", "eName", "KH001");
+            Login();
+            var bm = Open<BusinessManage>("往来企业");
+            var dgv = F<DataGridView>(bm, "dgv");
+            Dialog<AddBusiness>(d =>
+            {
+                Assert.Equal(code, F<TextBox>(d, "Ecode").Text);
+                foreach (var (box, text) in new[] { ("ename", "基础测试同仁堂"), ("headbyname", "马云飞"), ("head_phone", "1301"), ("qualitybyname", "赵敏"), ("quality_phone", "1302"), ("docuno", "TRT-09") }) Set(d, box, text);
+                d.btnSave.PerformClick();
+            });
+            Click(bm, "btnSave");
+            ClickCell(dgv.Rows[RowIndex(dgv, Rows(dgv, "ename = '基础测试同仁堂'").Single())].Cells["ename"]);
+            Dialog<AddBusiness>(d => { Set(d, "linkman", "王五"); Set(d, "qualitybyname", "赵敏敏"); d.btnSave.PerformClick(); });
+            Click(bm, "btnEdit");
+            Assert.Equal(new[] { "新增成功", "修改成功" }, Messages);
+            Assert.Equal(code + "/王五/马云飞/1301/赵敏敏/1302/TRT-09", Db.Scalar("select concat_ws('/', eCode, LinkMan, HeadByName, Head_Phone, QualityByName, Quality_Phone, DocuNo) from tb_enterprise where eName = '基础测试同仁堂'"));
+        }
+
+        [Fact]
         public void DocumentTypesAndBusinessScopesAreAddedRenamedInTheGridAndDeleted()
         {
-            Db.Query("delete from tb_enterprise_doc_list where DocName like '基础测试%'; delete from tb_enterprise_cope where BusiCope like '基础测试%'");
+            Db.Query("delete from tb_enterprise_doc where DocName like '基础测试%'; delete from tb_enterprise_doc_list where DocName like '基础测试%'; delete from tb_enterprise_cope where BusiCope like '基础测试%';" +
+                     "delete from tb_enterprise where BusiId = 1000002; insert into tb_enterprise (BusiId, eCode, eName, GradeId, TypeId, States, IsRoval) values (1000002, '0000004', '基础测试档案企业', 1, 1, 0, 3)");
             Login();
             var bm = Open<BusinessManage>("往来企业");
             var tabs = F<TabControl>(bm, "tabControl1");
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == "档案类别");
             Set(bm, "tmp_docuname", "基础测试档案"); Set(bm, "tmp_docuno", "91");
             Click(bm, "toolStripButton1");
+            var list = F<DataGridView>(bm, "dgv_List");
+            DoubleClick(list, RowIndex(list, Rows(list, "docname = '基础测试档案'").Single()));
+            Assert.Equal("0/0/0", Db.Scalar("select concat_ws('/', For_Need, Sale_Need, Pro_Need) from tb_enterprise_doc where DocName = '基础测试档案'"));
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == "经营范围");
             Set(bm, "copename", "基础测试范围"); Set(bm, "copeno", "92");
             Click(bm, "toolStripButton2");
@@ -214,6 +250,19 @@ namespace Tests
         }
 
         [Fact]
+        public void TwoRegionsAreDeletedInOneVisit()
+        {
+            Db.Query("delete from tb_region where Region_Name like '基础测试%'; insert into tb_region (Region_Id, Region_Name, ParentID) values (1000001, '基础测试区一', -1), (1000002, '基础测试区二', -1), (1000003, '基础测试区三', -1)");
+            Login();
+            var bm = Open<BusinessManage>("往来企业");
+            Page(bm, "区域分类维护");
+            var tv = F<TreeView>(bm, "treeView");
+            foreach (string name in new[] { "基础测试区一", "基础测试区二" }) { tv.SelectedNode = Node(tv, name); Click(bm, "toolStripButton9"); }
+            Assert.Equal("基础测试区三", Db.Scalar("select group_concat(Region_Name) from tb_region where Region_Name like '基础测试%'"));
+            Assert.Equal(new object[] { "基础测试区三" }, Rows(F<DataGridView>(bm, "dgv_region"), "region_name like '基础测试%'").Select(r => r["region_name"]));
+        }
+
+        [Fact]
         public void CategoriesAreAddedAndRenamedFromTheirTree()
         {
             Db.Query("delete from tb_category where Category_Name like '基础测试%'");
@@ -247,9 +296,13 @@ namespace Tests
                 Click(form, "btnAdd");
                 Assert.Equal(no + "/-1/1", Db.Scalar("select concat(DepartNo, '/', ParentID, '/', IsActive) from tb_department where Depart_Name = '基础测试部门'"));
                 Assert.Single(Rows(F<DataGridView>(form, "dgv"), "depart_name = '基础测试部门'"));
+                tv.SelectedNode = Node(tv, "基础测试部门");
+                Dialog<AddDepart>(d => { Set(d, "childName", "基础测试部门甲"); d.btnSave.PerformClick(); d.Close(); });
+                Click(form, "btnEdit");
+                Assert.Equal(no, Db.Scalar("select DepartNo from tb_department where Depart_Name = '基础测试部门甲'"));
                 form = Open<DepartManage>("部门管理");
                 tv = F<TreeView>(form, "treeView");
-                tv.SelectedNode = Node(tv, "基础测试部门");
+                tv.SelectedNode = Node(tv, "基础测试部门甲");
                 Dialog<AddDepart>(d => { Set(d, "childName", "基础测试部门改"); d.btnSave.PerformClick(); });
                 Click(form, "btnEdit");
                 Assert.Equal(no, Db.Scalar("select DepartNo from tb_department where Depart_Name = '基础测试部门改'"));
@@ -268,13 +321,13 @@ namespace Tests
                 var form = Open<OrganManage>("机构管理");
                 var tv = F<TreeView>(form, "treeView");
                 tv.SelectedNode = Node(tv, "总公司");
-                Dialog<AddOrgan>(d => { Set(d, "orgname", "基础测试机构"); d.btnSave.PerformClick(); });
+                Dialog<AddOrgan>(d => { Set(d, "orgname", "基础测试机构"); Set(d, "address", "滨江路1号"); Set(d, "phone", "0571-1"); d.btnSave.PerformClick(); });
                 Click(form, "btnAdd");
                 Assert.Equal("001", Db.Scalar("select OrgCode from tb_organ where OrgName = '基础测试机构'"));
                 tv.SelectedNode = Node(tv, "基础测试机构");
                 Dialog<AddOrgan>(d => { Set(d, "orgname", "基础测试机构改"); Set(d, "leader", "赵六"); d.btnSave.PerformClick(); });
                 Click(form, "btnEdit");
-                Assert.Equal("赵六", Db.Scalar("select Leader from tb_organ where OrgName = '基础测试机构改'"));
+                Assert.Equal("滨江路1号/赵六/0571-1", Db.Scalar("select concat_ws('/', Address, Leader, Phone) from tb_organ where OrgName = '基础测试机构改'"));
                 Assert.Equal("总公司", Db.Scalar("select OrgName from tb_organ where OrgId = 1"));
             }
             finally { Db.Query(clean); }
@@ -284,13 +337,17 @@ namespace Tests
         public void AddWaresNumbersAddsAndEditsAProductFromTheProductList()
         {
             Db.Query("delete from tb_wares where TradeName like '基础测试药品%'");
+            string code = AfterCodes("tb_wares", "Id", "Code", "TradeName", "YP001");
             Login();
-            string code = Next("select max(Code) from tb_wares");
             var form = Open<WaresManage>("商品资料");
             var dgv = F<DataGridView>(form, "dgv");
-            Dialog<AddWares>(d => { Assert.Equal(code, F<TextBox>(d, "Code").Text); Set(d, "tradename", "基础测试药品"); d.btnSave.PerformClick(); });
+            Dialog<AddWares>(d => { Assert.Equal(code, F<TextBox>(d, "Code").Text); Set(d, "tradename", "基础测试药品"); Set(d, "piece", "100"); d.btnSave.PerformClick(); });
             Click(form, "btnAdd");
             Assert.Equal(code + "/JCCSYP/0/1", Db.Scalar("select concat(Code, '/', Spell, '/', IsRoval, '/', Creator_Id) from tb_wares where TradeName = '基础测试药品'"));
+            ClickCell(dgv.Rows[RowIndex(dgv, Rows(dgv, "tradename = '基础测试药品'").Single())].Cells["code"]);
+            Dialog<AddWares>(d => { Set(d, "specs", "10mg"); d.btnSave.PerformClick(); });
+            Click(form, "btnEdit");
+            Assert.Equal("10mg/100", Db.Scalar("select concat_ws('/', Specs, Piece) from tb_wares where TradeName = '基础测试药品'"));
             form = Open<WaresManage>("商品资料");
             dgv = F<DataGridView>(form, "dgv");
             dgv.CurrentCell = dgv.Rows[RowIndex(dgv, Rows(dgv, "tradename = '基础测试药品'").Single())].Cells["code"];
@@ -298,7 +355,7 @@ namespace Tests
             Click(form, "btnEdit");
             Assert.Equal("10mg*12", Db.Scalar("select Specs from tb_wares where TradeName = '基础测试药品'"));
             Assert.Equal("10mg*12", dgv.CurrentRow.Cells["specs"].Value);
-            Assert.Equal(new[] { "新增成功", "修改成功" }, Messages);
+            Assert.Equal(new[] { "新增成功", "修改成功", "修改成功" }, Messages);
         }
 
         [Fact]
@@ -327,16 +384,18 @@ namespace Tests
             Db.Query("delete d from tb_enterprise_doc d join tb_enterprise e on e.BusiId = d.BusiId where e.eName like '基础测试导入%'; delete a from tb_account a join tb_enterprise e on e.BusiId = a.BusiID where e.eName like '基础测试导入%'; delete r from tb_receipt_head r join tb_enterprise e on e.BusiId = r.BusiID where e.eName like '基础测试导入%'; delete from tb_enterprise where eName like '基础测试导入%'; delete from tb_enterprise_doc_list where DocName = '基础测试证照'");
             string[] head = { "busiid", "ecode", "ename", "address", "linkman", "phone", "issale", "isfor", "docuno", "docname", "permitno", "bank", "bankcode", "taxno", "legal_person", "headbyname", "qualitybyname", "shipaddress", "receiver", "recphone", "enddate", "busipermit", "busi_check", "busi_year", "medcode" };
             string path = Sheet(head, new[] { "", "0000002", "基础测试导入甲", "", "", "", "1", "0", "", "基础测试证照", "P1", "", "", "", "", "", "", "", "", "", "2030-01-01", "", "", "", "" },
-                                      new[] { "", "0000003", "基础测试导入乙", "", "", "", "0", "1", "", "基础测试证照", "P2", "", "", "", "", "", "", "", "", "", "2030-01-01", "", "", "", "" });
+                                      new[] { "", "0000003", "基础测试导入乙", "", "", "", "0", "1", "", "基础测试证照", "P2", "", "", "", "", "", "", "", "", "", "2030-01-01", "", "", "", "" },
+                                      new[] { "", "0000002", "基础测试导入甲", "", "", "", "1", "0", "", "营业执照", "P3", "", "", "", "", "", "", "", "", "", "2030-01-01", "", "", "", "" });
             Login();
             var form = Open<ExportEnterPrise>("导入企业");
             OnFileDialog(path);
             Click(form, "Open");
-            Assert.Equal(2, F<DataGridView>(form, "dgv").Rows.Count);
+            Assert.Equal(3, F<DataGridView>(form, "dgv").Rows.Count);
             Click(form, "Btn_Save");
             WaitFor("导入成功");
-            var rows = Db.Query("select e.eCode, e.IsRoval, e.IsSale, (select group_concat(d.PermitNo) from tb_enterprise_doc d where d.BusiId = e.BusiId) docs, (select count(*) from tb_account a where a.BusiID = e.BusiId) acc, (select count(*) from tb_receipt_head r where r.BusiID = e.BusiId) rh from tb_enterprise e where e.eName like '基础测试导入%' order by e.eCode");
-            Assert.Equal(new[] { "0000002/3/1/P1/1/1", "0000003/3/0/P2/1/1" }, rows.Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)));
+            var rows = Db.Query("select e.eCode, e.IsRoval, e.IsSale, (select group_concat(d.PermitNo order by d.PermitNo) from tb_enterprise_doc d where d.BusiId = e.BusiId) docs, (select count(*) from tb_account a where a.BusiID = e.BusiId) acc, (select count(*) from tb_receipt_head r where r.BusiID = e.BusiId) rh from tb_enterprise e where e.eName like '基础测试导入%' order by e.eCode");
+            Assert.Equal(new[] { "0000002/3/1/P1,P3/1/1", "0000003/3/0/P2/1/1" }, rows.Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)));
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from tb_enterprise_doc_list where DocName = '营业执照'")));
         }
 
         [Fact]
@@ -346,8 +405,8 @@ namespace Tests
                      "delete from tb_water where ID in (select id from t); delete from tb_stocks where ID in (select id from t); delete from tb_stocks_depart where ID in (select id from t);" +
                      "delete from tb_batch where ID in (select id from t); delete from tb_batch_info where ID in (select id from t); delete from tb_wares where Id in (select id from t)");
             string[] head = { "id", "code", "tradename", "specs", "enterprise", "unit", "address", "scalar", "batch", "indate", "prodate", "drugnumber", "costprice", "saleprice", "minprice", "bidprice", "retailprice", "dosage", "holder", "filingno", "temperature", "humidity", "barcode", "quality_standard", "piece", "days", "docuno", "storage_conditions", "entrust", "entrust_address", "category", "validity" };
-            string[] Line(string batch, string scalar, string cost) => new[] { "", "0000011", "基础测试导入药A", "10mg", "厂家", "盒", "", scalar, batch, "2027-01-01", "2025-01-01", "", cost, "5", "4", cost, "6", "", "", "", "", "", "", "", "10", "24", "", "", "", "", "西药", "" };
-            string path = Sheet(head, Line("B1", "10", "2"), Line("B2", "5", "3"));
+            string[] Line(string batch, string scalar, string cost, string ware = "A") => new[] { "", ware == "A" ? "0000011" : "0000012", "基础测试导入药" + ware, "10mg", "厂家", "盒", "", scalar, batch, "2027-01-01", "2025-01-01", "", cost, "5", "4", cost, "6", "", "", "", "", "", "", "", "10", "24", "", "", "", "", "西药", "" };
+            string path = Sheet(head, Line("B1", "10", "2"), Line("C1", "1", "1", "B"), Line("B2", "5", "3"));
             Login();
             var form = Open<ExportWares>("导入商品");
             OnFileDialog(path);
@@ -355,6 +414,7 @@ namespace Tests
             Click(form, "Btn_Save");
             WaitFor("导入成功");
             Assert.Equal("3/1/5.0000/2", Db.Scalar("select concat(IsRoval, '/', States, '/', SalePrice, '/', (select count(*) from tb_batch_info b where b.ID = w.Id)) from tb_wares w where TradeName = '基础测试导入药A'"));
+            Assert.Equal("C1", Db.Scalar("select group_concat(b.Batch) from tb_batch_info b join tb_wares w on w.Id = b.ID where w.TradeName = '基础测试导入药B'"));
             Assert.Equal("1/15.0000/35.0000", Db.Scalar("select concat(k.StoreID, '/', k.Scalar, '/', k.Amount) from tb_stocks k join tb_wares w on w.Id = k.ID where w.TradeName = '基础测试导入药A'"));
             Assert.Equal(new[] { "B1/1/10.0000/001/10.0000", "B2/1/5.0000/001/5.0000" }, Db.Query(
                 "select concat(c.Batch, '/', b.StoreID, '/', b.Scalar, '/', s.DepartNo, '/', s.Scalar) from tb_batch_info c join tb_wares w on w.Id = c.ID join tb_batch b on b.BatchID = c.BatchID join tb_stocks_depart s on s.BatchID = c.BatchID where w.TradeName = '基础测试导入药A' order by c.Batch")
@@ -362,6 +422,18 @@ namespace Tests
             Assert.Equal(new[] { "B1/10.0000/10.0000/10.0000/期初", "B2/5.0000/15.0000/5.0000/期初" }, Db.Query(
                 "select concat(r.Batch, '/', r.InScalar, '/', r.Total, '/', r.Total_Batch, '/', r.Remarks) from tb_water r join tb_wares w on w.Id = r.ID where w.TradeName = '基础测试导入药A' order by r.WaterID")
                 .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        [Fact]
+        public void ClosingAnImportScreenRemovesItsOwnTab()
+        {
+            Login();
+            Open<BusinessManage>("往来企业");
+            foreach (var open in new Func<Form>[] { () => Open<ExportWares>("导入商品"), () => Open<ExportEnterPrise>("导入企业") })
+            {
+                Click(open(), "Btn_Close");
+                Assert.Equal(new[] { "往来企业" }, Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+            }
         }
 
         /// <summary>Answers the next file dialog (Mono's dialog form) with the given file.</summary>
