@@ -131,7 +131,7 @@ namespace Tests
             Set(bm, "txtAbc", "jccsj");
             Call(bm, "txtAbc_KeyDown", F<TextBox>(bm, "txtAbc"), new KeyEventArgs(Keys.Return));
             Assert.Equal("基础测试甲", Assert.Single(dgv.Rows.Cast<DataGridViewRow>()).Cells["ename"].Value);
-            dgv.CurrentCell = dgv.Rows[0].Cells["ename"];
+            ClickCell(dgv, 0, "ename");
             Dialog<AddBusiness>(d => { Assert.Equal("0000001", F<TextBox>(d, "Ecode").Text); Set(d, "linkman", "王五"); d.btnSave.PerformClick(); });
             Click(bm, "btnEdit");
             Assert.Equal("王五/1/1", Db.Scalar("select concat_ws('/', LinkMan, GradeId, TypeId) from tb_enterprise where BusiId = 1000001"));
@@ -154,7 +154,7 @@ namespace Tests
                 d.btnSave.PerformClick();
             });
             Click(bm, "btnSave");
-            ClickCell(dgv.Rows[RowIndex(dgv, Rows(dgv, "ename = '基础测试同仁堂'").Single())].Cells["ename"]);
+            ClickCell(dgv, RowIndex(dgv, Rows(dgv, "ename = '基础测试同仁堂'").Single()), "ename");
             Dialog<AddBusiness>(d => { Set(d, "linkman", "王五"); Set(d, "qualitybyname", "赵敏敏"); d.btnSave.PerformClick(); });
             Click(bm, "btnEdit");
             Assert.Equal(new[] { "新增成功", "修改成功" }, Messages);
@@ -189,7 +189,7 @@ namespace Tests
                 row[column] = row[column] + "改";
                 Call(bm, rename, dgv, new DataGridViewCellEventArgs(0, RowIndex(dgv, row)));
                 Assert.EndsWith("改", (string)Db.Scalar(sql));
-                dgv.CurrentCell = dgv.Rows[RowIndex(dgv, row)].Cells[0];
+                ClickCell(dgv, RowIndex(dgv, row), 0);
                 Click(bm, delete);
                 Assert.Null(Db.Scalar(sql));
             }
@@ -217,7 +217,7 @@ namespace Tests
                 Set(bm, name, "基础测试" + tab + "改");
                 Click(bm, update);
                 Assert.Equal("基础测试" + tab + "改/12", Db.Scalar(sql));
-                dgv.CurrentCell = dgv.Rows[index].Cells[0];
+                ClickCell(dgv, index, 0);
                 Click(bm, delete);
                 Assert.Null(Db.Scalar(sql));
             }
@@ -344,13 +344,13 @@ namespace Tests
             Dialog<AddWares>(d => { Assert.Equal(code, F<TextBox>(d, "Code").Text); Set(d, "tradename", "基础测试药品"); Set(d, "piece", "100"); d.btnSave.PerformClick(); });
             Click(form, "btnAdd");
             Assert.Equal(code + "/JCCSYP/0/1", Db.Scalar("select concat(Code, '/', Spell, '/', IsRoval, '/', Creator_Id) from tb_wares where TradeName = '基础测试药品'"));
-            ClickCell(dgv.Rows[RowIndex(dgv, Rows(dgv, "tradename = '基础测试药品'").Single())].Cells["code"]);
+            ClickCell(dgv, RowIndex(dgv, Rows(dgv, "tradename = '基础测试药品'").Single()), "code");
             Dialog<AddWares>(d => { Set(d, "specs", "10mg"); d.btnSave.PerformClick(); });
             Click(form, "btnEdit");
             Assert.Equal("10mg/100", Db.Scalar("select concat_ws('/', Specs, Piece) from tb_wares where TradeName = '基础测试药品'"));
             form = Open<WaresManage>("商品资料");
             dgv = F<DataGridView>(form, "dgv");
-            dgv.CurrentCell = dgv.Rows[RowIndex(dgv, Rows(dgv, "tradename = '基础测试药品'").Single())].Cells["code"];
+            ClickCell(dgv, RowIndex(dgv, Rows(dgv, "tradename = '基础测试药品'").Single()), "code");
             Dialog<AddWares>(d => { Set(d, "specs", "10mg*12"); d.btnSave.PerformClick(); });
             Click(form, "btnEdit");
             Assert.Equal("10mg*12", Db.Scalar("select Specs from tb_wares where TradeName = '基础测试药品'"));

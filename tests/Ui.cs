@@ -58,6 +58,8 @@ namespace Tests
 
         protected static void ClickCell(DataGridView g, int row, int col)
         {
+            // A hidden column's cell is clicked where the user can: on the row's first shown cell.
+            if (!g.Columns[col].Visible) col = g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().Index;
             var bars = new[] { "VerticalScrollBar", "HorizontalScrollBar" }.Select(n => (ScrollBar)typeof(DataGridView).GetProperty(n, Members).GetValue(g)).ToArray();
             var view = new Size(g.ClientSize.Width - (bars[0].Visible ? bars[0].Width : 0), g.ClientSize.Height - (bars[1].Visible ? bars[1].Height : 0));
             Point Centre() { var r = g.GetCellDisplayRectangle(col, row, true); return r.Width > 0 && r.Height > 0 ? new Point(r.X + r.Width / 2, r.Y + r.Height / 2) : (Point)view; }
@@ -82,17 +84,11 @@ namespace Tests
             bar.Value = to;
         }
 
-        protected static void DoubleClick(DataGridView g, int row, int col = 1) => Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(col, row));
-
-        /// <summary>Clicks a grid cell with the mouse, its row scrolled into view first, as a user picks a row.</summary>
-        protected static void ClickCell(DataGridViewCell cell)
+        /// <summary>A double-click on a cell: the first click makes it current, then the grid's double-click.</summary>
+        protected static void DoubleClick(DataGridView g, int row, int col = 1)
         {
-            var g = cell.DataGridView;
-            if (!cell.Displayed) g.FirstDisplayedScrollingRowIndex = cell.RowIndex;
-            var r = g.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
-            var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-            Raise(g, "OnMouseDown", e);
-            Raise(g, "OnMouseUp", e);
+            ClickCell(g, row, col);
+            Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(col, row));
         }
 
         /// <summary>Logs in as the given user through the program's login form (fills ShareUser.Operator).</summary>
