@@ -146,6 +146,16 @@ namespace Tests
         }
 
         [Fact]
+        public void APickAtADiscountHoldsTheDiscountedAmount()
+        {
+            var f = NewInvoice();
+            F<TextBox>(f, "Rate").Text = "90";
+            Pick(f, "D3000001", "5");
+            Assert.Equal(45m, Convert.ToDecimal(F<DataGridView>(f, "dgv").Rows[0].Cells["amount"].Value));
+            Assert.Equal(45m, Convert.ToDecimal(Db.Scalar("select Amount from tb_invoice where ID = 3000001")));
+        }
+
+        [Fact]
         public void SalesmanIsPickedFromTheList()
         {
             var f = NewInvoice();

@@ -141,7 +141,7 @@ namespace Delivery
                             BusiID = long.Parse(customer.Tag.ToString()),
                             Scalar = Comm.TryStrToDecimal(dgvsel.Rows[i].Cells["sel_type_scalar"].Value.ToString()),
                             OpenPrice = Comm.TryStrToDecimal(dgvsel.Rows[i].Cells["sel_history_price"].Value.ToString()) * Comm.TryStrToDecimal(Rate.Text, 100) / 100,
-                            Amount = Comm.TryStrToDecimal(dgvsel.Rows[i].Cells["sel_type_scalar"].Value.ToString()) * Comm.TryStrToDecimal(dgvsel.Rows[i].Cells["sel_history_price"].Value.ToString()),
+                            Amount = Comm.TryStrToDecimal(dr["amount"].ToString()),
                             Batch = dgvsel.Rows[i].Cells["sel_batch"].Value.ToString(),
                             Indate = dgvsel.Rows[i].Cells["sel_indate"].Value.ToString(),
                             ProDate = dgvsel.Rows[i].Cells["sel_prodate"].Value.ToString(),
