@@ -204,6 +204,8 @@ namespace BasicData
                         DR.SetField("piece", tbWares.Piece);
                         DR.SetField("spell", tbWares.Spell);
                         DR.SetField("creator_id", tbWares.Creator_Id);
+                        DR.SetField("character", tbWares.Character);
+                        DR.SetField("functions", tbWares.Functions);
                         DR.SetField("barcode", tbWares.BarCode);
                         DR.SetField("quality_standard", tbWares.Quality_Standard);
                         DR.SetField("adverse", tbWares.Adverse);
