@@ -401,9 +401,8 @@ namespace Tests
                      " values (@o, 1, 3000003, 1, '001', 4, 0, 3, now(), 100)", ("@o", Convert.ToInt64(id) + 1000000));
             var q = DraftList();
             var g = F<DataGridView>(q, "dgv");
-            var header = new DataGridViewCellMouseEventArgs(g.Columns["orderid"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            Raise(g, "OnColumnHeaderMouseClick", header);
-            Raise(g, "OnColumnHeaderMouseClick", header); // newest first
+            ClickHeader(g, "orderid");
+            ClickHeader(g, "orderid"); // newest first
             Assert.Equal(id.ToString(), g.Rows[1].Cells["orderid"].Value.ToString());
             var draft = Reopen(q, id);
             Assert.Equal(new object[] { "配送门店甲", 3000001L }, new object[] { F<TextBox>(draft, "customer").Text, Convert.ToInt64(F<TextBox>(draft, "customer").Tag) });

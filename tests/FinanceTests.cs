@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -341,7 +340,8 @@ namespace Tests
             {
                 var dgv = F<DataGridView>(f, "dgv");
                 Click(f, "Btn_Ref");
-                dgv.Sort(dgv.Columns["orderid"], ListSortDirection.Descending);
+                ClickHeader(dgv, "orderid");
+                ClickHeader(dgv, "orderid"); // newest first
                 foreach (var id in ids)
                 {
                     Pick(dgv, "orderid", id);

@@ -84,6 +84,10 @@ namespace Tests
             bar.Value = to;
         }
 
+        /// <summary>A click on a column's header (on a sortable column: ascending, then descending).</summary>
+        protected static void ClickHeader(DataGridView g, string col) =>
+            Raise(g, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(g.Columns[col].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+
         /// <summary>A double-click on a cell: the first click makes it current, then the grid's double-click.</summary>
         protected static void DoubleClick(DataGridView g, int row, int col = 1)
         {
