@@ -180,14 +180,14 @@ namespace Tests
             Click(bm, "toolStripButton2");
             Assert.Equal(2L, Convert.ToInt64(Db.Scalar("select (select count(*) from tb_enterprise_doc_list where DocName = '基础测试档案' and DocNO = '91') + (select count(*) from tb_enterprise_cope where BusiCope = '基础测试范围' and CopeNo = '92')")));
 
-            foreach (var (grid, column, rename, delete, sql) in new[] {
-                ("dgv_List", "docname", "dgv_List_RowValidated", "Btn_Del_doc", "select DocName from tb_enterprise_doc_list where DocName like '基础测试%'"),
-                ("dgv_cope", "busicope", "dgv_cope_RowValidated", "toolStripButton5", "select BusiCope from tb_enterprise_cope where BusiCope like '基础测试%'") })
+            foreach (var (grid, column, delete, sql) in new[] {
+                ("dgv_List", "docname", "Btn_Del_doc", "select DocName from tb_enterprise_doc_list where DocName like '基础测试%'"),
+                ("dgv_cope", "busicope", "toolStripButton5", "select BusiCope from tb_enterprise_cope where BusiCope like '基础测试%'") })
             {
                 var dgv = F<DataGridView>(bm, grid);
                 var row = Rows(dgv, column + " like '基础测试%'").Single();
-                row[column] = row[column] + "改";
-                Call(bm, rename, dgv, new DataGridViewCellEventArgs(0, RowIndex(dgv, row)));
+                Type(dgv, RowIndex(dgv, row), "sel_" + column, row[column] + "改");
+                ClickCell(dgv, RowIndex(dgv, row) == 0 ? 1 : 0, 0); // leaving the row validates it
                 Assert.EndsWith("改", (string)Db.Scalar(sql));
                 ClickCell(dgv, RowIndex(dgv, row), 0);
                 Click(bm, delete);

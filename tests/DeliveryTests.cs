@@ -60,7 +60,7 @@ namespace Tests
             var sel = F<DataGridView>(f, "dgvsel");
             sel.EndEdit();
             var row = sel.Rows.Cast<DataGridViewRow>().First(r => r.Cells["sel_batch"].Value.ToString() == batch);
-            row.Cells["sel_type_scalar"].Value = qty;
+            Type(sel, row.Index, "sel_type_scalar", qty);
             DoubleClick(sel, row.Index, 7);
         }
 

@@ -80,8 +80,7 @@ namespace Tests
             Assert.Equal("看单客户", F<TextBox>(f, "txt_En").Text);
             var docs = F<DataGridView>(f, "dgv");
             var row = docs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["orderid"].Value.ToString() == id.ToString());
-            row.Cells["sel_op"].Value = true;
-            Raise(docs, "OnCellContentClick", new DataGridViewCellEventArgs(row.Cells["sel_op"].ColumnIndex, row.Index));
+            ClickCell(docs, row.Index, "sel_op");
             F<TextBox>(f, "txt_TaxNo").Text = "No.456";
             F<ToolStripButton>(f, "Btn_Save").PerformClick();
             Assert.Equal(new object[] { 120m, 0m, "No.456", (byte)1, (byte)5 },

@@ -292,8 +292,8 @@ namespace Tests
             var docs = F<DataGridView>(f, "dgv");
             Pick(docs, "orderid", 5000010);
             Click(f, "Btn_Save");
-            docs.CurrentRow.Cells["sel_op"].Value = true;
-            docs.CurrentRow.Cells["this_payer"].Value = 60m;
+            ClickCell(docs, docs.CurrentRow.Index, "sel_op");
+            Type(docs, docs.CurrentRow.Index, "this_payer", "60");
             F<TextBox>(f, "txt_TaxNo").Text = "No.123";
             Click(f, "Btn_Save");
             Assert.Equal(new[] { "请选择要收票的单据" }, Messages);

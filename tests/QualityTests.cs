@@ -43,6 +43,20 @@ namespace Tests
             d.BeginInvoke(new Action(() => action(d)));
         });
 
+        // Clicks the 选择 boxes so that only the given batch stays ticked (none for 0).
+        static void TickOnly(DataGridView dgv, int batchId)
+        {
+            foreach (DataGridViewRow r in dgv.Rows)
+                if (true.Equals(r.Cells["sel_op"].EditedFormattedValue) != (r.Cells["batchid"].Value.ToString() == batchId.ToString())) ClickCell(dgv, r.Index, "sel_op");
+        }
+
+        // Chooses the 质量状况 in its drop-down and leaves the cell (Enter).
+        static void Condition(DataGridViewRow r, string value)
+        {
+            Type(r.DataGridView, r.Index, "quality_condition", value);
+            r.DataGridView.EndEdit();
+        }
+
         static void Select(DataGridView dgv, DataGridViewRow row) => ClickCell(dgv, row.Index, row.Cells.Cast<DataGridViewCell>().First(c => c.Visible).ColumnIndex);
 
         // Queries the candidates, keeps only the given batch ticked (edited by the action) and saves; returns the new record number.
@@ -51,7 +65,7 @@ namespace Tests
             var dgv = F<DataGridView>(form, "dgv");
             F<ToolStripButton>(form, "Btn_Query").PerformClick();
             Assert.NotNull(Row(dgv, "batchid", batchId));
-            foreach (DataGridViewRow r in dgv.Rows) r.Cells["sel_op"].Value = r.Cells["batchid"].Value.ToString() == batchId.ToString();
+            TickOnly(dgv, batchId);
             edit?.Invoke(Row(dgv, "batchid", batchId));
             int next = Convert.ToInt32(Db.Scalar("select Order_Number from tb_order_number where Order_Type = 6")) + 1;
             F<ToolStripButton>(form, "Btn_Save").PerformClick();
@@ -120,7 +134,7 @@ namespace Tests
             Login();
             foreach (var (form, batchId) in new (Form, int)[] { (Open<KeyCuring>("重点养护"), 6000001), (Open<SameCuring>("普通养护"), 6000002) })
             {
-                int orderId = SaveCuring(form, batchId, r => { r.Cells["quality_condition"].Value = "不合格"; r.Cells["quality_condition"].Value = "合格"; });
+                int orderId = SaveCuring(form, batchId, r => { Condition(r, "不合格"); Condition(r, "合格"); });
                 Assert.Equal("合格|继续销售", string.Join("|", Db.Query("select Verdict, Opinion from tb_curing_detailed where OrderID = @o", ("@o", orderId)).Rows[0].ItemArray));
             }
         }
@@ -145,10 +159,10 @@ namespace Tests
             var dgv = F<DataGridView>(form, "dgv");
             var row = Row(dgv, "batchid", 6000001);
             // 不合格 carries into the verdict and stops the sale.
-            row.Cells["quality_condition"].Value = "不合格";
+            Condition(row, "不合格");
             Assert.Equal("不合格", row.Cells["verdict"].Value);
             Assert.Equal("停止销售", row.Cells["opinion"].Value);
-            foreach (DataGridViewRow r in dgv.Rows) r.Cells["sel_op"].Value = false;
+            TickOnly(dgv, 0);
             int before = Convert.ToInt32(Db.Scalar("select Order_Number from tb_order_number where Order_Type = 6"));
             F<ToolStripButton>(form, "Btn_Save").PerformClick();
             Assert.Equal(new[] { "没有选择的数据要保存！" }, Messages);

@@ -63,7 +63,7 @@ namespace Tests
             var sel = F<DataGridView>(f, "dgvsel");
             sel.EndEdit();
             var row = Batch(sel, batch);
-            row.Cells["sel_type_scalar"].Value = qty;
+            Type(sel, row.Index, "sel_type_scalar", qty);
             DoubleClick(sel, row.Index, 7);
         }
 

@@ -53,7 +53,8 @@ namespace Tests
         }
 
         /// <summary>Clicks a grid cell as the user does: drags the scrollbars to bring it into view if it is not, then sends the
-        /// grid a left button press and release at the cell, so the grid's own mouse handling makes it current (and edits, ticks…).</summary>
+        /// grid a left button press and release at the cell, so the grid's own mouse handling makes it current (and edits; a click
+        /// on a check-box cell, current or not, toggles it).</summary>
         protected static void ClickCell(DataGridView g, int row, string col) => ClickCell(g, row, g.Columns[col].Index);
 
         protected static void ClickCell(DataGridView g, int row, int col)
@@ -87,6 +88,15 @@ namespace Tests
         /// <summary>A click on a column's header (on a sortable column: ascending, then descending).</summary>
         protected static void ClickHeader(DataGridView g, string col) =>
             Raise(g, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(g.Columns[col].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+
+        /// <summary>Types into a cell as the user does: clicks it, starts the edit and types the text into the editing control
+        /// (on a combo-box cell the item of that text is chosen). The edit is committed as the user commits it: on leaving the cell.</summary>
+        protected static void Type(DataGridView g, int row, string col, string value)
+        {
+            ClickCell(g, row, col);
+            g.BeginEdit(true);
+            if (g.EditingControl is ComboBox c) c.SelectedItem = value; else g.EditingControl.Text = value;
+        }
 
         /// <summary>A double-click on a cell: the first click makes it current, then the grid's double-click.</summary>
         protected static void DoubleClick(DataGridView g, int row, int col = 1)

@@ -13,14 +13,6 @@ namespace Tests
         static void Enter(object form, string handler) => Call(form, handler, null, new KeyEventArgs(Keys.Return));
         static void Click(object form, string button) => F<ToolStripButton>(form, button).PerformClick();
 
-        /// <summary>Types a value into a grid cell as the user does (the form commits the edit itself).</summary>
-        static void Type(DataGridView g, int row, string col, string value)
-        {
-            ClickCell(g, row, col);
-            g.BeginEdit(true);
-            if (g.EditingControl != null) g.EditingControl.Text = value; else g.CurrentCell.Value = value;
-        }
-
         static void DoubleClick(object form, string grid, int row, string col)
         {
             var g = F<DataGridView>(form, grid);
@@ -160,13 +152,13 @@ namespace Tests
                 DoubleClick(form, "dgvsel", 0, "sel_type_scalar");
                 Assert.Equal(msg, Messages.Last());
             }
+            Db.Query("update tb_stocks_depart set CostPrice = 0 where BatchID = 10000001"); // a batch booked at no cost
             Enter(form, "txtAbc_KeyDown");
             Type(sel, 0, "sel_type_scalar", "2");
             DoubleClick(form, "dgvsel", 0, "sel_type_scalar");
             var dgv = F<DataGridView>(form, "dgv");
             Assert.Equal(1, dgv.Rows.Count);
             int counter = Convert.ToInt32(Db.Scalar("select Order_Number from tb_order_number where Order_Type = 4"));
-            Type(dgv, 0, "costprice", "0");
             Click(form, "btnSave");
             Assert.Equal("价格不能为零！", Messages.Last());
             Assert.Equal(counter, Convert.ToInt32(Db.Scalar("select Order_Number from tb_order_number where Order_Type = 4")));
