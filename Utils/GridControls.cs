@@ -106,6 +106,14 @@ namespace Utils
             finally { _inCellValueChanged = false; }
         }
 
+        /// <summary>Check-box columns take a cell that formats a bound number as .NET Framework does (NumberCheckBoxCell).</summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            if (e.Column is DataGridViewCheckBoxColumn col && col.CellTemplate?.GetType() == typeof(DataGridViewCheckBoxCell))
+                col.CellTemplate = new NumberCheckBoxCell { ThreeState = col.ThreeState };
+            base.OnColumnAdded(e);
+        }
+
         public class DatagridviewCheckboxHeaderEventArgs : EventArgs
         {
             public bool CheckedState { get; set; }
@@ -184,6 +192,46 @@ namespace Utils
                         _checked ? ButtonState.Checked : ButtonState.Normal);
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// A check-box cell bound to a number (the TINYINT flags): nonzero is ticked. Mono gives the raw number (Byte 1) as the
+    /// formatted value, where .NET Framework gives True / False (a CheckState on a three-state cell), as the forms read it;
+    /// and Mono draws, starts an edit and toggles from the raw value once the box has not been toggled, taking a number for
+    /// indeterminate: so a stored 1 showed empty, an edit started as unticked and wrote 0, and a click could not clear it.
+    /// </summary>
+    internal sealed class NumberCheckBoxCell : DataGridViewCheckBoxCell
+    {
+        /// <summary>The box's state for a number, null for any other value.</summary>
+        private object State(object value)
+        {
+            var code = Convert.GetTypeCode(value);
+            if (code < TypeCode.SByte || code > TypeCode.Decimal) return null;
+            bool ticked = Convert.ToDecimal(value) != 0;
+            return ThreeState ? (object)(ticked ? CheckState.Checked : CheckState.Unchecked) : ticked;
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+            TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            => State(value) ?? base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+
+        // Mono takes the edited state in place of the raw value once it is marked changed: an edit starts from the number's state.
+        public override void PrepareEditingCellForEdit(bool selectAll)
+        {
+            if (!EditingCellValueChanged && State(Value) is object state) { EditingCellFormattedValue = state; EditingCellValueChanged = true; }
+            base.PrepareEditingCellForEdit(selectAll);
+        }
+
+        // ... and the box is drawn from the number's state.
+        protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState,
+            object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle,
+            DataGridViewPaintParts paintParts)
+        {
+            object state = EditingCellValueChanged ? null : State(value), edited = EditingCellFormattedValue;
+            if (state != null) { EditingCellFormattedValue = state; EditingCellValueChanged = true; }
+            try { base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts); }
+            finally { if (state != null) { EditingCellValueChanged = false; if (edited != null) EditingCellFormattedValue = edited; } }
         }
     }
 

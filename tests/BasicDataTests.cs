@@ -120,11 +120,13 @@ namespace Tests
             Assert.Contains("新增成功", Messages);
         }
 
-        /// <summary>The partner has GradeId/TypeId 0, as 导入企业 leaves them: the edit saves the lists' first entries.</summary>
+        /// <summary>The partner has GradeId/TypeId 0, as 导入企业 leaves them: the edit saves the lists' first entries, and keeps
+        /// the columns the dialog does not show (税号, creator, creation date, the platforms' province and city).</summary>
         [Fact]
         public void BusinessManageFindsAnImportedPartnerBySpellAndEditsIt()
         {
-            Db.Query("delete from tb_enterprise where BusiId = 1000001; insert into tb_enterprise (BusiId, eCode, eName, Spell, GradeId, TypeId, Region_Name, States, IsRoval) values (1000001, '0000001', '基础测试甲', 'JCCSJ', 0, 0, '本省', 0, 3)");
+            Db.Query("delete from tb_enterprise where BusiId = 1000001; insert into tb_enterprise (BusiId, eCode, eName, Spell, GradeId, TypeId, Region_Name, States, IsRoval, TaxNo, CreateBy, CreateDate, Province_Name, City_Name)" +
+                     " values (1000001, '0000001', '基础测试甲', 'JCCSJ', 0, 0, '本省', 0, 3, 'TX01', 1, '2020-01-02 03:04:05', '湖南省', '长沙市')");
             Login();
             var bm = Open<BusinessManage>("往来企业");
             var dgv = F<DataGridView>(bm, "dgv");
@@ -134,9 +136,30 @@ namespace Tests
             ClickCell(dgv, 0, "ename");
             Dialog<AddBusiness>(d => { Assert.Equal("0000001", F<TextBox>(d, "Ecode").Text); Set(d, "linkman", "王五"); d.btnSave.PerformClick(); });
             Click(bm, "btnEdit");
-            Assert.Equal("王五/1/1", Db.Scalar("select concat_ws('/', LinkMan, GradeId, TypeId) from tb_enterprise where BusiId = 1000001"));
+            Assert.Equal("王五/1/1/TX01/1/2020-01-02 03:04:05/湖南省/长沙市", Db.Scalar("select concat_ws('/', LinkMan, GradeId, TypeId, TaxNo, CreateBy, CreateDate, Province_Name, City_Name) from tb_enterprise where BusiId = 1000001"));
             Assert.Equal("王五", dgv.Rows[0].Cells["linkman"].Value);
             Assert.Equal(new[] { "修改成功" }, Messages);
+        }
+
+        /// <summary>A type listed before the partner's own was deleted, so its stored list index is out of range: the type is
+        /// found by its id and the edit keeps the other fields.</summary>
+        [Fact]
+        public void PartnerIsEditedAfterATypeListedBeforeItsOwnIsDeleted()
+        {
+            Db.Query("delete from tb_enterprise_type where TypeId in (1000021, 1000022); delete from tb_enterprise where BusiId = 1000003;" +
+                     "insert into tb_enterprise_type (TypeId, Type_Name) values (1000021, '基础测试诊所'), (1000022, '基础测试卫生服务中心');" +
+                     "insert into tb_enterprise (BusiId, eCode, eName, Spell, GradeId, TypeId, Category, HeadByName, States, IsRoval) select 1000003, '0000005', '基础测试卫生院', 'JCCSWSY', 1, 1000022, count(*) - 1, '孙七', 0, 3 from tb_enterprise_type;" +
+                     "delete from tb_enterprise_type where TypeId = 1000021");
+            Login();
+            var bm = Open<BusinessManage>("往来企业");
+            Set(bm, "txtAbc", "jccswsy");
+            Call(bm, "txtAbc_KeyDown", F<TextBox>(bm, "txtAbc"), new KeyEventArgs(Keys.Return));
+            ClickCell(F<DataGridView>(bm, "dgv"), 0, "ename");
+            Dialog<AddBusiness>(d => { Assert.Equal("基础测试卫生服务中心", F<ComboBox>(d, "category").Text); Set(d, "linkman", "王五"); d.btnSave.PerformClick(); });
+            Click(bm, "btnEdit");
+            Assert.Equal(new[] { "修改成功" }, Messages);
+            Assert.Equal("王五/孙七/1000022", Db.Scalar("select concat_ws('/', LinkMan, HeadByName, TypeId) from tb_enterprise where BusiId = 1000003"));
+            Db.Query("delete from tb_enterprise_type where TypeId = 1000022");
         }
 
         [Fact]
@@ -194,6 +217,32 @@ namespace Tests
                 Assert.Null(Db.Scalar(sql));
             }
             Assert.Equal(new[] { "新增成功", "新增成功" }, Messages.Take(2));
+        }
+
+        /// <summary>The 必备 flags are read from the check-box cells' formatted values: a tick is stored when the row is left, a
+        /// row edited elsewhere keeps its ticks, and a click clears a stored one.</summary>
+        [Fact]
+        public void DocumentTypeFlagsTickedInTheGridAreStoredWhenTheRowIsLeft()
+        {
+            Db.Query("delete from tb_enterprise_doc_list where DocId in (1000031, 1000032); insert into tb_enterprise_doc_list (DocId, DocNO, DocName, Remarks, For_Need, Sale_Need, Pro_Need)" +
+                     " values (1000031, '93', '基础测试甲证', '', 0, 0, 0), (1000032, '94', '基础测试乙证', '', 1, 1, 1)");
+            try
+            {
+                Login();
+                Host.Size = Screen.PrimaryScreen.Bounds.Size; // the main window opens maximized
+                var bm = Open<BusinessManage>("往来企业");
+                Page(bm, "档案类别");
+                var list = F<DataGridView>(bm, "dgv_List");
+                int Index(int id) => RowIndex(list, Rows(list, "docid = " + id).Single());
+                ClickCell(list, Index(1000031), "for_need");
+                Type(list, Index(1000032), "sel_docname", "基础测试乙证改");
+                ClickCell(list, Index(1000031), "sel_docname");
+                ClickCell(list, Index(1000032), "for_need"); // a click clears a stored 1
+                ClickCell(list, Index(1000031), "sel_docname");
+                Assert.Equal(new[] { "1/0/0/基础测试甲证", "0/1/1/基础测试乙证改" }, Db.Query("select concat_ws('/', For_Need, Sale_Need, Pro_Need, DocName) from tb_enterprise_doc_list where DocId in (1000031, 1000032) order by DocId")
+                    .Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            }
+            finally { Db.Query("delete from tb_enterprise_doc_list where DocId in (1000031, 1000032)"); }
         }
 
         [Fact]
@@ -351,10 +400,10 @@ namespace Tests
             form = Open<WaresManage>("商品资料");
             dgv = F<DataGridView>(form, "dgv");
             ClickCell(dgv, RowIndex(dgv, Rows(dgv, "tradename = '基础测试药品'").Single()), "code");
-            Dialog<AddWares>(d => { Set(d, "specs", "10mg*12"); d.btnSave.PerformClick(); });
+            Dialog<AddWares>(d => { Set(d, "specs", "10mg*12"); Set(d, "piece", ""); d.btnSave.PerformClick(); }); // an emptied 件装数 is saved as 1
             Click(form, "btnEdit");
-            Assert.Equal("10mg*12", Db.Scalar("select Specs from tb_wares where TradeName = '基础测试药品'"));
-            Assert.Equal("10mg*12", dgv.CurrentRow.Cells["specs"].Value);
+            Assert.Equal("10mg*12/1", Db.Scalar("select concat_ws('/', Specs, Piece) from tb_wares where TradeName = '基础测试药品'"));
+            Assert.Equal("10mg*12/1", dgv.CurrentRow.Cells["specs"].Value + "/" + dgv.CurrentRow.Cells["piece"].Value);
             Assert.Equal(new[] { "新增成功", "修改成功", "修改成功" }, Messages);
         }
 

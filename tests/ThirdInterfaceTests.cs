@@ -111,6 +111,7 @@ namespace Tests
             var dgv = F<DataGridView>(form, "dgv");
             F<ToolStripButton>(form, "Open").PerformClick();
             Assert.Equal(new[] { "三方测试药帮忙乙", "三方测试药帮忙甲" }, Names(dgv, "merchant_name").OrderBy(n => n).ToArray());
+            string next = NextCode();
             Import(form, dgv);
             var jia = Db.Query("select * from tb_enterprise where eName = '三方测试药帮忙甲'").Rows.Cast<DataRow>().Single();
             Assert.Equal("新地址2号", jia["Address"]);
@@ -120,7 +121,7 @@ namespace Tests
             Assert.Equal("岳麓区", jia["Region_Name"]);
             Assert.Equal(1, Convert.ToInt32(jia["IsSale"]));
             Assert.Equal(0, Convert.ToInt32(jia["States"]));
-            CheckImported("三方测试药帮忙甲", "三方测试药帮忙乙");
+            CheckImported(next, "三方测试药帮忙甲", "三方测试药帮忙乙");
             F<ToolStripButton>(form, "Open").PerformClick();
             Assert.Empty(Names(dgv, "merchant_name"));
         }
@@ -132,12 +133,13 @@ namespace Tests
             var dgv = F<DataGridView>(form, "dgv");
             F<ToolStripButton>(form, "Open").PerformClick();
             Assert.Equal(new[] { "三方测试药士帮丙" }, Names(dgv, "drugstorename"));
+            string next = NextCode();
             Import(form, dgv);
             var bing = Db.Query("select * from tb_enterprise where eName = '三方测试药士帮丙'").Rows.Cast<DataRow>().Single();
             Assert.Equal("丙新地址", bing["Address"]);
             Assert.Equal("赵丙", bing["Receiver"]);
             Assert.Equal("湘潭市", bing["City_Name"]);
-            CheckImported("三方测试药士帮丙");
+            CheckImported(next, "三方测试药士帮丙");
             F<ToolStripButton>(form, "Open").PerformClick();
             Assert.Empty(Names(dgv, "drugstorename"));
         }
@@ -176,11 +178,16 @@ namespace Tests
             Until(() => dgv.DataSource == null);
         }
 
-        /// <summary>Each imported customer has a new id, a six-digit code (consecutive within one import) and one document per template.</summary>
-        static void CheckImported(params string[] names)
+        /// <summary>The code after the greatest numeric partner code (the fixture's T90001 holds letters and is passed over).</summary>
+        static string NextCode() => (Convert.ToInt32(Db.Scalar("select coalesce(max(cast(eCode as unsigned)), 0) from tb_enterprise where eCode regexp '^[0-9]+$'")) + 1).ToString().PadLeft(6, '0');
+
+        /// <summary>Each imported customer has a new id, a six-digit code (consecutive within one import, from the given one) and one
+        /// document per template.</summary>
+        static void CheckImported(string first, params string[] names)
         {
             var rows = Db.Query("select BusiId, eCode, Spell from tb_enterprise where eName like '三方测试药%' order by eCode").Rows.Cast<DataRow>().ToArray();
             Assert.Equal(names.Length, rows.Length);
+            Assert.Equal(first, rows[0]["eCode"]);
             Assert.All(rows, r => Assert.Matches("^[0-9]{6}$", (string)r["eCode"]));
             Assert.All(rows, r => Assert.StartsWith("SFCS", (string)r["Spell"]));
             for (int i = 1; i < rows.Length; i++) Assert.Equal(int.Parse((string)rows[0]["eCode"]) + i, int.Parse((string)rows[i]["eCode"]));

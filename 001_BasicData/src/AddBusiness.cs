@@ -226,7 +226,12 @@ namespace BasicData
                     it.BusiPermit,
                     it.GmpDate,
                     it.GmpPermit,
-                    it.ZipCode
+                    it.ZipCode,
+                    it.TaxNo,
+                    it.CreateBy,
+                    it.CreateDate,
+                    it.Province_Name,
+                    it.City_Name
                 }).ExecuteCommand();
                 // rd counts the changed rows. At 0 the form stays open with no message, and the
                 // grid is left as it was.
@@ -302,9 +307,6 @@ namespace BasicData
                 bankcode.Text = _dgv.CurrentRow.Cells["bankcode"].Value.ToString();
                 qualitybyname.Text = _dgv.CurrentRow.Cells["qualitybyname"].Value.ToString();
                 quality_phone.Text = _dgv.CurrentRow.Cells["quality_phone"].Value.ToString();
-                // This index is replaced a few lines down, when SelectedValue is set from
-                // sel_typeid. That later assignment decides the shown type.
-                category.SelectedIndex = Comm.TryStrToIntDef(_dgv.CurrentRow.Cells["category"].Value.ToString(), 0);
                 states.SelectedIndex = Comm.TryStrToIntDef(_dgv.CurrentRow.Cells["states"].Value.ToString(), 0);
                 headbyname.Text = _dgv.CurrentRow.Cells["headbyname"].Value.ToString();
                 head_phone.Text = _dgv.CurrentRow.Cells["head_phone"].Value.ToString();

@@ -246,7 +246,7 @@ namespace BasicData
                 else
                 {
                     // Id comes from Code.Tag, which only the edit branch of Load fills.
-                    var updateSc = SqlSugarConfig.Instance.Updateable(new TB_Wares
+                    var tbWares = new TB_Wares
                     {
                         Id = long.Parse(Code.Tag.ToString()),
                         Code = Code.Text,
@@ -292,7 +292,8 @@ namespace BasicData
                         MinCnt = (int)Utils.Comm.TryStrToIntDef(mincnt.Text,1),
                         Minunit = Minunit.Text,
                         Prop=Prop.Text,
-                    });
+                    };
+                    var updateSc = SqlSugarConfig.Instance.Updateable(tbWares);
                     // Only the columns listed here are written, so Code, Creator_Id and Id keep
                     // their stored values. A new field on the form is not saved until it is added
                     // to this list.
@@ -310,8 +311,8 @@ namespace BasicData
                         _dgv.CurrentRow.Cells["dosage"].Value = dosage.Text;
                         _dgv.CurrentRow.Cells["temperature"].Value = temperature.Text;
                         _dgv.CurrentRow.Cells["humidity"].Value = humidity.Text;
-                        _dgv.CurrentRow.Cells["indate"].Value = indate.Text;
-                        _dgv.CurrentRow.Cells["piece"].Value = piece.Text;
+                        _dgv.CurrentRow.Cells["indate"].Value = tbWares.Indate;
+                        _dgv.CurrentRow.Cells["piece"].Value = tbWares.Piece;
                         _dgv.CurrentRow.Cells["filingno"].Value = filingno.Text;
                         _dgv.CurrentRow.Cells["holder"].Value = holder.Text;
                         _dgv.CurrentRow.Cells["composition"].Value = composition.Text;
@@ -333,12 +334,12 @@ namespace BasicData
                         _dgv.CurrentRow.Cells["rx"].Value = (RX.Checked == true ? 1 : 0);
                         _dgv.CurrentRow.Cells["ypbwm"].Value = ypbwm.Text;
                         _dgv.CurrentRow.Cells["isscan"].Value = (isScan.Checked == true ? 1 : 0);
-                        _dgv.CurrentRow.Cells["midpiece"].Value = Mid_Piece.Text;
+                        _dgv.CurrentRow.Cells["midpiece"].Value = tbWares.MidPiece;
                         _dgv.CurrentRow.Cells["medcode"].Value = MedCode.Text;
                         _dgv.CurrentRow.Cells["medcata"].Value = MedCata.Text;
                         _dgv.CurrentRow.Cells["medname"].Value = MedName.Text;
                         _dgv.CurrentRow.Cells["medrx"].Value = MedRXCata.Text;
-                        _dgv.CurrentRow.Cells["mincnt"].Value = mincnt.Text;
+                        _dgv.CurrentRow.Cells["mincnt"].Value = tbWares.MinCnt;
                         _dgv.CurrentRow.Cells["minunit"].Value = Minunit.Text;
                         _dgv.CurrentRow.Cells["prop"].Value = Prop.Text;
                         MessageBox.Show("修改成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Entity;
@@ -76,11 +77,11 @@ namespace ThirdInterface
                     {
                         IdGeneratorOptions options = new IdGeneratorOptions() { WorkerId = 1 };
                         var busiid = new DefaultIdGenerator(options).NewLong();
-                        // The maximum is read again on every pass. Nothing is inserted until after
-                        // the loop, so the value stays the same and adding j keeps the codes
-                        // sequential. For example, a max of 123 gives 000124 for row 0 and 000125
-                        // for row 1.
-                        int eCode = db.Queryable<TB_Enterprise>().Max(it => it.eCode).ObjToInt();
+                        // The greatest numeric code is read again on every pass (codes with letters
+                        // count as 0). Nothing is inserted until after the loop, so the value stays
+                        // the same and adding j keeps the codes sequential. For example, a max of
+                        // 123 gives 000124 for row 0 and 000125 for row 1.
+                        int eCode = db.Queryable<TB_Enterprise>().Select(it => it.eCode).ToList().Select(c => c.ObjToInt()).DefaultIfEmpty().Max();
                         int eCode1 = 0;
                         string ecode = string.Empty;
                         eCode1 = eCode + 1 + j;

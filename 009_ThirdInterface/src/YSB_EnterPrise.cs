@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Entity;
@@ -74,10 +75,11 @@ namespace ThirdInterface
                     {
                         IdGeneratorOptions options = new IdGeneratorOptions() { WorkerId = 1 };
                         var busiid = new DefaultIdGenerator(options).NewLong();
-                        // Nothing is inserted until after the loop, so this maximum stays the same
-                        // on every pass and adding j makes the codes sequential. For example, a
-                        // max of 57 gives 000058, 000059 and so on.
-                        int eCode = db.Queryable<TB_Enterprise>().Max(it => it.eCode).ObjToInt();
+                        // The greatest numeric code (codes with letters count as 0). Nothing is
+                        // inserted until after the loop, so this maximum stays the same on every
+                        // pass and adding j makes the codes sequential. For example, a max of 57
+                        // gives 000058, 000059 and so on.
+                        int eCode = db.Queryable<TB_Enterprise>().Select(it => it.eCode).ToList().Select(c => c.ObjToInt()).DefaultIfEmpty().Max();
                         int eCode1 = 0;
                         string ecode = string.Empty;
                         eCode1 = eCode + 1 + j;
