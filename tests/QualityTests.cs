@@ -288,28 +288,48 @@ namespace Tests
                 (select Scalar from tb_batch where BatchID = 6000001 and StoreID = 1)").Rows[0].ItemArray));
         }
 
-        // Purchase return 6000001 of supplier 6000001: line 1 ware 6000001 (trace codes), line 2 ware 6000002 (none).
+        // Purchase return 6000001 of supplier 6000001: line 1 ware 6000001 (trace codes), line 2 ware 6000002 (none);
+        // return 6000002 of supplier 6000002: line 1 ware 6000002.
         static void PurchaseReturn()
         {
             Stock();
-            Db.Query(@"delete from tb_enterprise where BusiId = 6000001; delete from tb_roval_head where OrderId = 6000001;
-                delete from tb_roval_detailed where OrderId = 6000001; delete from tb_msc_head_toout where OrderID = 6000001;
-                delete from tb_gsp_toout where OrderID = 6000001; delete from tb_msc_code_toout where OrderID = 6000001;
-                insert into tb_enterprise (BusiId, eName, eCode) values (6000001, '质量供应商', 'QS6001');
+            Db.Query(@"delete from tb_enterprise where BusiId in (6000001, 6000002); delete from tb_roval_head where OrderId in (6000001, 6000002);
+                delete from tb_roval_detailed where OrderId in (6000001, 6000002); delete from tb_msc_head_toout where OrderID in (6000001, 6000002);
+                delete from tb_gsp_toout where OrderID in (6000001, 6000002); delete from tb_msc_code_toout where OrderID in (6000001, 6000002);
+                insert into tb_enterprise (BusiId, eName, eCode) values (6000001, '质量供应商', 'QS6001'), (6000002, '质量供应商乙', 'QS6002');
                 insert into tb_roval_head (OrderId, OrgID, BusiID, User_ID, CreateDate, ReceivDate, DepartNo, Amount, Order_Type, States, IsScan, StoreID)
-                  values (6000001, 1, 6000001, 1, now(), now(), '001', 30, 6, 1, 1, 1);
+                  values (6000001, 1, 6000001, 1, now(), now(), '001', 30, 6, 1, 1, 1), (6000002, 1, 6000002, 1, now(), now(), '001', 8, 6, 1, 1, 1);
                 insert into tb_roval_detailed (OrderId, RecNo, ID, Scalar, OpenPrice, Amount, Packages, Piece, BatchID, Batch, StoreID) values
-                  (6000001, 1, 6000001, 5, 2, 10, 0.5, 10, 6000001, 'B61', 1), (6000001, 2, 6000002, 10, 2, 20, 0.2, 50, 6000002, 'B62', 1);");
+                  (6000001, 1, 6000001, 5, 2, 10, 0.5, 10, 6000001, 'B61', 1), (6000001, 2, 6000002, 10, 2, 20, 0.2, 50, 6000002, 'B62', 1),
+                  (6000002, 1, 6000002, 4, 2, 8, 0.08, 50, 6000002, 'B62', 1);");
         }
 
         PurcharseOutMsc OpenReturn()
         {
             var form = Open<PurcharseOutMsc>("采购退货复核");
-            var txt = F<TextBox>(form, "txt_Orderid");
-            txt.Text = "6000001";
-            Call(form, "txt_Orderid_KeyDown", txt, new KeyEventArgs(Keys.Enter));
+            Load(form, "6000001");
             return form;
         }
+
+        // Types a return's number and presses Enter.
+        static void Load(PurcharseOutMsc form, string orderId)
+        {
+            var txt = F<TextBox>(form, "txt_Orderid");
+            txt.Text = orderId;
+            Call(form, "txt_Orderid_KeyDown", txt, new KeyEventArgs(Keys.Enter));
+        }
+
+        // Answers the next scanning dialog: scans the codes and saves.
+        void Scan(params string[] codes) => OnDialogLater<ScanPurcharseOutMsc>(d =>
+        {
+            var code = (TextBox)d.Controls.Find("txt_Code", true)[0];
+            foreach (var c in codes)
+            {
+                code.Text = c;
+                Call(d, "txt_Code_KeyDown", code, new KeyEventArgs(Keys.Enter));
+            }
+            ((ToolStrip)d.Controls.Find("toolStrip1", true)[0]).Items["Btn_Save"].PerformClick();
+        });
 
         void DoubleClick(PurcharseOutMsc form, long wareId)
         {
@@ -328,16 +348,7 @@ namespace Tests
             Assert.Equal("质量供应商", F<TextBox>(form, "txt_Enterprise").Text);
             Assert.Equal(2, F<DataGridView>(form, "dgv").Rows.Count);
             DoubleClick(form, 6000002);
-            OnDialogLater<ScanPurcharseOutMsc>(d =>
-            {
-                var code = (TextBox)d.Controls.Find("txt_Code", true)[0];
-                foreach (var c in new[] { "81234567890123456701", "81234567890123456702" })
-                {
-                    code.Text = c;
-                    Call(d, "txt_Code_KeyDown", code, new KeyEventArgs(Keys.Enter));
-                }
-                ((ToolStrip)d.Controls.Find("toolStrip1", true)[0]).Items["Btn_Save"].PerformClick();
-            });
+            Scan("81234567890123456701", "81234567890123456702");
             DoubleClick(form, 6000001);
             Assert.Equal(0, F<DataGridView>(form, "dgv").Rows.Count);
             var checkedLines = F<DataGridView>(form, "dgv_fh");
@@ -382,6 +393,37 @@ namespace Tests
             Db.Query("update tb_roval_head set States = 2, IsScan = 2 where OrderId = 6000001");
             var again = OpenReturn();
             Assert.Equal(0, F<DataGridView>(again, "dgv").Rows.Count);
+        }
+
+        [Fact]
+        public void PurchaseReturnReviewSavesOnlyTheReturnLoadedLast()
+        {
+            PurchaseReturn();
+            Login();
+            var form = OpenReturn();
+            DoubleClick(form, 6000002);
+            Load(form, "6000002");
+            Assert.Equal(0, F<DataGridView>(form, "dgv_fh").Rows.Count);
+            DoubleClick(form, 6000002);
+            F<ToolStripButton>(form, "Btn_Save").PerformClick();
+            Assert.Equal("6000002:6000002", Db.Scalar("select group_concat(concat(OrderID, ':', BusiID)) from tb_msc_head_toout where OrderID in (6000001, 6000002)"));
+            Assert.Equal("6000002:1:6000002", Db.Scalar("select group_concat(concat(OrderID, ':', RecNo, ':', BusiID)) from tb_gsp_toout where OrderID in (6000001, 6000002)"));
+            Assert.Equal("1,2", Db.Scalar("select group_concat(States order by OrderId) from tb_roval_head where OrderId in (6000001, 6000002)"));
+        }
+
+        [Fact]
+        public void PurchaseReturnLineScannedAgainAfterAReloadKeepsOneSetOfCodes()
+        {
+            PurchaseReturn();
+            Login();
+            var form = OpenReturn();
+            Scan("81234567890123456701", "81234567890123456702");
+            DoubleClick(form, 6000001);
+            Load(form, "6000002");
+            Load(form, "6000001");
+            Scan("81234567890123456701", "81234567890123456702");
+            DoubleClick(form, 6000001);
+            Assert.Equal("81234567890123456701,81234567890123456702", Db.Scalar("select group_concat(DrugCode order by DrugCode) from tb_msc_code_toout where OrderID = 6000001"));
         }
     }
 }

@@ -277,9 +277,13 @@ namespace Tests
             F<DateTimePicker>(s, "startDate").Value = DateTime.Today.AddDays(-1);
             Search(s, "txt_En", "查询测试供应商", "dgven");
             tabs.SelectedIndex = 1;
-            tabs.SelectedIndex = 0;
-            Search(s, "txt_En", "查询测试客户", "dgven"); // bought nothing from
-            tabs.SelectedIndex = 1;
+            Assert.Equal(2, Grid(s, "dgv_xs").Rows.Count);
+            Search(s, "txt_En", "查询测试客户", "dgven"); // bought nothing from; picked while 销售情况 is shown
+            Assert.Equal(0, Grid(s, "dgv_xs").Rows.Count);
+            Search(s, "txt_En", "查询测试供应商", "dgven");
+            Assert.Equal(2, Grid(s, "dgv_xs").Rows.Count);
+            F<DateTimePicker>(s, "startDate").Value = F<DateTimePicker>(s, "endDate").Value = DateTime.Today.AddDays(-30);
+            F<ToolStripButton>(s, "Btn_Query").PerformClick();
             Assert.Equal(0, Grid(s, "dgv_xs").Rows.Count);
 
             var w = Open<QueryNewWater>("单品流向");

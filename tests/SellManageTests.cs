@@ -415,6 +415,15 @@ namespace Tests
             Assert.Equal(9m, Dec(Db.Scalar("select CostPrice from tb_adjust_price where ID = 8000001")));
             Assert.Equal(new[] { 9m, 9m, 9m }, Db.Query("select CostPrice from tb_stocks where ID = 8000001 union all select CostPrice from tb_stocks_depart where ID = 8000001")
                 .Rows.Cast<DataRow>().Select(r => Dec(r[0])));
+            // ticked with the cost left empty: the stored cost stays
+            Enter(F<TextBox>(f, "txt_Code"), "SM8000001");
+            DoubleClick(F<DataGridView>(f, "dgvsel"), 0);
+            F<CheckBox>(f, "IsUpdate_Cost").Checked = true;
+            F<TextBox>(f, "CostPrice").Text = "";
+            Click(f, "Btn_Save");
+            Assert.Equal(3, Messages.Count(m => m == "价格保存成功"));
+            Assert.Equal(new[] { 9m, 9m, 9m }, Db.Query("select CostPrice from tb_stocks where ID = 8000001 union all select CostPrice from tb_stocks_depart where ID = 8000001")
+                .Rows.Cast<DataRow>().Select(r => Dec(r[0])));
         }
 
         [Fact]

@@ -242,6 +242,28 @@ namespace Tests
         }
 
         [Fact]
+        public void SaleOutLineScannedAgainAfterAReloadKeepsOneSetOfCodes()
+        {
+            Sale(10000001, 1);
+            Sale(10000002, 1);
+            var form = Open<SaleMscOut>("销售出库码上传");
+            foreach (var id in new[] { "10000001", "10000002", "10000001" })
+            {
+                F<TextBox>(form, "txt_Orderid").Text = id;
+                Enter(form, "txt_Orderid_KeyDown");
+                if (id == "10000002") continue;
+                OnDialog<ScanCode>(d =>
+                {
+                    var code = (TextBox)d.Controls.Find("txt_Code", true).Single();
+                    foreach (var c in new[] { "C001", "C002" }) { code.Text = c; Call(d, "txt_Code_KeyDown", code, new KeyEventArgs(Keys.Return)); }
+                    Click(d, "Btn_Save");
+                });
+                DoubleClick(form, "dgv", 0, "code");
+            }
+            Assert.Equal("C001,C002", Db.Scalar("select group_concat(DrugCode order by DrugCode) from tb_msc_code_saleout where OrderID = 10000001"));
+        }
+
+        [Fact]
         public void SaleOutSavesOnlyTheInvoiceLoadedLast()
         {
             Sale(10000001, 1);

@@ -108,6 +108,8 @@ namespace Quality
                         // This works because the combo's ValueMember is departno. A departno with
                         // no active area leaves the combo on its previous selection.
                         cmb_depart.SelectedValue = lst.Rows[0]["departno"].ToString();
+                        // Loading a return starts from an empty checked list.
+                        TB_Order_Details.Clear();
 
                         // Rows come in RecNo order. The isscan column feeds the checkbox that
                         // decides how each row is checked.

@@ -93,6 +93,9 @@ namespace Quality
                     Batch = row.Cells["batch"].Value.ToString()
                 });
             }
+            // A line scanned again replaces the codes stored for it.
+            int orderId = int.Parse(row.Cells["orderid"].Value.ToString()), recNo = int.Parse(row.Cells["recno"].Value.ToString());
+            SqlSugarConfig.Instance.Deleteable<TB_Msc_Code_ToOut>().Where(it => it.OrderID == orderId && it.RecNo == recNo).ExecuteCommand();
             SqlSugarConfig.Instance.Storageable(codes).ToStorage().AsInsertable.ExecuteCommand();
 
             // The same columns as the non-scan branch of PurcharseOutMsc.dgv_CellDoubleClick.

@@ -72,6 +72,7 @@ namespace Query
                 });
                 dgv_Purcharse.DataSource = dt;
                 dgven.Visible = false;
+                tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);
             }
         }
 
@@ -142,6 +143,7 @@ namespace Query
                 @busiid = long.Parse(txt_En.Tag.ToString()),
             });
             dgv_Purcharse.DataSource = dt;
+            tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);
         }
 
         private void toolStripButton1_Click(object sender, EventArgs e)

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Utils;
 using Yitter.IdGenerator;
@@ -285,11 +286,12 @@ namespace SellManage
 
                 var db = SqlSugarConfig.Instance;
                 // With 更新成本价 ticked, the cost price typed here, which the history row below
-                // records, is applied to the stock and the department stock.
-                if (IsUpdate_Cost.Checked)
+                // records, is applied to the stock and the department stock; an empty or
+                // unreadable cost leaves the stored cost as it was.
+                if (IsUpdate_Cost.Checked && decimal.TryParse(CostPrice.Text.Trim(), NumberStyles.Any, CultureInfo.CurrentCulture, out decimal cost))
                 {
-                    db.Updateable<TB_Stocks>().SetColumns(it => it.CostPrice == Comm.TryStrToDecimal(CostPrice.Text, 0)).Where(it => it.ID == long.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
-                    db.Updateable<TB_Stocks_Depart>().SetColumns(it => it.CostPrice == Comm.TryStrToDecimal(CostPrice.Text, 0)).Where(it => it.ID == long.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
+                    db.Updateable<TB_Stocks>().SetColumns(it => it.CostPrice == cost).Where(it => it.ID == long.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
+                    db.Updateable<TB_Stocks_Depart>().SetColumns(it => it.CostPrice == cost).Where(it => it.ID == long.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
                 }
                 db.Updateable<TB_Stocks>().SetColumns(it => new TB_Stocks()
                 {

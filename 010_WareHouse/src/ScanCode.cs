@@ -73,6 +73,9 @@ namespace WareHouse
                     CreateDate = DateTime.Now
                 });
             }
+            // A line scanned again replaces the codes stored for it.
+            int orderId = int.Parse(cur.Cells["orderid"].Value.ToString()), recNo = int.Parse(cur.Cells["recno"].Value.ToString());
+            SqlSugarConfig.Instance.Deleteable<TB_Msc_Code_SaleOut>().Where(it => it.OrderID == orderId && it.RecNo == recNo).ExecuteCommand();
             SqlSugarConfig.Instance.Storageable(codes).ToStorage().AsInsertable.ExecuteCommand();
 
             // The same columns as the line moved without codes in SaleMscOut.dgv_CellDoubleClick.
