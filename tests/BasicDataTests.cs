@@ -24,7 +24,7 @@ namespace Tests
         static int RowIndex(DataGridView dgv, DataRow row) => dgv.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem).Row == row).Index;
         static string Next(string sql) => ((int.TryParse(Convert.ToString(Db.Scalar(sql)), out int n) ? n : 0) + 1).ToString().PadLeft(6, '0');
         /// <summary>The code the add dialogs propose: the highest numeric code plus one (codes with letters are passed over).</summary>
-        static string NextCode(string column, string table) => Next("select max(cast(" + column + " as unsigned)) from " + table + " where " + column + " regexp '^[0-9]+$'");
+        internal static string NextCode(string column, string table) => Next("select max(cast(" + column + " as unsigned)) from " + table + " where " + column + " regexp '^[0-9]+$'");
         /// <summary>Stores a code with letters (as imports bring) and 000777 in the table; returns the code to propose next.</summary>
         static string AfterCodes(string table, string id, string column, string name, string letters)
         {

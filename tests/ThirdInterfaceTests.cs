@@ -111,7 +111,7 @@ namespace Tests
             var dgv = F<DataGridView>(form, "dgv");
             F<ToolStripButton>(form, "Open").PerformClick();
             Assert.Equal(new[] { "三方测试药帮忙乙", "三方测试药帮忙甲" }, Names(dgv, "merchant_name").OrderBy(n => n).ToArray());
-            string next = NextCode();
+            string next = BasicDataTests.NextCode("eCode", "tb_enterprise"); // the fixture's T90001 holds letters
             Import(form, dgv);
             var jia = Db.Query("select * from tb_enterprise where eName = '三方测试药帮忙甲'").Rows.Cast<DataRow>().Single();
             Assert.Equal("新地址2号", jia["Address"]);
@@ -133,7 +133,7 @@ namespace Tests
             var dgv = F<DataGridView>(form, "dgv");
             F<ToolStripButton>(form, "Open").PerformClick();
             Assert.Equal(new[] { "三方测试药士帮丙" }, Names(dgv, "drugstorename"));
-            string next = NextCode();
+            string next = BasicDataTests.NextCode("eCode", "tb_enterprise"); // the fixture's T90001 holds letters
             Import(form, dgv);
             var bing = Db.Query("select * from tb_enterprise where eName = '三方测试药士帮丙'").Rows.Cast<DataRow>().Single();
             Assert.Equal("丙新地址", bing["Address"]);
@@ -177,9 +177,6 @@ namespace Tests
             Assert.False(F<ToolStripButton>(form, "Open").Enabled);
             Until(() => dgv.DataSource == null);
         }
-
-        /// <summary>The code after the greatest numeric partner code (the fixture's T90001 holds letters and is passed over).</summary>
-        static string NextCode() => (Convert.ToInt32(Db.Scalar("select coalesce(max(cast(eCode as unsigned)), 0) from tb_enterprise where eCode regexp '^[0-9]+$'")) + 1).ToString().PadLeft(6, '0');
 
         /// <summary>Each imported customer has a new id, a six-digit code (consecutive within one import, from the given one) and one
         /// document per template.</summary>

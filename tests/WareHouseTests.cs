@@ -215,6 +215,14 @@ namespace Tests
             Assert.Equal("A-02", Db.Scalar("select ShelfNo from tb_stocks where ID = 10000002"));
         }
 
+        /// <summary>Answers the next 追溯码 dialog: scans the codes and saves.</summary>
+        void Scan(params string[] codes) => OnDialog<ScanCode>(d =>
+        {
+            var code = (TextBox)d.Controls.Find("txt_Code", true).Single();
+            foreach (var c in codes) { code.Text = c; Call(d, "txt_Code_KeyDown", code, new KeyEventArgs(Keys.Return)); }
+            Click(d, "Btn_Save");
+        });
+
         [Fact]
         public void SaleOutCodesAreScannedForTracedLinesAndSaved()
         {
@@ -225,12 +233,7 @@ namespace Tests
             var dgv = F<DataGridView>(form, "dgv");
             Assert.Equal("仓测客户", F<TextBox>(form, "txt_Enterprise").Text);
             DoubleClick(form, "dgv", 1, "code");
-            OnDialog<ScanCode>(d =>
-            {
-                var code = (TextBox)d.Controls.Find("txt_Code", true).Single();
-                foreach (var c in new[] { "C001", "C002" }) { code.Text = c; Call(d, "txt_Code_KeyDown", code, new KeyEventArgs(Keys.Return)); }
-                Click(d, "Btn_Save");
-            });
+            Scan("C001", "C002");
             DoubleClick(form, "dgv", 0, "code");
             Assert.Equal(0, dgv.Rows.Count);
             Assert.Equal(2, F<DataGridView>(form, "dgv_fh").Rows.Count);
@@ -252,12 +255,7 @@ namespace Tests
                 F<TextBox>(form, "txt_Orderid").Text = id;
                 Enter(form, "txt_Orderid_KeyDown");
                 if (id == "10000002") continue;
-                OnDialog<ScanCode>(d =>
-                {
-                    var code = (TextBox)d.Controls.Find("txt_Code", true).Single();
-                    foreach (var c in new[] { "C001", "C002" }) { code.Text = c; Call(d, "txt_Code_KeyDown", code, new KeyEventArgs(Keys.Return)); }
-                    Click(d, "Btn_Save");
-                });
+                Scan("C001", "C002");
                 DoubleClick(form, "dgv", 0, "code");
             }
             Assert.Equal("C001,C002", Db.Scalar("select group_concat(DrugCode order by DrugCode) from tb_msc_code_saleout where OrderID = 10000001"));
@@ -277,13 +275,7 @@ namespace Tests
                 DoubleClick(form, "dgv", 1, "code");
             }
             Assert.Equal(1, F<DataGridView>(form, "dgv_fh").Rows.Count);
-            OnDialog<ScanCode>(d =>
-            {
-                var code = (TextBox)d.Controls.Find("txt_Code", true).Single();
-                code.Text = "C003";
-                Call(d, "txt_Code_KeyDown", code, new KeyEventArgs(Keys.Return));
-                Click(d, "Btn_Save");
-            });
+            Scan("C003");
             DoubleClick(form, "dgv", 0, "code");
             Click(form, "Btn_Save");
             Assert.Equal("1:10000002,2:10000002", Db.Scalar("select group_concat(concat(RecNo, ':', BusiID) order by OrderID, RecNo) from tb_gsp_saleout where OrderID in (10000001, 10000002)"));

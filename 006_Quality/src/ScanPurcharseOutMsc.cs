@@ -77,14 +77,15 @@ namespace Quality
             }
             DataGridViewRow row = _dgv.CurrentRow;
             List<TB_Msc_Code_ToOut> codes = new List<TB_Msc_Code_ToOut>();
+            int orderId = int.Parse(row.Cells["orderid"].Value.ToString()), recNo = int.Parse(row.Cells["recno"].Value.ToString());
             DefaultIdGenerator idGen = new DefaultIdGenerator(new IdGeneratorOptions(1));
             foreach (DataRow code in TB_Codes.Rows)
             {
                 codes.Add(new TB_Msc_Code_ToOut
                 {
                     SerialID = idGen.NewLong(),
-                    RecNo = int.Parse(row.Cells["recno"].Value.ToString()),
-                    OrderID = int.Parse(row.Cells["orderid"].Value.ToString()),
+                    RecNo = recNo,
+                    OrderID = orderId,
                     ID = long.Parse(row.Cells["id"].Value.ToString()),
                     DrugCode = code["drugcode"].ToString(),
                     BzType = code["bztype"].ToString(),
@@ -94,7 +95,6 @@ namespace Quality
                 });
             }
             // A line scanned again replaces the codes stored for it.
-            int orderId = int.Parse(row.Cells["orderid"].Value.ToString()), recNo = int.Parse(row.Cells["recno"].Value.ToString());
             SqlSugarConfig.Instance.Deleteable<TB_Msc_Code_ToOut>().Where(it => it.OrderID == orderId && it.RecNo == recNo).ExecuteCommand();
             SqlSugarConfig.Instance.Storageable(codes).ToStorage().AsInsertable.ExecuteCommand();
 

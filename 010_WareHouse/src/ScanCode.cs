@@ -57,6 +57,7 @@ namespace WareHouse
                 return;
             }
             DataGridViewRow cur = GetDgv.CurrentRow;
+            int orderId = int.Parse(cur.Cells["orderid"].Value.ToString()), recNo = int.Parse(cur.Cells["recno"].Value.ToString());
             var idGen = new DefaultIdGenerator(new IdGeneratorOptions() { WorkerId = 1 });
             List<TB_Msc_Code_SaleOut> codes = new List<TB_Msc_Code_SaleOut>();
             foreach (object code in lst_Code.Items)
@@ -64,8 +65,8 @@ namespace WareHouse
                 codes.Add(new TB_Msc_Code_SaleOut
                 {
                     SerialID = idGen.NewLong(),
-                    RecNo = int.Parse(cur.Cells["recno"].Value.ToString()),
-                    OrderID = int.Parse(cur.Cells["orderid"].Value.ToString()),
+                    RecNo = recNo,
+                    OrderID = orderId,
                     ID = long.Parse(cur.Cells["id"].Value.ToString()),
                     DrugCode = code.ToString(),
                     Batch = cur.Cells["batch"].Value.ToString(),
@@ -74,7 +75,6 @@ namespace WareHouse
                 });
             }
             // A line scanned again replaces the codes stored for it.
-            int orderId = int.Parse(cur.Cells["orderid"].Value.ToString()), recNo = int.Parse(cur.Cells["recno"].Value.ToString());
             SqlSugarConfig.Instance.Deleteable<TB_Msc_Code_SaleOut>().Where(it => it.OrderID == orderId && it.RecNo == recNo).ExecuteCommand();
             SqlSugarConfig.Instance.Storageable(codes).ToStorage().AsInsertable.ExecuteCommand();
 
