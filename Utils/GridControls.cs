@@ -79,6 +79,13 @@ namespace Utils
             }
             return base.ProcessDataGridViewKey(e);
         }
+
+        /// <summary>Check-box columns take a cell that formats a bound number as .NET Framework does (NumberCheckBoxCell).</summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            NumberCheckBoxCell.Give(e.Column);
+            base.OnColumnAdded(e);
+        }
     }
 
     /// <summary>A DataGridView with a check-box column header cell that ticks or clears a column.</summary>
@@ -109,9 +116,21 @@ namespace Utils
         /// <summary>Check-box columns take a cell that formats a bound number as .NET Framework does (NumberCheckBoxCell).</summary>
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
-            if (e.Column is DataGridViewCheckBoxColumn col && col.CellTemplate?.GetType() == typeof(DataGridViewCheckBoxCell))
-                col.CellTemplate = new NumberCheckBoxCell { ThreeState = col.ThreeState };
+            NumberCheckBoxCell.Give(e.Column);
             base.OnColumnAdded(e);
+        }
+
+        /// <summary>
+        /// A click on a check-box header (DatagridviewCheckboxHeaderCell) ticks or clears the column without sorting it: the
+        /// forms set the rows by index, and in a list sorted by that bound column each row moves as it is set.
+        /// </summary>
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            var col = e.ColumnIndex >= 0 && Columns[e.ColumnIndex].HeaderCell is DatagridviewCheckboxHeaderCell ? Columns[e.ColumnIndex] : null;
+            var mode = col?.SortMode;
+            if (col != null) col.SortMode = DataGridViewColumnSortMode.NotSortable;
+            try { base.OnColumnHeaderMouseClick(e); }
+            finally { if (col != null) col.SortMode = mode.Value; }
         }
 
         public class DatagridviewCheckboxHeaderEventArgs : EventArgs
@@ -203,6 +222,13 @@ namespace Utils
     /// </summary>
     internal sealed class NumberCheckBoxCell : DataGridViewCheckBoxCell
     {
+        /// <summary>Gives a check-box column this cell in place of the plain one.</summary>
+        internal static void Give(DataGridViewColumn column)
+        {
+            if (column is DataGridViewCheckBoxColumn col && col.CellTemplate?.GetType() == typeof(DataGridViewCheckBoxCell))
+                col.CellTemplate = new NumberCheckBoxCell { ThreeState = col.ThreeState };
+        }
+
         /// <summary>The box's state for a number, null for any other value.</summary>
         private object State(object value)
         {

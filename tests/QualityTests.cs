@@ -127,6 +127,33 @@ namespace Tests
             Assert.Equal(35, Convert.ToInt32(Reopen(orderId, "普通养护", "普通养护--记录").Cells["age"].Value));
         }
 
+        /// <summary>Two batches of each kind are listed: the 选择 header box ticks and clears every row, also after one row was
+        /// ticked by hand.</summary>
+        [Fact]
+        public void CuringHeaderBoxTicksAndClearsEveryListedBatch()
+        {
+            Stock();
+            Db.Query(@"insert into tb_batch_info (BatchID, ID, Batch, InDate, ProDate, CreateDate) values
+                  (6000003, 6000001, 'B63', '2028-01-01', '2026-01-01', now() - interval 60 day), (6000004, 6000002, 'B64', '2028-02-01', '2026-02-01', now() - interval 60 day);
+                insert into tb_batch (BatchID, ID, StoreID, Scalar, LastPrice, CreateDate) values
+                  (6000003, 6000001, 1, 50, 2, now() - interval 60 day), (6000004, 6000002, 1, 50, 2, now() - interval 60 day);
+                insert into tb_stocks_depart (BatchID, DepartNo, ID, CostPrice, Amount, Scalar) values (6000003, '001', 6000001, 2, 100, 50), (6000004, '001', 6000002, 2, 100, 50);");
+            Login();
+            foreach (Form form in new Form[] { Open<KeyCuring>("重点养护"), Open<SameCuring>("普通养护") })
+            {
+                var dgv = F<DataGridView>(form, "dgv");
+                F<ToolStripButton>(form, "Btn_Query").PerformClick();
+                Assert.True(dgv.Rows.Count >= 2);
+                string Ticks() => string.Concat(dgv.Rows.Cast<DataGridViewRow>().Select(r => true.Equals(r.Cells["sel_op"].EditedFormattedValue) ? "1" : "0"));
+                foreach (var (row, ticks) in new[] { (-1, '1'), (-1, '0'), (0, '1') })
+                {
+                    if (row >= 0) ClickCell(dgv, row, "sel_op");
+                    ClickHeader(dgv, "sel_op");
+                    Assert.Equal(new string(ticks, dgv.Rows.Count), Ticks());
+                }
+            }
+        }
+
         [Fact]
         public void CuringSavesContinueSaleForAConditionSetBackToPassed()
         {
@@ -347,6 +374,8 @@ namespace Tests
             var form = OpenReturn();
             Assert.Equal("质量供应商", F<TextBox>(form, "txt_Enterprise").Text);
             Assert.Equal(2, F<DataGridView>(form, "dgv").Rows.Count);
+            // 电子监管 shows the ware's IsScan
+            Assert.Equal(new object[] { true, false }, new[] { 6000001, 6000002 }.Select(id => Row(F<DataGridView>(form, "dgv"), "id", id).Cells["isscan"].FormattedValue).ToArray());
             DoubleClick(form, 6000002);
             Scan("81234567890123456701", "81234567890123456702");
             DoubleClick(form, 6000001);

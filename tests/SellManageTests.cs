@@ -327,7 +327,9 @@ namespace Tests
         {
             var f = Open<SaleReturnType>("销售退货单");
             Enter(F<TextBox>(f, "txtEn"), "sm8000001");
-            DoubleClick(F<DataGridView>(f, "dgven"), 0);
+            var en = F<DataGridView>(f, "dgven");
+            Assert.Equal("True|False", $"{en.Rows[0].Cells["issale"].FormattedValue}|{en.Rows[0].Cells["isfor"].FormattedValue}"); // 客户否|供应商否
+            DoubleClick(en, 0);
             Assert.Equal("8000001", F<TextBox>(f, "txtEn").Tag);
             Pick(f, "S8000001", "3");
             var dgv = F<DataGridView>(f, "dgv");
@@ -424,6 +426,10 @@ namespace Tests
             Assert.Equal(3, Messages.Count(m => m == "价格保存成功"));
             Assert.Equal(new[] { 9m, 9m, 9m }, Db.Query("select CostPrice from tb_stocks where ID = 8000001 union all select CostPrice from tb_stocks_depart where ID = 8000001")
                 .Rows.Cast<DataRow>().Select(r => Dec(r[0])));
+            // ... and the history records it
+            Assert.Equal("9.0000,9.0000", Db.Scalar("select group_concat(CostPrice order by PriceId) from tb_adjust_price where ID = 8000001"));
+            var own = F<DataGridView>(f, "dgv_own");
+            Assert.Equal(9m, Dec(own.Rows[own.RowCount - 1].Cells["new_costprice"].Value));
         }
 
         [Fact]

@@ -86,8 +86,7 @@ namespace Tests
         }
 
         /// <summary>A click on a column's header (on a sortable column: ascending, then descending).</summary>
-        protected static void ClickHeader(DataGridView g, string col) =>
-            Raise(g, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(g.Columns[col].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        protected static void ClickHeader(DataGridView g, string col) => ClickCell(g, -1, col);
 
         /// <summary>Types into a cell as the user does: clicks it, starts the edit and types the text into the editing control
         /// (on a combo-box cell the item of that text is chosen). The edit is committed as the user commits it: on leaving the cell.</summary>

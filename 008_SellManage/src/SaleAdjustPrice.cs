@@ -285,11 +285,13 @@ namespace SellManage
                 }
 
                 var db = SqlSugarConfig.Instance;
-                // With 更新成本价 ticked, the cost price typed here, which the history row below
-                // records, is applied to the stock and the department stock; an empty or
-                // unreadable cost leaves the stored cost as it was.
-                if (IsUpdate_Cost.Checked && decimal.TryParse(CostPrice.Text.Trim(), NumberStyles.Any, CultureInfo.CurrentCulture, out decimal cost))
+                // With 更新成本价 ticked, the cost price typed here is applied to the stock and the
+                // department stock; an empty or unreadable cost leaves the stored cost as it was.
+                // The history row below records the cost after the save.
+                decimal cost = Comm.TryStrToDecimal(old_CostPrice.Text, 0);
+                if (IsUpdate_Cost.Checked && decimal.TryParse(CostPrice.Text.Trim(), NumberStyles.Any, CultureInfo.CurrentCulture, out decimal typed))
                 {
+                    cost = typed;
                     db.Updateable<TB_Stocks>().SetColumns(it => it.CostPrice == cost).Where(it => it.ID == long.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
                     db.Updateable<TB_Stocks_Depart>().SetColumns(it => it.CostPrice == cost).Where(it => it.ID == long.Parse(txt_Code.Tag.ToString())).ExecuteCommand();
                 }
@@ -328,7 +330,7 @@ namespace SellManage
                 data.Add("saleprice", Comm.TryStrToDecimal(SalePrice.Text, 0));
                 data.Add("bidprice", Comm.TryStrToDecimal(BidPrice.Text, 0));
                 data.Add("retailprice", Comm.TryStrToDecimal(RetailPrice.Text, 0));
-                data.Add("costprice", Comm.TryStrToDecimal(CostPrice.Text, 0));
+                data.Add("costprice", cost);
                 // The dictionary keys are used as column names of tb_adjust_price. The local grid
                 // row is added only when the insert reports at least one row.
                 int count = db.Insertable<Dictionary<string, object>>(data).AS("tb_adjust_price").ExecuteCommand();
@@ -353,7 +355,7 @@ namespace SellManage
                     dr.SetField("saleprice", Comm.TryStrToDecimal(SalePrice.Text, 0));
                     dr.SetField("bidprice", Comm.TryStrToDecimal(BidPrice.Text, 0));
                     dr.SetField("retailprice", Comm.TryStrToDecimal(RetailPrice.Text, 0));
-                    dr.SetField("costprice", Comm.TryStrToDecimal(CostPrice.Text, 0));
+                    dr.SetField("costprice", cost);
                     dbSource.Rows.Add(dr);
                 }
                 MinPrice.Clear(); SalePrice.Clear(); BidPrice.Clear(); RetailPrice.Clear(); CostPrice.Clear();
