@@ -11,14 +11,12 @@ using System.Windows.Forms.VisualStyles;
 namespace Utils
 {
     /// <summary>
-    /// A DataGridView on which Enter, even while a cell is being edited, does not move to the next row but
-    /// raises KeyDown(Keys.Enter), where the forms run their selection handler.
+    /// What DataGridViewSel and DataGridViewEx both do under Mono as .NET Framework does: bound rows, row validation,
+    /// one CellValueChanged per change and number-bound check boxes.
     /// </summary>
-    public class DataGridViewSel : DataGridView
+    public class BoundDataGridView : DataGridView
     {
-        private bool _inKeyDown;
-
-        public DataGridViewSel() { new BoundListWatch(this, BoundListWatch.MakeFirstRowCurrent); }
+        public BoundDataGridView() { new BoundListWatch(this, BoundListWatch.MakeFirstRowCurrent); }
 
         protected override DataGridViewRowCollection CreateRowsInstance() => new BoundRowCollection(this);
 
@@ -39,6 +37,23 @@ namespace Utils
             try { base.OnCellValueChanged(e); }
             finally { _inCellValueChanged = false; }
         }
+
+        /// <summary>Check-box columns take a cell that formats a bound number as .NET Framework does (NumberCheckBoxCell).</summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            if (e.Column is DataGridViewCheckBoxColumn col && col.CellTemplate?.GetType() == typeof(DataGridViewCheckBoxCell))
+                col.CellTemplate = new NumberCheckBoxCell { ThreeState = col.ThreeState };
+            base.OnColumnAdded(e);
+        }
+    }
+
+    /// <summary>
+    /// A DataGridView on which Enter, even while a cell is being edited, does not move to the next row but
+    /// raises KeyDown(Keys.Enter), where the forms run their selection handler.
+    /// </summary>
+    public class DataGridViewSel : BoundDataGridView
+    {
+        private bool _inKeyDown;
 
         private static bool IsPlainEnter(Keys keyData) =>
             (keyData & Keys.KeyCode) == Keys.Enter && (keyData & (Keys.Control | Keys.Alt)) == 0;
@@ -79,47 +94,11 @@ namespace Utils
             }
             return base.ProcessDataGridViewKey(e);
         }
-
-        /// <summary>Check-box columns take a cell that formats a bound number as .NET Framework does (NumberCheckBoxCell).</summary>
-        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
-        {
-            NumberCheckBoxCell.Give(e.Column);
-            base.OnColumnAdded(e);
-        }
     }
 
     /// <summary>A DataGridView with a check-box column header cell that ticks or clears a column.</summary>
-    public class DataGridViewEx : DataGridView
+    public class DataGridViewEx : BoundDataGridView
     {
-        public DataGridViewEx() { new BoundListWatch(this, BoundListWatch.MakeFirstRowCurrent); }
-
-        protected override DataGridViewRowCollection CreateRowsInstance() => new BoundRowCollection(this);
-
-        protected override void OnRowLeave(DataGridViewCellEventArgs e)
-        {
-            base.OnRowLeave(e);
-            BoundRowCollection.RaiseRowValidation(this, e, OnRowValidating, OnRowValidated);
-        }
-
-        // Mono raises CellValueChanged again for every cell a handler sets; the forms' handlers set the cells they
-        // compute, so a change raised while one is being handled is not raised again.
-        private bool _inCellValueChanged;
-
-        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
-        {
-            if (_inCellValueChanged) return;
-            _inCellValueChanged = true;
-            try { base.OnCellValueChanged(e); }
-            finally { _inCellValueChanged = false; }
-        }
-
-        /// <summary>Check-box columns take a cell that formats a bound number as .NET Framework does (NumberCheckBoxCell).</summary>
-        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
-        {
-            NumberCheckBoxCell.Give(e.Column);
-            base.OnColumnAdded(e);
-        }
-
         /// <summary>
         /// A click on a check-box header (DatagridviewCheckboxHeaderCell) ticks or clears the column without sorting it: the
         /// forms set the rows by index, and in a list sorted by that bound column each row moves as it is set.
@@ -222,13 +201,6 @@ namespace Utils
     /// </summary>
     internal sealed class NumberCheckBoxCell : DataGridViewCheckBoxCell
     {
-        /// <summary>Gives a check-box column this cell in place of the plain one.</summary>
-        internal static void Give(DataGridViewColumn column)
-        {
-            if (column is DataGridViewCheckBoxColumn col && col.CellTemplate?.GetType() == typeof(DataGridViewCheckBoxCell))
-                col.CellTemplate = new NumberCheckBoxCell { ThreeState = col.ThreeState };
-        }
-
         /// <summary>The box's state for a number, null for any other value.</summary>
         private object State(object value)
         {
