@@ -4,6 +4,7 @@ using SqlSugar;
 using Yitter.IdGenerator;
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BasicData
@@ -97,7 +98,7 @@ namespace BasicData
                         // This assumes the edited id is present in the table, because drr[0] is
                         // taken without a length check.
                         DataRow[] drr = ((DataTable)_dgvCategory.DataSource).Select("category_id=" + long.Parse(childName.Tag.ToString()).ToString());
-                        int rowIndex= ((DataTable)_dgvCategory.DataSource).Rows.IndexOf(drr[0]);
+                        int rowIndex= _dgvCategory.Rows.Cast<DataGridViewRow>().First(r => (r.DataBoundItem as DataRowView)?.Row == drr[0]).Index;
                         // Moving CurrentCell first makes CurrentRow the matched row for the write
                         // on the next line.
                         _dgvCategory.CurrentCell = _dgvCategory.Rows[rowIndex].Cells["category_name"];
