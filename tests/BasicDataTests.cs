@@ -393,10 +393,11 @@ namespace Tests
             Dialog<AddWares>(d => { Assert.Equal(code, F<TextBox>(d, "Code").Text); Set(d, "tradename", "基础测试药品"); Set(d, "piece", "100"); Set(d, "character", "白色片"); Set(d, "functions", "止痛"); d.btnSave.PerformClick(); });
             Click(form, "btnAdd");
             Assert.Equal(code + "/JCCSYP/0/1", Db.Scalar("select concat(Code, '/', Spell, '/', IsRoval, '/', Creator_Id) from tb_wares where TradeName = '基础测试药品'"));
+            Db.Query("update tb_wares set Storage = '阴凉库' where TradeName = '基础测试药品'"); // not on the form: an edit keeps it
             ClickCell(dgv, RowIndex(dgv, Rows(dgv, "tradename = '基础测试药品'").Single()), "code");
             Dialog<AddWares>(d => { Set(d, "specs", "10mg"); d.btnSave.PerformClick(); });
             Click(form, "btnEdit");
-            Assert.Equal("10mg/100/白色片/止痛", Db.Scalar("select concat_ws('/', Specs, Piece, `Character`, Functions) from tb_wares where TradeName = '基础测试药品'"));
+            Assert.Equal("10mg/100/白色片/止痛/阴凉库", Db.Scalar("select concat_ws('/', Specs, Piece, `Character`, Functions, Storage) from tb_wares where TradeName = '基础测试药品'"));
             form = Open<WaresManage>("商品资料");
             dgv = F<DataGridView>(form, "dgv");
             ClickCell(dgv, RowIndex(dgv, Rows(dgv, "tradename = '基础测试药品'").Single()), "code");

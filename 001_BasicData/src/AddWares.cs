@@ -294,10 +294,10 @@ namespace BasicData
                         Prop=Prop.Text,
                     };
                     var updateSc = SqlSugarConfig.Instance.Updateable(tbWares);
-                    // Only the columns listed here are written, so Code, Creator_Id and Id keep
-                    // their stored values. A new field on the form is not saved until it is added
+                    // Only the columns listed here are written, so Code, Creator_Id, Id and Storage
+                    // (not on the form) keep their stored values. A new field on the form is not saved until it is added
                     // to this list.
-                    int returnResult = updateSc.UpdateColumns(it => new { it.TradeName,it.DrugNumber,it.DocuNo,it.EnterPrise,it.Specs,it.Unit,it.Dosage,it.Holder,it.Humidity,it.Indate,it.FilingNo,it.Entrust,it.Entrust_Address,it.Composition,it.Manual,it.Piece,it.Prohibit,it.Quality_Standard,it.Spell,it.Storage_Conditions,it.Temperature,it.Address,it.Adverse,it.Attention,it.BarCode,it.Category,it.Functions,it.Storage,it.States,it.Character,it.Usage,it.Ment,it.RX,it.YPBWM,it.IsScan,it.MidPiece,it.MedCode,it.MedName,it.MedCata,it.MedRX,it.MinCnt,it.Minunit,it.Prop}).ExecuteCommand();
+                    int returnResult = updateSc.UpdateColumns(it => new { it.TradeName,it.DrugNumber,it.DocuNo,it.EnterPrise,it.Specs,it.Unit,it.Dosage,it.Holder,it.Humidity,it.Indate,it.FilingNo,it.Entrust,it.Entrust_Address,it.Composition,it.Manual,it.Piece,it.Prohibit,it.Quality_Standard,it.Spell,it.Storage_Conditions,it.Temperature,it.Address,it.Adverse,it.Attention,it.BarCode,it.Category,it.Functions,it.States,it.Character,it.Usage,it.Ment,it.RX,it.YPBWM,it.IsScan,it.MidPiece,it.MedCode,it.MedName,it.MedCata,it.MedRX,it.MinCnt,it.Minunit,it.Prop}).ExecuteCommand();
                     // When no row is affected, the dialog stays open with no message.
                     if (returnResult > 0)
                     {
