@@ -89,8 +89,9 @@ namespace BasicData.SysManage
                                 });
                             }
                         }
-                        // The doc list is inserted here, before the transaction opened below, so
-                        // that the read-back on the next line includes the names from this file.
+                        // The doc list is inserted here, inside the transaction, so that the
+                        // read-back on the next line includes the names from this file.
+                        db.BeginTran();
                         db.Fastest<TB_Enterprise_Doc_List>().BulkCopy(dl);
                         // The whole doc list table is read back, not only the rows just inserted,
                         // so each company document takes the DocId and DocNO stored in the
@@ -153,10 +154,9 @@ namespace BasicData.SysManage
                                 busiid = lists.First(p => p.eCode == dgv.Rows[i].Cells["ecode"].Value.ToString()).BusiId;
                             }
                             // The id is written back into the grid so it shows in the busiid
-                            // column, and the duplicate check on the next line reads it from
-                            // there.
-                            dgv.Rows[i].Cells["busiid"].Value = busiid;
-                            bool has2 = ed.Any(p => p.BusiId == long.Parse(dgv.Rows[i].Cells["busiid"].Value.ToString()) && p.DocName == dgv.Rows[i].Cells["docname"].Value.ToString());
+                            // column, and the duplicate check on the next line uses the same id.
+                            this.Invoke(new Action(() => dgv.Rows[i].Cells["busiid"].Value = busiid));
+                            bool has2 = ed.Any(p => p.BusiId == busiid && p.DocName == dgv.Rows[i].Cells["docname"].Value.ToString());
                             if (!has2)
                             {
                                 foreach (DataRow dr in newdl.Rows)
@@ -176,8 +176,7 @@ namespace BasicData.SysManage
                                 }
                             }
                         }
-                        // The four inserts commit together or roll back together.
-                        db.BeginTran();
+                        // The doc list and the four inserts below commit together or roll back together.
                         db.Fastest<TB_Enterprise>().BulkCopy(lists);
                         db.Fastest<TB_Enterprise_Doc>().BulkCopy(ed);
                         db.Fastest<TB_Account>().BulkCopy(acc);
@@ -202,7 +201,17 @@ namespace BasicData.SysManage
             {
                 // The import runs on its own thread, and this handler returns without waiting for
                 // it.
-                Thread tdExchangeResult = new Thread(exchange_Goods);
+                Thread tdExchangeResult = new Thread(() =>
+                {
+                    try
+                    {
+                        exchange_Goods();
+                    }
+                    catch (Exception)
+                    {
+                        // Already shown and logged in exchange_Goods.
+                    }
+                });
                 tdExchangeResult.Start();
                 Thread.Sleep(100);
             }
