@@ -50,6 +50,10 @@ namespace Delivery
             txtAbc.Enabled = true;
             foreach (TabPage item in ((TabControl)this.Tag).TabPages)
             {
+                if (!item.Controls.Contains(this))
+                {
+                    continue;
+                }
                 if (item.Text.Equals("配送开票单--草拟"))
                 {
                     Is_Temp = true;
@@ -127,11 +131,19 @@ namespace Delivery
                 // same value before either increments it. The value read plus one (e.g. 57 becomes
                 // 58) is the number this form uses, and the stored counter is then raised to
                 // match.
-                db.BeginTran();
-                DataTable t1 = db.Queryable<TB_Order_Number>().TranLock(DbLockType.Wait).Where(it => it.Order_Type == 4).Select(it => new { order_number = it.Order_Number + 1 }).ToDataTable();
-                Order_ID = Comm.TryStrToIntDef(t1.Rows[0]["order_number"].ToString(), 0);
-                db.Updateable<TB_Order_Number>().Where(it => it.Order_Type == 4).SetColumns(it => it.Order_Number == it.Order_Number + 1).ExecuteCommand();
-                db.CommitTran();
+                try
+                {
+                    db.BeginTran();
+                    DataTable t1 = db.Queryable<TB_Order_Number>().TranLock(DbLockType.Wait).Where(it => it.Order_Type == 4).Select(it => new { order_number = it.Order_Number + 1 }).ToDataTable();
+                    Order_ID = Comm.TryStrToIntDef(t1.Rows[0]["order_number"].ToString(), 0);
+                    db.Updateable<TB_Order_Number>().Where(it => it.Order_Type == 4).SetColumns(it => it.Order_Number == it.Order_Number + 1).ExecuteCommand();
+                    db.CommitTran();
+                }
+                catch
+                {
+                    db.RollbackTran();
+                    throw;
+                }
             }
         }
         /// <summary>
