@@ -123,12 +123,13 @@ namespace Delivery
                         MessageBox.Show("您已经提交了,无需再保存提交！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
+                    db_Client.BeginTran();
                     //清除历史单据
                     db_Client.Deleteable<TB_Invoice_Head>().Where(it => it.OrderId == this.Order_ID && it.Order_Type == 4).ExecuteCommand();
                     // The earlier head, detail and reservation rows for this order are removed
                     // before re-inserting, so repeated saves replace the order instead of
-                    // duplicating it. These deletes run before BeginTran, so the rollback below
-                    // does not cover them.
+                    // duplicating it. These deletes run after BeginTran, so the rollback below
+                    // covers them.
                     db_Client.Deleteable<TB_Invoice_Detailed>().Where(it => it.OrderId == this.Order_ID).ExecuteCommand();
                     db_Client.Deleteable<TB_Reserve>().Where(it => it.OrderID == this.Order_ID && it.Order_Type == 4).ExecuteCommand();
 
@@ -138,9 +139,8 @@ namespace Delivery
                     IdGeneratorOptions options = new IdGeneratorOptions(1);
                     DefaultIdGenerator generator = new DefaultIdGenerator(options);
                     long reserve_id = generator.NewLong();
-                    // The header, detail and reservation inserts all run inside this transaction,
-                    // so a SqlSugarException leaves none of them committed.
-                    db_Client.BeginTran();
+                    // The header, detail and reservation inserts all run inside the same
+                    // transaction, so an exception leaves none of them committed.
                     //提交到表头
                     var doc_header = db_Client.Storageable(new TB_Invoice_Head()
                     {
@@ -219,7 +219,7 @@ namespace Delivery
                     details.Clear();
                     reserves.Clear();
                 }
-                catch (SqlSugarException ex)
+                catch (Exception ex)
                 {
                     db_Client.RollbackTran();
                     throw ex;
