@@ -62,11 +62,11 @@ namespace Delivery
 					}
 					// Any earlier unsubmitted type-4 draft of this order is cleared first, so the
 					// inserts below do not add a second copy of its head, lines or reserve rows.
-					// These deletes are issued before BeginTran.
+					// These deletes are issued inside the transaction.
+					instance.BeginTran();
 					instance.Deleteable<TB_Invoice_Head>().Where((TB_Invoice_Head it) => it.OrderId == Order_ID && it.Order_Type == 4).ExecuteCommand();
 					instance.Deleteable<TB_Invoice_Detailed>().Where((TB_Invoice_Detailed it) => it.OrderId == Order_ID).ExecuteCommand();
 					instance.Deleteable<TB_Reserve>().Where((TB_Reserve it) => it.OrderID == Order_ID && it.Order_Type == 4).ExecuteCommand();
-					instance.BeginTran();
 					Expression<Func<TB_Order_Number, bool>> expression = (TB_Order_Number it) => it.Order_Type == 5;
 					// The referral number is the type-5 counter plus one, for example a stored
 					// 1200 gives Refer_ID 1201. The row is read with TranLock inside the
@@ -311,9 +311,9 @@ namespace Delivery
 					linkLabel1.Text = "流水号：" + Refer_ID.ToString();
 					Rate.Text = "100";
 				}
-				catch (SqlSugarException ex)
+				catch (Exception ex)
 				{
-					// A database error undoes every write made since BeginTran, including the
+					// Any error undoes every write made since BeginTran, including the
 					// counter increments, and is then raised to the caller.
 					instance.RollbackTran();
 					throw ex;
