@@ -63,7 +63,7 @@ namespace Delivery
         }
         void dgv_man_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv_man.Rows.Count > 0)
+            if (dgv_man.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 sale_man.Text = dgv_man.Rows[e.RowIndex].Cells["saleman"].Value.ToString();
                 dgv_man.Visible = false;
@@ -85,7 +85,7 @@ namespace Delivery
 
         void dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv.Rows.Count > 0)
+            if (dgv.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 //展开RateprcieLog
                 List<IConditionalModel> conModels = new List<IConditionalModel>();
