@@ -329,7 +329,7 @@ namespace Delivery
         //双击公司
         private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgven.Rows.Count > 0)
+            if (dgven.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 // The expiry text is parsed with the current culture and compared with today's
                 // date, so a licence ending today still passes on its last day.
