@@ -203,6 +203,7 @@ namespace Tests
             Login();
             var f = Open<PurCharseCheck>("采购退货及调价审核");
             Click(f, "btn_Ref"); Row(f, 5000007);
+            Assert.Equal(Val("select User_Name from client_users where User_Id = 1"), F<DataGridView>(f, "dgv").CurrentRow.Cells["user_name"].Value); // 制单员, not the buyer
             Click(f, "btn_Checked");
             AssertStock(5000007, 26, 130);
             Assert.Equal(new object[] { (byte)3, (byte)1 }, Db.Query("select States, IsDrug from tb_roval_head where OrderId = 5000007").Rows[0].ItemArray);
