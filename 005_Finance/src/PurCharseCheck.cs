@@ -47,8 +47,9 @@ namespace Finance
                 this.btn_Ref.PerformClick();
                 // Find the remembered order again in the fresh table. The filter value is
                 // unquoted, so orderid is compared as a number. If the order is no longer in the
-                // date range, myRow is empty and myRow[0] throws.
+                // date range, myRow is empty and the handler returns.
                 DataRow[] myRow = ((DataTable)dgv.DataSource).Select($@"orderid={DicRef["orderid"].ToString ()}");
+                if (myRow.Length == 0) return;
                 int myIndex = ((DataTable)dgv.DataSource).Rows.IndexOf(myRow[0]);
                 dgv.CurrentCell = dgv.Rows[myIndex].Cells["orderid"];
                 // Only rows whose states value is "已审核" are refused here. Every other state goes
@@ -66,17 +67,27 @@ namespace Finance
                         if (DialogResult.OK == MessageBox.Show("确定要删除" + dgv.CurrentRow.Cells["orderid"].Value.ToString() + "号采购退货申请", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                         {
                             var db = SqlSugarConfig.Instance;
-                            // The head is deleted by order id and type. The detail rows are
-                            // deleted by order id alone.
-                            db.Deleteable<TB_Roval_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.Order_Type == 6).ExecuteCommand();
-                            db.Deleteable<TB_Roval_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
-                            // related_id holds the number of the inbound document this return was
-                            // raised against. Setting its Related_TypeID back to 0 unlinks it from
-                            // the deleted return.
-                            db.Updateable<TB_Roval_Head>().SetColumns(it => it.Related_TypeID == 0).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
-                            // Type 6 returns also hold rows in TB_Reserve, keyed by order id and
-                            // type 6. These are removed together with the document.
-                            db.Deleteable<TB_Reserve>().Where(it => it.OrderID == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.Order_Type == 6).ExecuteCommand();
+                            try
+                            {
+                                db.BeginTran();
+                                // The head is deleted by order id and type. The detail rows are
+                                // deleted by order id alone.
+                                db.Deleteable<TB_Roval_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.Order_Type == 6).ExecuteCommand();
+                                db.Deleteable<TB_Roval_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
+                                // related_id holds the number of the inbound document this return was
+                                // raised against. Setting its Related_TypeID back to 0 unlinks it from
+                                // the deleted return.
+                                db.Updateable<TB_Roval_Head>().SetColumns(it => it.Related_TypeID == 0).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                                // Type 6 returns also hold rows in TB_Reserve, keyed by order id and
+                                // type 6. These are removed together with the document.
+                                db.Deleteable<TB_Reserve>().Where(it => it.OrderID == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.Order_Type == 6).ExecuteCommand();
+                                db.CommitTran();
+                            }
+                            catch (Exception ex)
+                            {
+                                db.RollbackTran();
+                                throw ex;
+                            }
                             // The row is removed at once, and the refresh that follows reloads the
                             // list from the database anyway.
                             dgv.Rows.RemoveAt(dgv.CurrentRow.Index);
@@ -87,12 +98,22 @@ namespace Finance
                         if (DialogResult.OK == MessageBox.Show("确定要删除" + dgv.CurrentRow.Cells["orderid"].Value.ToString() + "号采购调价单", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                         {
                             var db = SqlSugarConfig.Instance;
-                            db.Deleteable<TB_Roval_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.Order_Type == 7).ExecuteCommand();
-                            db.Deleteable<TB_Roval_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
-                            // For a price adjustment, the related document's Related_Price is
-                            // reset to 0 instead of Related_TypeID. Type 7 has no TB_Reserve rows
-                            // to remove.
-                            db.Updateable<TB_Roval_Head>().SetColumns(it => it.Related_Price == 0).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                            try
+                            {
+                                db.BeginTran();
+                                db.Deleteable<TB_Roval_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.Order_Type == 7).ExecuteCommand();
+                                db.Deleteable<TB_Roval_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
+                                // For a price adjustment, the related document's Related_Price is
+                                // reset to 0 instead of Related_TypeID. Type 7 has no TB_Reserve rows
+                                // to remove.
+                                db.Updateable<TB_Roval_Head>().SetColumns(it => it.Related_Price == 0).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                                db.CommitTran();
+                            }
+                            catch (Exception ex)
+                            {
+                                db.RollbackTran();
+                                throw ex;
+                            }
                             dgv.Rows.RemoveAt(dgv.CurrentRow.Index);
                             btn_Ref.PerformClick();
                         }
@@ -145,6 +166,7 @@ namespace Finance
                 DicRef.Add("orderid", dgv.CurrentRow.Cells["orderid"].Value.ToString().Trim());
                 this.btn_Ref.PerformClick();
                 DataRow[] myRow = ((DataTable)dgv.DataSource).Select("orderid=" + DicRef["orderid"].ToString());
+                if (myRow.Length == 0) return;
                 int myIndex = ((DataTable)dgv.DataSource).Rows.IndexOf(myRow[0]);
                 dgv.CurrentCell = dgv.Rows[myIndex].Cells["orderid"];
                 if (dgv.CurrentRow.Cells["states"].Value.Equals("已审核"))
@@ -283,6 +305,7 @@ namespace Finance
         {
             if (dgv.Rows.Count > 0)
             {
+                if (e.RowIndex < 0) return;
                 switch (int.Parse(dgv.Rows[e.RowIndex].Cells["order_type"].Value.ToString()))
                 {
                     case 6://采购退货单
@@ -335,6 +358,7 @@ namespace Finance
         {
             if (dgv.Rows.Count > 0)
             {
+                if (e.RowIndex < 0) return;
                 // Only "等待审核" enables approve and delete. Any other state disables both.
                 if (dgv.Rows[e.RowIndex].Cells["states"].Value.Equals("等待审核"))
                 {
