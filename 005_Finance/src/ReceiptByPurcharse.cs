@@ -59,7 +59,7 @@ namespace Finance
         }
         private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgven.Rows.Count > 0)
+            if (dgven.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 txt_En.Text = dgven.CurrentRow.Cells["sel_ename"].Value.ToString();
                 // Tag holds the picked busiid as a string. Load resets it to "".
