@@ -111,7 +111,7 @@ namespace Finance
         }
         private void dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgv.Columns[e.ColumnIndex].Name == "sel_op")
+            if (e.RowIndex >= 0 && this.dgv.Columns[e.ColumnIndex].Name == "sel_op")
             {
                 // EditedFormattedValue is read because the checkbox value is not yet committed
                 // when the content click fires. Ticking copies the full outstanding amount;
@@ -170,7 +170,7 @@ namespace Finance
             {
                 // Typed text is stored back as a decimal, and the row is ticked as selected. For
                 // example, "12.5" becomes 12.5m, and "abc" becomes 0 with the row still ticked.
-                if (dgv.CurrentCell == dgv.Rows[e.RowIndex].Cells["this_payer"])
+                if (dgv.CurrentCell == dgv.Rows[e.RowIndex].Cells["this_payer"] && dgv.Rows[e.RowIndex].Cells["this_payer"].Value != null)
                 {
                     dgv.Rows[e.RowIndex].Cells["this_payer"].Value = Utils.Comm.TryStrToDecimal(dgv.Rows[e.RowIndex].Cells["this_payer"].Value.ToString(), 0m);
 
