@@ -69,7 +69,7 @@ namespace Finance
         }
         private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgven.Rows.Count > 0)
+            if (dgven.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 txt_eName.Text = dgven.CurrentRow.Cells["sel_ename"].Value.ToString();
                 // Tag holds the picked company's busiid as text; Save reads it back and converts
