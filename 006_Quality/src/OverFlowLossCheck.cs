@@ -69,9 +69,13 @@ namespace Quality
                 // current database state and not what was on screen. The order id is captured
                 // first because the reload replaces the data source and the current row.
                 Btn_Ref.PerformClick();
-                // This finds the order's row again in the reloaded table and makes it current. It
-                // relies on the order still being returned for the chosen date range.
+                // This finds the order's row again in the reloaded table and makes it current. When the
+                // order is no longer returned for the chosen date range, the handler returns.
                 DataRow[] drow = (dgv.DataSource as DataTable).Select("orderid=" + dic["orderid"].ToString());
+                if (drow.Length == 0)
+                {
+                    return;
+                }
                 int rowIndex = (dgv.DataSource as DataTable).Rows.IndexOf(drow[0]);
                 dgv.CurrentCell = dgv.Rows[rowIndex].Cells["orderid"];
                 if (dgv.CurrentRow.Cells["states"].Value.Equals("已报损"))
