@@ -27,7 +27,7 @@ namespace Query
 
         private void dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgv.Rows.Count > 0)
+            if (this.dgv.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 TabPage tabPage = new TabPage
                 {
