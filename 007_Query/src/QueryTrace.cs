@@ -149,6 +149,10 @@ namespace Query
         {
             // Enter in the popup goes through the same path as a double click, using the current
             // cell's row.
+            if (dgvsel.CurrentCell == null)
+            {
+                return;
+            }
             dgvsel_CellDoubleClick(dgvsel, new DataGridViewCellEventArgs(dgvsel.CurrentCell.ColumnIndex, dgvsel.CurrentCell.RowIndex));
         }
 
