@@ -165,7 +165,7 @@ namespace SellManage
 
         private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgven.Rows.Count > 0)
+            if (dgven.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 DateTime validate = Convert.ToDateTime(dgven.CurrentRow.Cells["en_indate"].Value.ToString());
                 DateTime NowTime = DateTime.Today;
