@@ -22,7 +22,7 @@ namespace SellManage
 		}
 		private void dgvsel_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if (dgvsel.Rows.Count <= 0)
+			if (dgvsel.Rows.Count <= 0 || e.RowIndex < 0)
 			{
 				return;
 			}
