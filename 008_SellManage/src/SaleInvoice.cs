@@ -327,7 +327,7 @@ namespace SellManage
                 {
                     // Enter is taken over only while the customer list has focus. Any other key,
                     // or Enter in any other control, returns false and is handled normally.
-                    if (dgven.Focused == true)
+                    if (dgven.Focused == true && dgven.CurrentCell != null)
                     {
                         // This reuses the double-click handler, so Enter and double-click pick a
                         // customer the same way. CurrentCell must not be null here, or reading
