@@ -198,7 +198,7 @@ namespace SellManage
                             code = w.Code,
                             tradename = w.TradeName,
                             specs = w.Specs,
-                            unit = w.Specs,
+                            unit = w.Unit,
                             enterprise = w.EnterPrise,
                             holder = w.Holder,
                             drugnumber = w.DrugNumber,
@@ -338,7 +338,7 @@ namespace SellManage
                     {
                         int Order_ID = 0;
                         // Head insert, detail insert, original-order update and counter update all
-                        // share this transaction; only a SqlSugarException rolls it back.
+                        // share this transaction; any exception rolls it back.
                         db.BeginTran();
                         var options = new IdGeneratorOptions { WorkerId = 1 };
                         long newId = new DefaultIdGenerator(options).NewLong();
@@ -424,7 +424,7 @@ namespace SellManage
                         Ledger.Clear();
                         dgv.DataSource = null;
                     }
-                    catch (SqlSugarException ee)
+                    catch (Exception ee)
                     {
                         db.RollbackTran();
                         throw ee;
