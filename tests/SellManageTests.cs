@@ -340,6 +340,9 @@ namespace Tests
             Assert.Equal(new object[] { 9, -37.5m, -24m }, new object[] { Convert.ToInt32(head["Order_Type"]), Dec(head["Amount"]), Dec(head["Cost"]) });
             Assert.Equal(-3m, Dec(Db.Scalar("select Scalar from tb_invoice_detailed where OrderId = @n", ("@n", no))));
             Assert.Equal(no, Counter(4));
+            Assert.True(F<ComboBox>(f, "cmb_depart").Enabled);
+            Pick(f, "S8000001", "1"); // the next return on the same tab
+            Assert.Equal(1, dgv.RowCount);
         }
 
         [Fact]

@@ -231,7 +231,7 @@ namespace SellManage
         
         private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgven.Rows.Count > 0)
+            if (dgven.Rows.Count > 0 && e.RowIndex >= 0)
             {               
                 // A customer whose document validity date is already past cannot be selected.
                 DateTime dttemp = Convert.ToDateTime(dgven.CurrentRow.Cells["en_indate"].Value.ToString());
@@ -316,7 +316,7 @@ namespace SellManage
         }
         private void dgvsel_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvsel.Rows.Count > 0)
+            if (dgvsel.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 // The row that was clicked must carry a quantity. After that, every row with a
                 // positive quantity is copied, not just the clicked one.
@@ -555,8 +555,11 @@ namespace SellManage
                     tb_d.Clear();
                     // With no rows left, closing the form no longer asks about unsaved data.
                     dgv.DataSource = null;                   
+                    InitDetailsStruct();
+                    dgv.DataSource = TB_Order_Details;
+                    cmb_depart.Enabled = true;
                 }
-                catch (SqlSugarException r)
+                catch (Exception r)
                 {
                     db.RollbackTran();
                     throw r;
