@@ -91,9 +91,10 @@ namespace SellManage
                             return;
                         }
 
-                        // These deletes run before BeginTran, so they are not rolled back if a
-                        // later insert fails; a failed save can leave this order with no draft
-                        // header, lines or reservations.
+                        // These deletes run inside the transaction, so they are rolled back if a
+                        // later insert fails and the order keeps its draft header, lines and
+                        // reservations.
+                        db.BeginTran();
                         db.Deleteable<TB_Invoice_Head>().Where(it => it.OrderId == Order_ID && it.Order_Type == 4).ExecuteCommand();
                         db.Deleteable<TB_Invoice_Detailed>().Where(it => it.OrderId == Order_ID).ExecuteCommand();
                         db.Deleteable<TB_Reserve>().Where(it => it.OrderID == Order_ID && it.Order_Type == 4).ExecuteCommand();
@@ -101,7 +102,6 @@ namespace SellManage
                         // One id is drawn per save and shared by every reservation row of this
                         // invoice, so all of its reservations carry the same Reserve_ID.
                         long Id = new DefaultIdGenerator(options).NewLong();
-                        db.BeginTran();
 
                         var TH = db.Storageable(new TB_Invoice_Head
                         {
@@ -184,10 +184,9 @@ namespace SellManage
                         ListHY.Clear();
                         ListRV.Clear();
                     }
-                    catch (SqlSugar.SqlSugarException es)
+                    catch (Exception es)
                     {
-                        // Only SqlSugar errors roll back here; a parse error from a grid cell
-                        // leaves the method without a rollback.
+                        // Any error, including a parse error from a grid cell, rolls back here.
                         db.RollbackTran();
                         throw es;
                     }
