@@ -156,6 +156,7 @@ namespace ThirdInterface
                     var clientStream = await httpClient.PostAsync(Comm.GetAppSettingsKeyValue("datashare") + "GetData", content);
 
                     var responseBody = clientStream.Content.ReadAsStringAsync().Result;
+                    httpClient.Dispose();
 
                     TB_DrugData dt_Data = JsonConvert.DeserializeObject<TB_DrugData>(responseBody);
                     var dt_Rows = dt_Data.Data.DataRows;
