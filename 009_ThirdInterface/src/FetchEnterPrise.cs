@@ -62,7 +62,8 @@ namespace ThirdInterface
         /// </summary>
         public void exchange_Goods()
         {
-            // This runs on a worker thread. When the grid has no rows, nothing is written.
+            // This runs on a worker thread, so the grid is written on the form's own thread. When
+            // the grid has no rows, nothing is written.
             if (dgv.Rows.Count > 0)
             {
                 List<TB_Enterprise> list = new List<TB_Enterprise>();
@@ -120,10 +121,12 @@ namespace ThirdInterface
                             IsFor = 0,// 制剂委托
                             IsSale = 1// 销售管理
                         });
-                        // The id is written back to the grid because the document loop below reads
-                        // it from these cells, not from list.
-                        dgv.Rows[j].Cells["busiid"].Value = busiid;
-                        dgv.Rows[j].Cells["ecode"].Value = ecode;
+                        // The write-back shows each new id and code in the grid.
+                        this.Invoke(new Action(() =>
+                        {
+                            dgv.Rows[j].Cells["busiid"].Value = busiid;
+                            dgv.Rows[j].Cells["ecode"].Value = ecode;
+                        }));
                     }
                     //写入种类信息
                     try
@@ -138,7 +141,7 @@ namespace ThirdInterface
                             // Each enterprise gets one document row per template row in
                             // TB_Enterprise_Doc_List. For example, 3 customers and 4 templates
                             // give 12 document rows.
-                            for (int j = 0; j < dgv.Rows.Count; j++)
+                            for (int j = 0; j < list.Count; j++)
                             {
                                 foreach (DataRow dr in dt.Rows)
                                 {
@@ -147,7 +150,7 @@ namespace ThirdInterface
                                         DocId = long.Parse(dr["docid"].ToString()),
                                         DocName = dr["docname"].ToString(),
                                         DocNO = dr["docno"].ToString(),
-                                        BusiId = long.Parse(dgv.Rows[j].Cells["busiid"].Value.ToString())
+                                        BusiId = list[j].BusiId
                                     });
                                 }
                             }
@@ -158,7 +161,7 @@ namespace ThirdInterface
                         list_doc.Clear();
                         // Clearing the grid after commit keeps the same rows from being imported
                         // twice. It also lets the form close without the unsaved-data prompt.
-                        this.dgv.DataSource = null;
+                        this.Invoke(new Action(() => this.dgv.DataSource = null));
                     }
                     catch (Exception t)
                     {
@@ -167,8 +170,6 @@ namespace ThirdInterface
                     }
                 }
             }
-            // The import has ended: both buttons are given back, on the form's own thread.
-            this.BeginInvoke((MethodInvoker)(() => this.Btn_Save.Enabled = this.Open.Enabled = true));
         }
 
         /// <summary>
@@ -178,7 +179,29 @@ namespace ThirdInterface
         {
             try
             {
-                Thread t_open = new Thread(new ThreadStart(exchange_Goods));
+                Thread t_open = new Thread(new ThreadStart(() =>
+                {
+                    // A failed import is shown, not left to end the program, and both buttons are
+                    // given back when the import ends, on the form's own thread.
+                    try
+                    {
+                        exchange_Goods();
+                    }
+                    catch (Exception ex)
+                    {
+                        if (this.IsHandleCreated)
+                        {
+                            this.BeginInvoke(new Action(() => MessageBox.Show(ex.Message, "提示")));
+                        }
+                    }
+                    finally
+                    {
+                        if (this.IsHandleCreated)
+                        {
+                            this.BeginInvoke((MethodInvoker)(() => this.Btn_Save.Enabled = this.Open.Enabled = true));
+                        }
+                    }
+                }));
                 t_open.Start();
                 Thread.Sleep(100);
             }
