@@ -60,7 +60,8 @@ namespace ThirdInterface
         /// </summary>
         public void exchange_Goods()
         {
-            // This runs on a worker thread. When the grid has no rows, nothing is written.
+            // This runs on a worker thread, so the grid is written on the form's own thread. When
+            // the grid has no rows, nothing is written.
             if (dgv.Rows.Count > 0)
             {
                 List<TB_Enterprise> list = new List<TB_Enterprise>();
@@ -116,10 +117,12 @@ namespace ThirdInterface
                             IsFor = 0,// 制剂委托
                             IsSale = 1// 销售管理
                         });
-                        // The document loop below takes each id from these cells, so this
-                        // write-back must happen before it.
-                        dgv.Rows[j].Cells["busiid"].Value = busiid;
-                        dgv.Rows[j].Cells["ecode"].Value = ecode;
+                        // The write-back shows each new id and code in the grid.
+                        this.Invoke(new Action(() =>
+                        {
+                            dgv.Rows[j].Cells["busiid"].Value = busiid;
+                            dgv.Rows[j].Cells["ecode"].Value = ecode;
+                        }));
                     }
                     //写入种类信息
                     try
@@ -133,7 +136,7 @@ namespace ThirdInterface
                         {
                             // Each enterprise gets one document row per template row. For example,
                             // 2 customers and 5 templates give 10 document rows.
-                            for (int j = 0; j < dgv.Rows.Count; j++)
+                            for (int j = 0; j < list.Count; j++)
                             {
                                 foreach (DataRow dr in dt.Rows)
                                 {
@@ -142,7 +145,7 @@ namespace ThirdInterface
                                         DocId = long.Parse(dr["docid"].ToString()),
                                         DocName = dr["docname"].ToString(),
                                         DocNO = dr["docno"].ToString(),
-                                        BusiId = long.Parse(dgv.Rows[j].Cells["busiid"].Value.ToString())
+                                        BusiId = list[j].BusiId
                                     });
                                 }
                             }
@@ -153,7 +156,7 @@ namespace ThirdInterface
                         list_doc.Clear();
                         // Emptying the grid after commit keeps the same rows from being imported
                         // twice and skips the unsaved-data prompt on close.
-                        this.dgv.DataSource = null;
+                        this.Invoke(new Action(() => this.dgv.DataSource = null));
                     }
                     catch (Exception t)
                     {
@@ -162,8 +165,6 @@ namespace ThirdInterface
                     }
                 }
             }
-            // The import has ended: both buttons are given back, on the form's own thread.
-            this.BeginInvoke((MethodInvoker)(() => this.Btn_Save.Enabled = this.Open.Enabled = true));
         }
 
         /// <summary>
@@ -173,7 +174,29 @@ namespace ThirdInterface
         {
             try
             {
-                Thread t_open = new Thread(new ThreadStart(exchange_Goods));
+                Thread t_open = new Thread(new ThreadStart(() =>
+                {
+                    // A failed import is shown, not left to end the program, and both buttons are
+                    // given back when the import ends, on the form's own thread.
+                    try
+                    {
+                        exchange_Goods();
+                    }
+                    catch (Exception ex)
+                    {
+                        if (this.IsHandleCreated)
+                        {
+                            this.BeginInvoke(new Action(() => MessageBox.Show(ex.Message, "提示")));
+                        }
+                    }
+                    finally
+                    {
+                        if (this.IsHandleCreated)
+                        {
+                            this.BeginInvoke((MethodInvoker)(() => this.Btn_Save.Enabled = this.Open.Enabled = true));
+                        }
+                    }
+                }));
                 t_open.Start();
                 Thread.Sleep(100);
             }
