@@ -375,7 +375,7 @@ namespace WareHouse
                     // longer asks to confirm.
                     TB_Order_Details.Clear();
                 }
-                catch (SqlSugarException p)
+                catch (Exception p)
                 {
                     // Roll back before rethrowing, so the shared client is not left inside an open
                     // transaction.
