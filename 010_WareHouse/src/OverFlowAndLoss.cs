@@ -329,7 +329,7 @@ namespace WareHouse
 		/// </summary>
 		private void dgvsel_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if (dgvsel.Rows.Count <= 0)
+			if (dgvsel.Rows.Count <= 0 || e.RowIndex < 0)
 			{
 				return;
 			}
@@ -541,9 +541,9 @@ namespace WareHouse
 				// about unsaved lines.
 				TB_Order_Details.Clear();
 			}
-			catch (SqlSugarException ex)
+			catch (Exception ex)
 			{
-				// Only SqlSugarException triggers this rollback.
+				// Any exception triggers this rollback.
 				instance.RollbackTran();
 				throw ex;
 			}
