@@ -198,7 +198,7 @@ namespace WareHouse
             // 
             // user_name
             // 
-            this.user_name.DataPropertyName = "buyer";
+            this.user_name.DataPropertyName = "user_name";
             this.user_name.HeaderText = "制单员";
             this.user_name.Name = "user_name";
             this.user_name.ReadOnly = true;
