@@ -54,6 +54,10 @@ namespace WareHouse
                 btn_Ref.PerformClick();
                 // The id is concatenated unquoted, so the filter compares orderid as a number.
                 DataRow[] rw = ((DataTable)dgv.DataSource).Select("orderid=" + dic["orderid"].ToString());
+                if (rw.Length == 0)
+                {
+                    return;
+                }
                 int rowid = ((DataTable)dgv.DataSource).Rows.IndexOf(rw[0]);
                 dgv.CurrentCell = dgv.Rows[rowid].Cells["orderid"];
 
