@@ -277,6 +277,10 @@ namespace Tests
             Assert.Equal(1, F<DataGridView>(form, "dgv_fh").Rows.Count);
             Scan("C003");
             DoubleClick(form, "dgv", 0, "code");
+            Assert.Equal(0, F<DataGridView>(form, "dgv").Rows.Count);
+            Answer = DialogResult.Cancel;
+            Click(form, "toolStripButton3"); // 关闭 with every line checked and none saved asks first
+            Assert.Equal("请先保存数据再关闭,要关闭吗", Messages.Last());
             Click(form, "Btn_Save");
             Assert.Equal("1:10000002,2:10000002", Db.Scalar("select group_concat(concat(RecNo, ':', BusiID) order by OrderID, RecNo) from tb_gsp_saleout where OrderID in (10000001, 10000002)"));
             Assert.Equal("10000002", Db.Scalar("select group_concat(OrderID) from tb_msc_head_saleout where OrderID in (10000001, 10000002)").ToString());

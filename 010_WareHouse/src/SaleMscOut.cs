@@ -125,8 +125,8 @@ namespace WareHouse
 
         private void SaleMscOut_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Rows still pending mean the check is unsaved. Cancel keeps the form open.
-            if(dgv.Rows.Count > 0)
+            // Rows still pending or checked mean the check is unsaved. Cancel keeps the form open.
+            if(dgv.Rows.Count > 0 || dgv_fh.Rows.Count > 0)
             {
                 DialogResult isToDo = MessageBox.Show("请先保存数据再关闭,要关闭吗", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (isToDo == DialogResult.Cancel)
