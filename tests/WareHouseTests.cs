@@ -348,6 +348,8 @@ namespace Tests
             Enter(form, "txt_Orderid_KeyDown");
             F<TextBox>(form, "txt_ABC").Text = "WH10000001";
             Enter(form, "txt_ABC_KeyDown");
+            DoubleClick(form, "dgvsel", -1, "sel_type_scalar"); // the header: nothing is checked
+            Assert.Equal(2, F<DataGridView>(form, "dgv").Rows.Count);
             DoubleClick(form, "dgvsel", 0, "sel_type_scalar");
             Enter(form, "txt_ABC_KeyDown");
             Assert.Equal("未找到您需要信息", Messages.Last());

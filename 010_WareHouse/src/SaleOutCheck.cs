@@ -127,6 +127,8 @@ namespace WareHouse
 
             // Reads the uncommitted edit. An empty or unparsable quantity becomes 0 and is
             // rejected before anything changes.
+            if (e.RowIndex < 0)
+                return;
             if (Comm.TryStrToDecimal(dgvsel.Rows[e.RowIndex].Cells["sel_type_scalar"].EditedFormattedValue.ToString(), 0M) == 0) {
                 MessageBox.Show("请录入数量", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                return;
