@@ -4,6 +4,7 @@ using SqlSugar;
 using Yitter.IdGenerator;
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BasicData
@@ -85,7 +86,7 @@ namespace BasicData
                     if (_dgvRegion.Rows.Count > 0)
                     {
                         DataRow[] drr = ((DataTable)_dgvRegion.DataSource).Select("region_id=" + long.Parse(childName.Tag.ToString()).ToString());
-                        int rowIndex= ((DataTable)_dgvRegion.DataSource).Rows.IndexOf(drr[0]);
+                        int rowIndex= _dgvRegion.Rows.Cast<DataGridViewRow>().First(r => (r.DataBoundItem as DataRowView)?.Row == drr[0]).Index;
                         _dgvRegion.CurrentCell = _dgvRegion.Rows[rowIndex].Cells["region_name"];
                         _dgvRegion.CurrentRow.Cells["region_name"].Value = childName.Text;
                     }                   
