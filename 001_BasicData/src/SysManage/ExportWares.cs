@@ -127,8 +127,9 @@ namespace BasicData.SysManage
                                 WareId = wareModels.First(p => p.Code == dgv.Rows[i].Cells["code"].Value.ToString()).Id;
                             }
                             // The id is written back into the grid because the batch check and the
-                            // staging record both read it from the cell rather than from WareId.
-                            dgv.Rows[i].Cells["id"].Value = WareId;
+                            // staging record both read it from the cell rather than from WareId. The
+                            // grid is written on the form's own thread.
+                            this.Invoke(new Action(() => dgv.Rows[i].Cells["id"].Value = WareId));
                             // Batches are deduplicated on the (product id, batch) pair, so when
                             // several rows share both, the first row's production and expiry dates
                             // are the ones saved.
@@ -198,8 +199,18 @@ namespace BasicData.SysManage
             try
             {
                 // The import runs off the UI thread. Its failures are shown and logged inside
-                // exchange_Goods rather than caught here.
-                System.Threading.Thread thrOut = new System.Threading.Thread(exchange_Goods);
+                // exchange_Goods; the rethrown exception is caught here so it does not end the
+                // program.
+                System.Threading.Thread thrOut = new System.Threading.Thread(() =>
+                {
+                    try
+                    {
+                        exchange_Goods();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                });
                 //开启线程
                 thrOut.Start();
                 System.Threading.Thread.Sleep(100);
