@@ -42,11 +42,13 @@ namespace SellManage
             InitDetailsStruct();
             dgv.DataSource = TB_Order_Details;
             txtAbc.Enabled = true;
-            // Is_Temp ends up reflecting only the last tab page, because every page overwrites it.
-            // A draft tab that is not last in the control does not switch this screen into draft
-            // mode.
+            // Is_Temp is taken from the tab page that holds this screen.
             foreach (TabPage p in (Tag as TabControl).TabPages)
             {
+                if (!p.Controls.Contains(this))
+                {
+                    continue;
+                }
                 if (p.Text.Equals("销售开票单--草拟"))
                 {
                     Is_Temp = true;
@@ -127,14 +129,23 @@ namespace SellManage
                 // Reserving a new number runs in a transaction with a waiting lock on the counter
                 // row, so two screens opening at once cannot read the same value. The read adds 1
                 // and the update then stores that same increment.
-                db.BeginTran();
-                var data = db.Queryable<TB_Order_Number>().TranLock(DbLockType.Wait).Where(it => it.Order_Type == 4)
-                    .Select(it => new { order_number = it.Order_Number + 1 }).ToDataTable();
-                // Order_ID falls back to 0 if the value does not parse. This throws if no counter
-                // row with Order_Type 4 exists, because Rows[0] is read directly.
-                Order_ID = Utils.Comm.TryStrToIntDef(data.Rows[0]["order_number"].ToString(), 0);
-                db.Updateable<TB_Order_Number>().Where(it => it.Order_Type == 4).SetColumns(it => it.Order_Number == it.Order_Number + 1).ExecuteCommand();
-                db.CommitTran();
+                try
+                {
+                    db.BeginTran();
+                    var data = db.Queryable<TB_Order_Number>().TranLock(DbLockType.Wait).Where(it => it.Order_Type == 4)
+                        .Select(it => new { order_number = it.Order_Number + 1 }).ToDataTable();
+                    // Order_ID falls back to 0 if the value does not parse. This throws if no counter
+                    // row with Order_Type 4 exists, because Rows[0] is read directly; the
+                    // transaction is then rolled back.
+                    Order_ID = Utils.Comm.TryStrToIntDef(data.Rows[0]["order_number"].ToString(), 0);
+                    db.Updateable<TB_Order_Number>().Where(it => it.Order_Type == 4).SetColumns(it => it.Order_Number == it.Order_Number + 1).ExecuteCommand();
+                    db.CommitTran();
+                }
+                catch
+                {
+                    db.RollbackTran();
+                    throw;
+                }
             }
 
         }
