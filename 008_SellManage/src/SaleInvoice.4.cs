@@ -42,12 +42,12 @@ namespace SellManage
                             MessageBox.Show("您已经提交了,无需再保存提交！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
+                        //开启事务
+                        db.BeginTran();
                         //删除主表明细表
                         db.Deleteable<Entity.SellManage.TB_Invoice_Head>().Where(it => it.OrderId == Order_ID && it.Order_Type == 4).ExecuteCommand();
                         db.Deleteable<Entity.SellManage.TB_Invoice_Detailed>().Where(it => it.OrderId == Order_ID).ExecuteCommand();
                         db.Deleteable<Entity.SellManage.TB_Reserve>().Where(it => it.OrderID == Order_ID && it.Order_Type == 4).ExecuteCommand();
-                        //开启事务
-                        db.BeginTran();
                         //获取订单序列表
                         var dataTable = db.Queryable<Entity.TB_Order_Number>().TranLock().Where(it => it.Order_Type == 5).Select(it => new
                         {
@@ -274,7 +274,7 @@ namespace SellManage
                         linkLabel1.Text = "流水号：" + Refer_ID.ToString();
                         Rate.Text = "100";
                     }
-                    catch (SqlSugar.SqlSugarException ex)
+                    catch (Exception ex)
                     {
                         db.RollbackTran();//事物回滚
                         throw ex;

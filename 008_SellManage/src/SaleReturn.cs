@@ -376,9 +376,9 @@ namespace SellManage
                     // can't be saved twice.
                     dgv.DataSource = null;
                 }
-                catch (SqlSugarException ex)
+                catch (Exception ex)
                 {
-                    // Only a SqlSugarException rolls back here, then it is rethrown.
+                    // Any exception rolls back here, then it is rethrown.
                     db.RollbackTran();
                     throw ex;
                 }
