@@ -88,6 +88,7 @@ namespace Delivery
                 // The refresh above rebinds the grid to a new table, so the clicked order is found
                 // again by its orderid, made the current cell, and its values are read from that row.
                 DataRow[] dr = ((DataTable)(this.dgv.DataSource)).Select("orderid="+dic["orderid"].ToString());
+                if (dr.Length == 0) return;
                 var rowindex=((DataTable)(this.dgv.DataSource)).Rows.IndexOf(dr[0]);
                 this.dgv.CurrentCell = this.dgv.Rows[rowindex].Cells["orderid"];
                 btn_Del.Enabled = false;

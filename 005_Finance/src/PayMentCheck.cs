@@ -109,6 +109,7 @@ namespace Finance
                 //定位光标
                 DataRow[] dra = (dgv.DataSource as DataTable).Select("frontid=" + Pt["frontid"].ToString());
                 // frontid is a numeric key, so it goes into the filter unquoted.
+                if (dra.Length == 0) return;
                 int index = (dgv.DataSource as DataTable).Rows.IndexOf(dra[0]);
                 // Setting CurrentCell makes the found row current, and the checks and delete below
                 // read that row.
@@ -140,6 +141,7 @@ namespace Finance
                 Btn_Ref.PerformClick();//刷新
                 //定位光标
                 DataRow[] dra = (dgv.DataSource as DataTable).Select("frontid=" + Pt["frontid"].ToString());
+                if (dra.Length == 0) return;
                 int index = (dgv.DataSource as DataTable).Rows.IndexOf(dra[0]);
                 dgv.CurrentCell = dgv.Rows[index].Cells["ename"];
                 if (dgv.CurrentRow.Cells["states"].Value.ToString().Equals("1"))

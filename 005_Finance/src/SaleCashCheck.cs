@@ -97,7 +97,8 @@ namespace Finance
                 DataRow[] row = ((DataTable)dgv.DataSource).Select($"orderid={GetHead["orderid"].ToString()}");
                 // The DataTable row position is used as the grid row index. The two match only
                 // while the grid shows rows in table order, with no column sort. If the document
-                // is no longer in the refreshed date range, row is empty and row[0] throws.
+                // is no longer in the refreshed date range, row is empty and the handler returns.
+                if (row.Length == 0) return;
                 int rowIndex = ((DataTable)dgv.DataSource).Rows.IndexOf(row[0]);
                 dgv.CurrentCell = dgv.Rows[rowIndex].Cells["orderid"];
                 // The status is checked after the refresh, so it reflects the database rather than
@@ -187,6 +188,7 @@ namespace Finance
                     // the database.
                     Btn_Ref.PerformClick();
                     DataRow[] row = ((DataTable)dgv.DataSource).Select("orderid=" + dic["orderid"].ToString());
+                    if (row.Length == 0) return;
                     int rowIndex = ((DataTable)dgv.DataSource).Rows.IndexOf(row[0]);
                     dgv.CurrentCell = dgv.Rows[rowIndex].Cells["orderid"];
                     dic.Add("busiid", dgv.Rows[rowIndex].Cells["busiid"].Value);
@@ -217,6 +219,7 @@ namespace Finance
                     dic.Add("orderid", dgv.Rows[e.RowIndex].Cells["orderid"].Value);
                     Btn_Ref.PerformClick();
                     DataRow[] row = ((DataTable)dgv.DataSource).Select("orderid=" + dic["orderid"].ToString());
+                    if (row.Length == 0) return;
                     int rowIndex = ((DataTable)dgv.DataSource).Rows.IndexOf(row[0]);
                     dgv.CurrentCell = dgv.Rows[rowIndex].Cells["orderid"];
                     dic.Add("busiid", dgv.Rows[rowIndex].Cells["busiid"].Value);
@@ -250,6 +253,7 @@ namespace Finance
                 GetHead.Add("orderid", dgv.CurrentRow.Cells["orderid"].Value.ToString().Trim());
                 Btn_Ref.PerformClick();
                 DataRow[] row = ((DataTable)dgv.DataSource).Select($"orderid={GetHead["orderid"].ToString()}");
+                if (row.Length == 0) return;
                 int rowIndex = ((DataTable)dgv.DataSource).Rows.IndexOf(row[0]);
                 dgv.CurrentCell = dgv.Rows[rowIndex].Cells["orderid"];
                 if (dgv.CurrentRow.Cells["states"].Value.Equals("已审核"))

@@ -42,8 +42,9 @@ namespace Finance
                 // document approved elsewhere since the last load is caught here.
                 this.Btn_Ref.PerformClick();
                 // The filter has no quotes, so orderid is compared as a number. If the document
-                // has dropped out of the date range, foundRows is empty and foundRows[0] throws.
+                // has dropped out of the date range, foundRows is empty and the handler returns.
                 DataRow[] foundRows = ((DataTable)dgv.DataSource).Select("orderid=" + maxOrder["orderid"].ToString());
+                if (foundRows.Length == 0) return;
                 int index = ((DataTable)dgv.DataSource).Rows.IndexOf(foundRows[0]);
                 dgv.CurrentCell = dgv.Rows[index].Cells["orderid"];
                 // The states column holds display text from the procedure, so this test matches
@@ -110,6 +111,7 @@ namespace Finance
                     maxOrder.Add("orderid", dgv.Rows[e.RowIndex].Cells["orderid"].Value);
                     this.Btn_Ref.PerformClick();
                     DataRow[] foundRows = ((DataTable)dgv.DataSource).Select("orderid=" + maxOrder["orderid"].ToString());
+                    if (foundRows.Length == 0) return;
                     int index = ((DataTable)dgv.DataSource).Rows.IndexOf(foundRows[0]);
                     dgv.CurrentCell = dgv.Rows[index].Cells["orderid"];
                     maxOrder.Add("busiid", dgv.Rows[index].Cells["busiid"].Value);
@@ -138,6 +140,7 @@ namespace Finance
                     maxOrder.Add("orderid", dgv.Rows[e.RowIndex].Cells["orderid"].Value);
                     this.Btn_Ref.PerformClick();
                     DataRow[] foundRows = ((DataTable)dgv.DataSource).Select("orderid=" + maxOrder["orderid"].ToString());
+                    if (foundRows.Length == 0) return;
                     int index = ((DataTable)dgv.DataSource).Rows.IndexOf(foundRows[0]);
                     dgv.CurrentCell = dgv.Rows[index].Cells["orderid"];
                     maxOrder.Add("busiid", dgv.Rows[index].Cells["busiid"].Value);
@@ -165,6 +168,7 @@ namespace Finance
                 maxOrder.Add("orderid", dgv.CurrentRow.Cells["orderid"].Value.ToString().Trim());
                 this.Btn_Ref.PerformClick();
                 DataRow[] foundRows = ((DataTable)dgv.DataSource).Select("orderid=" + maxOrder["orderid"].ToString());
+                if (foundRows.Length == 0) return;
                 int index = ((DataTable)dgv.DataSource).Rows.IndexOf(foundRows[0]);
                 dgv.CurrentCell = dgv.Rows[index].Cells["orderid"];
                 if (dgv.CurrentRow.Cells["states"].Value.Equals("已审核"))
