@@ -153,9 +153,9 @@ namespace Quality
         /// <param name="e"></param>
         private void PurcharseOutMsc_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Any row left pending asks for confirmation. Button2 is Cancel, so pressing Enter
-            // keeps the form open.
-            if (dgv.Rows.Count > 0)
+            // Any row left pending or checked asks for confirmation. Button2 is Cancel, so
+            // pressing Enter keeps the form open.
+            if (dgv.Rows.Count > 0 || dgv_fh.Rows.Count > 0)
             {
                 DialogResult result = System.Windows.Forms.MessageBox.Show("请先保存数据再关闭,要关闭吗", "提示", MessageBoxButtons.OKCancel,
                         MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
