@@ -609,7 +609,7 @@ namespace BasicData
 
         private void dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv.Rows.Count > 0)
+            if (dgv.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 AddBusiness addBusiness = new AddBusiness();
                 addBusiness.btnSave.Tag = 1;

@@ -259,6 +259,10 @@ namespace Delivery
         {
             // Reuse the double-click handler for the currently selected cell, so Enter and
             // double-click add goods the same way.
+            if (this.dgvsel.CurrentCell == null)
+            {
+                return;
+            }
             dgvsel_CellDoubleClick(this.dgvsel, new DataGridViewCellEventArgs(this.dgvsel.CurrentCell.ColumnIndex, this.dgvsel.CurrentCell.RowIndex));
         }
         #endregion

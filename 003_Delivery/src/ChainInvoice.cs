@@ -311,7 +311,7 @@ namespace Delivery
                 Keys kc = (Keys)(int)m.WParam & Keys.KeyCode;
                 if (kc == Keys.Enter)
                 {
-                    if (dgven.Focused)//如果焦点为dgven
+                    if (dgven.Focused && dgven.CurrentCell != null)//如果焦点为dgven
                     {
                         // Enter on the customer list behaves exactly like a double click on the
                         // current cell, so both paths share the expiry check below.

@@ -55,6 +55,10 @@ namespace Finance
             // Reuses the double-click handler for the cell that currently has focus, so pressing
             // Enter in the search grid picks a row the same way a double-click does. This needs a
             // current cell.
+            if (dgven.CurrentCell == null)
+            {
+                return;
+            }
             dgven_CellDoubleClick(dgven, new DataGridViewCellEventArgs(dgven.CurrentCell.ColumnIndex, dgven.CurrentCell.RowIndex));
         }
         private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -54,6 +54,10 @@ namespace Finance
         {
             // Enter on the search list is routed here so that it takes the same path as a
             // double-click, using the current cell's row.
+            if (dgven.CurrentCell == null)
+            {
+                return;
+            }
             dgven_CellDoubleClick(dgven, new DataGridViewCellEventArgs(dgven.CurrentCell.ColumnIndex, dgven.CurrentCell.RowIndex));
         }
 

@@ -65,6 +65,10 @@ namespace Finance
         {
             // Return on the grid reuses the double-click path for the current cell, so CurrentCell
             // must be set.
+            if (dgven.CurrentCell == null)
+            {
+                return;
+            }
             dgven_CellDoubleClick(dgven, new DataGridViewCellEventArgs(dgven.CurrentCell.ColumnIndex, dgven.CurrentCell.RowIndex));
         }
         private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

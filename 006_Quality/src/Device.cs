@@ -40,7 +40,7 @@ namespace Quality
 
         private void dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv.Rows.Count > 0)
+            if (dgv.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 AddDevice aa = new AddDevice();
                 aa.btnSave.Tag = 1;

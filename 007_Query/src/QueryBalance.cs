@@ -48,6 +48,10 @@ namespace Query
         private void sf_dgvxSelectEvent()
         {
             // Enter in the popup reuses the double-click handler on the current cell.
+            if (dgven.CurrentCell == null)
+            {
+                return;
+            }
             dgven_CellDoubleClick(dgven, new DataGridViewCellEventArgs(dgven.CurrentCell.ColumnIndex, dgven.CurrentCell.RowIndex));
         }
 

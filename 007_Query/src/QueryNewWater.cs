@@ -120,6 +120,10 @@ namespace Query
         private void sf_dgvxSelectEvent()
         {
             // Enter in the drop-down reuses the double-click path for the row of the current cell.
+            if (this.dgvsel.CurrentCell == null)
+            {
+                return;
+            }
             this.dgvsel_CellDoubleClick(dgvsel, new DataGridViewCellEventArgs(this.dgvsel.CurrentCell.ColumnIndex, this.dgvsel.CurrentCell.RowIndex));
         }
 

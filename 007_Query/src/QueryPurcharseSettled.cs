@@ -98,6 +98,10 @@ namespace Query
         {
             // Passes the grid's current cell as if it had been double-clicked, so Enter and
             // double-click pick a row the same way.
+            if (this.dgven.CurrentCell == null)
+            {
+                return;
+            }
             dgven_CellDoubleClick(this.dgven, new DataGridViewCellEventArgs(this.dgven.CurrentCell.ColumnIndex,this.dgven.CurrentCell.RowIndex));
         }
 
@@ -160,7 +164,7 @@ namespace Query
 
         private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgven.Rows.Count > 0)
+            if (this.dgven.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 this.txt_En.Text = this.dgven.CurrentRow.Cells["sel_ename"].Value.ToString();
                 // The Tag keeps the chosen busiid as text for the query below. Before any pick it

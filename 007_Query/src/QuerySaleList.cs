@@ -200,12 +200,16 @@ namespace Query
 
         private void sf_dgvxSelectEvent()
         {
+            if (dgven.CurrentCell == null)
+            {
+                return;
+            }
             dgven_CellDoubleClick(dgven, new DataGridViewCellEventArgs(dgven.CurrentCell.ColumnIndex, dgven.CurrentCell.RowIndex));
         }
 
         private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgven.Rows.Count > 0)
+            if (dgven.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 txt_En.Text = dgven.CurrentRow.Cells["en_ename"].Value.ToString();
                 // Tag holds the partner's busiid as text; it is parsed back to long for the query.

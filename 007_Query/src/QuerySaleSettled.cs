@@ -85,6 +85,10 @@ namespace Query
         /// </summary>
         void sf_dgvxSelectEvent()
         {
+            if (this.dgven.CurrentCell == null)
+            {
+                return;
+            }
             this.dgven_CellDoubleClick(this.dgven, new DataGridViewCellEventArgs(this.dgven.CurrentCell.ColumnIndex, this.dgven.CurrentCell.RowIndex));
         }
 
@@ -146,7 +150,7 @@ namespace Query
 
         private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgven.Rows.Count > 0)
+            if (this.dgven.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 this.txt_En.Text = this.dgven.CurrentRow.Cells["sel_ename"].Value.ToString();
                 this.txt_En.Tag = this.dgven.CurrentRow.Cells["sel_busiid"].Value.ToString();

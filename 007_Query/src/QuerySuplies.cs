@@ -57,7 +57,7 @@ namespace Query
         private void dgven_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (dgven.Rows.Count > 0)
+            if (dgven.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 this.txt_En.Text = dgven.CurrentRow.Cells["en_ename"].Value.ToString();
                 // The partner id is kept as text in Tag and parsed back with long.Parse by every
@@ -81,6 +81,10 @@ namespace Query
 
         private void sf_dgvxSelectEvent()
         {
+            if (this.dgven.CurrentCell == null)
+            {
+                return;
+            }
             this.dgven_CellDoubleClick(dgven, new DataGridViewCellEventArgs(this.dgven.CurrentCell.ColumnIndex, this.dgven.CurrentCell.RowIndex));
         }
 

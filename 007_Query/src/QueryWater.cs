@@ -190,6 +190,10 @@ namespace Query
         {
             // CurrentCell must be set. Passing its row makes Enter behave exactly like a
             // double-click on that row.
+            if (this.dgvsel.CurrentCell == null)
+            {
+                return;
+            }
             this.dgvsel_CellDoubleClick(this.dgvsel, new DataGridViewCellEventArgs(this.dgvsel.CurrentCell.ColumnIndex, this.dgvsel.CurrentCell.RowIndex)); ;
         }
 

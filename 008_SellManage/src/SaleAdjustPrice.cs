@@ -176,7 +176,7 @@ namespace SellManage
 
         private void dgvsel_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvsel.Rows.Count > 0)
+            if (dgvsel.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 // Tag holds the chosen ware Id as a string. Save treats a non-empty Tag as "a ware
                 // is selected" and parses it with long.Parse. A DBNull cell, such as a cost from a
@@ -231,6 +231,10 @@ namespace SellManage
         public delegate void dgvxEnterClick();
         private void sf_dgvxSelectEvent()
         {
+            if (dgvsel.CurrentCell == null)
+            {
+                return;
+            }
             dgvsel_CellDoubleClick(dgvsel,new DataGridViewCellEventArgs(dgvsel.CurrentCell.ColumnIndex, dgvsel.CurrentCell.RowIndex));
         }
         private void SaleAdjustPrice_KeyPress(object sender, KeyPressEventArgs e)

@@ -18,6 +18,10 @@ namespace SellManage
         /// </summary>
         private void sf_dgvxSelectEvent()
 		{
+			if (dgvsel.CurrentCell == null)
+			{
+				return;
+			}
 			dgvsel_CellDoubleClick(dgvsel, new DataGridViewCellEventArgs(dgvsel.CurrentCell.ColumnIndex, dgvsel.CurrentCell.RowIndex));
 		}
 		private void dgvsel_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -70,7 +70,7 @@ namespace SellManage
 
         private void dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgv.Rows.Count > 0)
+            if (this.dgv.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 List<IConditionalModel> conModels1 = new List<IConditionalModel>();
                 // The window runs from exactly 180 days before now up to now, compared as
@@ -127,7 +127,7 @@ namespace SellManage
 
         private void dgv_man_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgv_man.Rows.Count > 0)
+            if (this.dgv_man.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 this.sale_man.Text = this.dgv_man.Rows[e.RowIndex].Cells["saleman"].Value.ToString();
                 this.dgv_man.Visible = false;

@@ -226,6 +226,10 @@ namespace SellManage
         {
             // This turns an Enter press into a double-click on the current cell, so a current cell
             // must exist.
+            if (dgven.CurrentCell == null)
+            {
+                return;
+            }
             dgven_CellDoubleClick(dgven, new DataGridViewCellEventArgs(dgven.CurrentCell.ColumnIndex, dgven.CurrentCell.RowIndex));
         }
         
@@ -312,6 +316,10 @@ namespace SellManage
         public delegate void dgvxTypeEnterClick();
         private void sf_dgvxTypeSelectEvent()
         {
+            if (dgvsel.CurrentCell == null)
+            {
+                return;
+            }
             dgvsel_CellDoubleClick(dgvsel, new DataGridViewCellEventArgs(dgvsel.CurrentCell.ColumnIndex, dgvsel.CurrentCell.RowIndex));
         }
         private void dgvsel_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -129,6 +129,10 @@ namespace WareHouse
         private void sf_dgvxSelectEvent()
         {
             // Enter in the pick list runs the same code as a double-click on the current cell.
+            if (dgvsel.CurrentCell == null)
+            {
+                return;
+            }
             dgvsel_CellDoubleClick(dgvsel, new DataGridViewCellEventArgs(dgvsel.CurrentCell.ColumnIndex, dgvsel.CurrentCell.RowIndex));
         }
         private void Inventory_Load(object sender, EventArgs e)
@@ -172,7 +176,7 @@ namespace WareHouse
 
         private void dgvsel_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvsel.Rows.Count > 0)
+            if (dgvsel.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 for (int i = 0; i < dgvsel.RowCount; i++)
                 {

@@ -320,6 +320,10 @@ namespace WareHouse
 		/// </summary>
 		private void sf_dgvxSelectEvent()
 		{
+			if (dgvsel.CurrentCell == null)
+			{
+				return;
+			}
 			dgvsel_CellDoubleClick(dgvsel, new DataGridViewCellEventArgs(dgvsel.CurrentCell.ColumnIndex, dgvsel.CurrentCell.RowIndex));
 		}
 

@@ -202,6 +202,10 @@ namespace WareHouse
         private void sf_dgvxSelectEvent()
         {
             // Uses the current cell as if it had been double-clicked, so a cell must be selected.
+            if (dgvsel.CurrentCell == null)
+            {
+                return;
+            }
             dgvsel_CellDoubleClick(dgvsel, new DataGridViewCellEventArgs(dgvsel.CurrentCell.ColumnIndex, dgvsel.CurrentCell.RowIndex));
         }
 
