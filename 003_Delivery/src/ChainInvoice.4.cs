@@ -60,13 +60,23 @@ namespace Delivery
                     MessageBox.Show("无法删除数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                // The row is matched by order id and the recno of the current grid row, so recno
-                // must be unique within an order.
-                db_Client.Deleteable<TB_Invoice>().Where(it => it.OrderId == this.Order_ID && it.RecNo == int.Parse(this.dgv.CurrentRow.Cells["recno"].Value.ToString())).ExecuteCommand();
-                // In temporary mode the saved detail line for the same recno is removed too.
-                if (this.Is_Temp)
+                try
                 {
-                    db_Client.Deleteable<TB_Invoice_Detailed>().Where(it => it.OrderId == this.Order_ID && it.RecNo == int.Parse(this.dgv.CurrentRow.Cells["recno"].Value.ToString())).ExecuteCommand();
+                    db_Client.BeginTran();
+                    // The row is matched by order id and the recno of the current grid row, so recno
+                    // must be unique within an order.
+                    db_Client.Deleteable<TB_Invoice>().Where(it => it.OrderId == this.Order_ID && it.RecNo == int.Parse(this.dgv.CurrentRow.Cells["recno"].Value.ToString())).ExecuteCommand();
+                    // In temporary mode the saved detail line for the same recno is removed too.
+                    if (this.Is_Temp)
+                    {
+                        db_Client.Deleteable<TB_Invoice_Detailed>().Where(it => it.OrderId == this.Order_ID && it.RecNo == int.Parse(this.dgv.CurrentRow.Cells["recno"].Value.ToString())).ExecuteCommand();
+                    }
+                    db_Client.CommitTran();
+                }
+                catch (Exception ex)
+                {
+                    db_Client.RollbackTran();
+                    throw ex;
                 }
                 // AcceptChanges commits the removal in the bound table, so the row does not stay
                 // as a pending deletion.

@@ -51,11 +51,21 @@ namespace Delivery
                     }
                     else
                     {
-                        db.Deleteable<TB_Invoice_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
-                        db.Deleteable<TB_Invoice_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
-                        db.Deleteable<TB_Invoice>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
-                        // Only reservations of order type 4 for this order are removed.
-                        db.Deleteable<TB_Reserve>().Where(it => it.OrderID == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.Order_Type==4).ExecuteCommand();
+                        try
+                        {
+                            db.BeginTran();
+                            db.Deleteable<TB_Invoice_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
+                            db.Deleteable<TB_Invoice_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
+                            db.Deleteable<TB_Invoice>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
+                            // Only reservations of order type 4 for this order are removed.
+                            db.Deleteable<TB_Reserve>().Where(it => it.OrderID == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.Order_Type==4).ExecuteCommand();
+                            db.CommitTran();
+                        }
+                        catch (Exception ex)
+                        {
+                            db.RollbackTran();
+                            throw ex;
+                        }
                         this.dgv.Rows.RemoveAt(this.dgv.CurrentRow.Index);
                         btn_Ref.PerformClick();
                         btn_Del.Enabled = false;

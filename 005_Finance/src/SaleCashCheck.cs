@@ -113,49 +113,58 @@ namespace Finance
                     if (DialogResult.OK == MessageBox.Show("确定要撤回" + dgv.CurrentRow.Cells["orderid"].Value.ToString() + "号单吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                     {
                         SqlSugarClient Db = SqlSugarConfig.Instance;
-                        // The withdraw statements are not wrapped in BeginTran/CommitTran. Each
-                        // ExecuteCommand runs on its own, and a failure partway leaves the earlier
-                        // ones applied.
-                        Db.Deleteable<TB_Invoice_Refer_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
-                        Db.Deleteable<TB_Invoice_Refer_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
-                        // This unlinks the source invoice named by related_id: Related_ID and
-                        // States go back to 0. An empty related_id becomes "" and makes int.Parse
-                        // throw here, after the two deletes above.
-                        Db.Updateable<TB_Invoice_Head>().SetColumns(it => new TB_Invoice_Head()
+                        try
                         {
-                            Related_ID = 0,
-                            States = 0
+                            // The withdraw statements run in one transaction, so a failure partway
+                            // undoes the earlier ones.
+                            Db.BeginTran();
+                            Db.Deleteable<TB_Invoice_Refer_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
+                            Db.Deleteable<TB_Invoice_Refer_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
+                            // This unlinks the source invoice named by related_id: Related_ID and
+                            // States go back to 0. An empty related_id becomes "" and makes int.Parse
+                            // throw here, which undoes the two deletes above.
+                            Db.Updateable<TB_Invoice_Head>().SetColumns(it => new TB_Invoice_Head()
+                            {
+                                Related_ID = 0,
+                                States = 0
 
-                        }).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
-                        // Order types other than 8, 9 and 10 get only the common deletes and the
-                        // reset above.
-                        switch (int.Parse(dgv.CurrentRow.Cells["order_type"].Value.ToString()))
+                            }).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                            // Order types other than 8, 9 and 10 get only the common deletes and the
+                            // reset above.
+                            switch (int.Parse(dgv.CurrentRow.Cells["order_type"].Value.ToString()))
+                            {
+                                case 8: //撤回销售冲票单
+                                    Db.Updateable<TB_Invoice_Refer_Head>().SetColumns(it => new TB_Invoice_Refer_Head()
+                                    {
+                                        Related_TypeID = 0
+                                    }).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                                    break;
+                                case 9: //撤回销售退货单
+                                    // For a return, the invoice head and detail at related_id are
+                                    // deleted outright, even though the update above has just reset
+                                    // that head.
+                                    Db.Deleteable<TB_Invoice_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                                    Db.Deleteable<TB_Invoice_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                                    // The return link is cleared on the refer head keyed by
+                                    // related_typeid, not by related_id as in cases 8 and 10.
+                                    Db.Updateable<TB_Invoice_Refer_Head>().SetColumns(it => new TB_Invoice_Refer_Head()
+                                    {
+                                        Related_Return = 0
+                                    }).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_typeid"].Value.ToString())).ExecuteCommand();
+                                    break;
+                                case 10: //撤回销售调价单
+                                    Db.Updateable<TB_Invoice_Refer_Head>().SetColumns(it => new TB_Invoice_Refer_Head()
+                                    {
+                                        Related_Price = 0
+                                    }).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                                    break;
+                            }
+                            Db.CommitTran();
+                        }
+                        catch (Exception ex)
                         {
-                            case 8: //撤回销售冲票单
-                                Db.Updateable<TB_Invoice_Refer_Head>().SetColumns(it => new TB_Invoice_Refer_Head()
-                                {
-                                    Related_TypeID = 0
-                                }).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
-                                break;
-                            case 9: //撤回销售退货单
-                                // For a return, the invoice head and detail at related_id are
-                                // deleted outright, even though the update above has just reset
-                                // that head.
-                                Db.Deleteable<TB_Invoice_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
-                                Db.Deleteable<TB_Invoice_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
-                                // The return link is cleared on the refer head keyed by
-                                // related_typeid, not by related_id as in cases 8 and 10.
-                                Db.Updateable<TB_Invoice_Refer_Head>().SetColumns(it => new TB_Invoice_Refer_Head()
-                                {
-                                    Related_Return = 0
-                                }).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_typeid"].Value.ToString())).ExecuteCommand();
-                                break;
-                            case 10: //撤回销售调价单
-                                Db.Updateable<TB_Invoice_Refer_Head>().SetColumns(it => new TB_Invoice_Refer_Head()
-                                {
-                                    Related_Price = 0
-                                }).Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
-                                break;
+                            Db.RollbackTran();
+                            throw ex;
                         }
                         // The grid is bound to a DataTable, so removing the row also drops it from
                         // the bound view. The list updates without another query.

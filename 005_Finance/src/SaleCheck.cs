@@ -58,34 +58,44 @@ namespace Finance
                 {
                     var db = SqlSugarConfig.Instance;
                     int n;
-                    // The document's own head and detail rows go first. The linked sales head
-                    // named by related_id is then set back to state 0 with no link, so it can be
-                    // referenced again.
-                    n = db.Deleteable<TB_Invoice_Refer_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
-                    n = db.Deleteable<TB_Invoice_Refer_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
-                    n = db.Updateable<TB_Invoice_Head>(it => new TB_Invoice_Head()
+                    try
                     {
-                        States = 0,
-                        Related_ID = 0
-                    }).Where(it => it.OrderId == int.Parse(this.dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
-                    // Type 5 has no case, so only the shared steps above run for it. Each other
-                    // type clears the back-reference its document left on the row it points to.
-                    switch (int.Parse(dgv.CurrentRow.Cells["order_type"].Value.ToString()))
+                        db.BeginTran();
+                        // The document's own head and detail rows go first. The linked sales head
+                        // named by related_id is then set back to state 0 with no link, so it can be
+                        // referenced again.
+                        n = db.Deleteable<TB_Invoice_Refer_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
+                        n = db.Deleteable<TB_Invoice_Refer_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
+                        n = db.Updateable<TB_Invoice_Head>(it => new TB_Invoice_Head()
+                        {
+                            States = 0,
+                            Related_ID = 0
+                        }).Where(it => it.OrderId == int.Parse(this.dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                        // Type 5 has no case, so only the shared steps above run for it. Each other
+                        // type clears the back-reference its document left on the row it points to.
+                        switch (int.Parse(dgv.CurrentRow.Cells["order_type"].Value.ToString()))
+                        {
+                            case 8:
+                                n = db.Updateable<TB_Invoice_Refer_Head>(it => new TB_Invoice_Refer_Head() { Related_TypeID = 0 }).Where(it => it.OrderId == int.Parse(this.dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                                break;
+                            case 9:
+                                // For a return, the head and detail rows under related_id are deleted
+                                // outright. The Related_Return flag is cleared on the row named by
+                                // related_typeid, not related_id.
+                                n = db.Deleteable<TB_Invoice_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                                n = db.Deleteable<TB_Invoice_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                                n = db.Updateable<TB_Invoice_Refer_Head>(it => new TB_Invoice_Refer_Head() { Related_Return = 0 }).Where(it => it.OrderId == int.Parse(this.dgv.CurrentRow.Cells["related_typeid"].Value.ToString())).ExecuteCommand();
+                                break;
+                            case 10:
+                                n = db.Updateable<TB_Invoice_Refer_Head>(it => new TB_Invoice_Refer_Head() { Related_Price = 0 }).Where(it => it.OrderId == int.Parse(this.dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
+                                break;
+                        }
+                        db.CommitTran();
+                    }
+                    catch (Exception ex)
                     {
-                        case 8:
-                            n = db.Updateable<TB_Invoice_Refer_Head>(it => new TB_Invoice_Refer_Head() { Related_TypeID = 0 }).Where(it => it.OrderId == int.Parse(this.dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
-                            break;
-                        case 9:
-                            // For a return, the head and detail rows under related_id are deleted
-                            // outright. The Related_Return flag is cleared on the row named by
-                            // related_typeid, not related_id.
-                            n = db.Deleteable<TB_Invoice_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
-                            n = db.Deleteable<TB_Invoice_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
-                            n = db.Updateable<TB_Invoice_Refer_Head>(it => new TB_Invoice_Refer_Head() { Related_Return = 0 }).Where(it => it.OrderId == int.Parse(this.dgv.CurrentRow.Cells["related_typeid"].Value.ToString())).ExecuteCommand();
-                            break;
-                        case 10:
-                            n = db.Updateable<TB_Invoice_Refer_Head>(it => new TB_Invoice_Refer_Head() { Related_Price = 0 }).Where(it => it.OrderId == int.Parse(this.dgv.CurrentRow.Cells["related_id"].Value.ToString())).ExecuteCommand();
-                            break;
+                        db.RollbackTran();
+                        throw ex;
                     }
                     // The grid is bound to the refreshed DataTable, so removing the row also drops
                     // it from the table and the list matches without another query.

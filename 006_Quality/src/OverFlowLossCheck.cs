@@ -249,12 +249,27 @@ namespace Quality
                     var db = SqlSugarConfig.Instance;
                     // The head is deleted only while its state is 1. A count of 1 means the order
                     // was still unreviewed, and only then are its details and its TB_Reserve rows
-                    // deleted and the row removed. Otherwise nothing changes and no message is shown.
-                    var result = db.Deleteable<TB_OverFlowLoss_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.States == 1).ExecuteCommand();
+                    // deleted, in the same transaction, and the row removed. Otherwise nothing
+                    // changes and no message is shown.
+                    int result;
+                    try
+                    {
+                        db.BeginTran();
+                        result = db.Deleteable<TB_OverFlowLoss_Head>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.States == 1).ExecuteCommand();
+                        if (result == 1)
+                        {
+                            db.Deleteable<TB_OverFlowLoss_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
+                            db.Deleteable<TB_Reserve>().Where(it => it.OrderID == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.Order_Type == 14).ExecuteCommand();
+                        }
+                        db.CommitTran();
+                    }
+                    catch (Exception ex)
+                    {
+                        db.RollbackTran();
+                        throw ex;
+                    }
                     if (result == 1)
                     {
-                        db.Deleteable<TB_OverFlowLoss_Detailed>().Where(it => it.OrderId == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString())).ExecuteCommand();
-                        db.Deleteable<TB_Reserve>().Where(it => it.OrderID == int.Parse(dgv.CurrentRow.Cells["orderid"].Value.ToString()) && it.Order_Type == 14).ExecuteCommand();
                         dgv.Rows.RemoveAt(dgv.CurrentRow.Index);
                     }
                 }

@@ -32,18 +32,28 @@ namespace SellManage
                     
                     return;
                 }
-                // The line is matched by order and by the recno of the selected grid row, so a
-                // missing or non-numeric recno throws before anything is deleted.
-                Tb.Deleteable<TB_Invoice>()
-                        .Where(it => it.OrderId ==this.Order_ID && it.RecNo == int.Parse(this.dgv.CurrentRow.Cells["recno"].Value.ToString()))
-                        .ExecuteCommand();
-                // Detail rows are removed only when Is_Temp is set; otherwise they are left in
-                // place.
-                if(Is_Temp)
+                try
                 {
-                    Tb.Deleteable<TB_Invoice_Detailed>()
-                     .Where(it => it.OrderId == this.Order_ID && it.RecNo == int.Parse(this.dgv.CurrentRow.Cells["recno"].Value.ToString()))
-                    .ExecuteCommand();
+                    Tb.BeginTran();
+                    // The line is matched by order and by the recno of the selected grid row, so a
+                    // missing or non-numeric recno throws before anything is deleted.
+                    Tb.Deleteable<TB_Invoice>()
+                            .Where(it => it.OrderId ==this.Order_ID && it.RecNo == int.Parse(this.dgv.CurrentRow.Cells["recno"].Value.ToString()))
+                            .ExecuteCommand();
+                    // Detail rows are removed only when Is_Temp is set; otherwise they are left in
+                    // place.
+                    if(Is_Temp)
+                    {
+                        Tb.Deleteable<TB_Invoice_Detailed>()
+                         .Where(it => it.OrderId == this.Order_ID && it.RecNo == int.Parse(this.dgv.CurrentRow.Cells["recno"].Value.ToString()))
+                        .ExecuteCommand();
+                    }
+                    Tb.CommitTran();
+                }
+                catch (Exception ex)
+                {
+                    Tb.RollbackTran();
+                    throw ex;
                 }
                 // The grid row goes only after the database delete. AcceptChanges keeps the table
                 // from holding it as a pending deletion.
