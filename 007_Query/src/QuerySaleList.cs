@@ -60,9 +60,10 @@ namespace Query
                 // The refresh reloads the list without any partner filter, so the order is found
                 // again in it and the head below is read from the found row.
                 btn_Ref.PerformClick();
-                // The id goes into the filter unquoted, so it is compared as a number. The order
-                // must still be in the refreshed range, because dr[0] needs at least one match.
+                // The id goes into the filter unquoted, so it is compared as a number. When the
+                // order is no longer in the refreshed range, the handler returns.
                 DataRow[] dr = ((DataTable)dgv.DataSource).Select("orderid=" + gethead["orderid"].ToString());
+                if (dr.Length == 0) return;
                 int index = ((DataTable)dgv.DataSource).Rows.IndexOf(dr[0]);
                 dgv.CurrentCell = dgv.Rows[index].Cells["orderid"];
                 e = new DataGridViewCellEventArgs(e.ColumnIndex, index);
@@ -92,9 +93,10 @@ namespace Query
                 Dictionary<string, object> gethead = new Dictionary<string, object>();
                 gethead.Add("orderid", dgv.Rows[e.RowIndex].Cells["orderid"].Value);
                 btn_Ref.PerformClick();
-                // The id goes into the filter unquoted, so it is compared as a number. The order
-                // must still be in the refreshed range, because dr[0] needs at least one match.
+                // The id goes into the filter unquoted, so it is compared as a number. When the
+                // order is no longer in the refreshed range, the handler returns.
                 DataRow[] dr = ((DataTable)dgv.DataSource).Select("orderid=" + gethead["orderid"].ToString());
+                if (dr.Length == 0) return;
                 int index = ((DataTable)dgv.DataSource).Rows.IndexOf(dr[0]);
                 dgv.CurrentCell = dgv.Rows[index].Cells["orderid"];
                 e = new DataGridViewCellEventArgs(e.ColumnIndex, index);
