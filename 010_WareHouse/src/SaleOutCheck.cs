@@ -80,9 +80,9 @@ namespace WareHouse
 
         private void SaleOutCheck_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Rows left in dgv are order lines not yet checked. Button2 makes Cancel the default
-            // answer.
-            if (dgv.Rows.Count > 0)
+            // Rows left in dgv are order lines not yet checked, rows in dgv_Pick checked lines not
+            // yet saved. Button2 makes Cancel the default answer.
+            if (dgv.Rows.Count > 0 || dgv_Pick.Rows.Count > 0)
             {
                 DialogResult result = MessageBox.Show("请先保存数据再关闭,要关闭吗", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (result == DialogResult.Cancel)
@@ -158,7 +158,7 @@ namespace WareHouse
             // recno is parsed as int so the filter is numeric. select[0] requires the line to
             // still be in dgv.
             DataRow[] select = ((DataTable)dgv.DataSource).Select("recno=" +(int.Parse(dgvsel.Rows[e.RowIndex].Cells["sel_type_recno"].Value.ToString())).ToString());
-            int iRowNo = ((DataTable)dgv.DataSource).Rows.IndexOf(select[0]); 
+            int iRowNo = dgv.Rows.Cast<DataGridViewRow>().First(r => (r.DataBoundItem as DataRowView)?.Row == select[0]).Index;
             // Removing the line from the order list keeps it from being checked twice.
             dgv.Rows.RemoveAt(iRowNo);
             ((DataTable)dgv.DataSource).AcceptChanges();
