@@ -1,5 +1,5 @@
 -- Stored procedures of 003_Delivery (chain-store delivery invoice and its draft list).
--- Called by position from the C# callers (ChainInvoice.cs:288, ChainInvoice.2.cs:216, QueryInvoiceChain.cs:25).
+-- Called by position from the C# callers (ChainInvoice.cs:288, ChainInvoice.Load.cs:230, QueryInvoiceChain.cs:25).
 DELIMITER $$
 
 -- Chain-store (门店) search for ChainInvoice's dgven popup: customers flagged 连锁门店 (IsLock=1).

@@ -1,6 +1,6 @@
 // Stand-in for the Yitter.IdGenerator package (snowflake-like 64-bit ids), which no registry here serves.
 // Own code, written from its callers: IdGeneratorOptions (WorkerId), DefaultIdGenerator, NewLong, and the
-// IdGenerator type that SalePayment.cs:143 declares (real Yitter calls its interface IIdGenerator).
+// IdGenerator type that SalePayment.cs:147 declares (real Yitter calls its interface IIdGenerator).
 //
 // Callers create a new generator for every id, often in loops, so the clock and sequence state are
 // process-wide (static, under a lock): ids from separate instances are unique and increasing.
@@ -17,7 +17,7 @@ namespace Yitter.IdGenerator
         public ushort WorkerId { get; set; }
     }
 
-    /// <summary>Not in real Yitter (its interface is IIdGenerator); SalePayment.cs:143 declares a variable of this type.</summary>
+    /// <summary>Not in real Yitter (its interface is IIdGenerator); SalePayment.cs:147 declares a variable of this type.</summary>
     public interface IdGenerator
     {
         long NewLong();
