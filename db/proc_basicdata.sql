@@ -1,4 +1,4 @@
--- Procedures of 001_BasicData (MariaDB). Called by position inside the caller's transaction.
+-- Procedures of BasicData (MariaDB). Called by position inside the caller's transaction.
 
 DELIMITER $$
 

@@ -1,4 +1,4 @@
--- Stored procedures of 003_Delivery (chain-store delivery invoice and its draft list).
+-- Stored procedures of Delivery (chain-store delivery invoice and its draft list).
 -- Called by position from the C# callers (ChainInvoice.cs:288, ChainInvoice.Load.cs:230, QueryInvoiceChain.cs:25).
 DELIMITER $$
 

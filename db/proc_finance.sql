@@ -1,4 +1,4 @@
--- Procedures of the Finance module (005_Finance). Called by position (see PLAN.md); parameters are prefixed p_
+-- Procedures of the Finance module. Called by position; parameters are prefixed p_
 -- so they never shadow columns; the callers hold the transaction; errors are raised with SIGNAL.
 
 DELIMITER $$

@@ -1,4 +1,4 @@
--- Procedures of 006_Quality (养护, 报损审核). Called by position from C#; parameters prefixed p_.
+-- Procedures of Quality (养护, 报损审核). Called by position from C#; parameters prefixed p_.
 
 DELIMITER $$
 

@@ -1,4 +1,4 @@
--- Procedures of the Query module (007_Query). Called by position (see PLAN.md); parameters are prefixed p_
+-- Procedures of the Query module. Called by position; parameters are prefixed p_
 -- so they never shadow columns. Date ranges take whole days: from the start day to the end day inclusive.
 -- Documents: purchases = tb_roval_head/detailed (3 验收入库, 6 采购退货 with the quantity going out; States 3 = approved),
 -- sales = tb_invoice_refer_head/detailed (5 销售, 8 冲票, 9 退货 with signed quantities; States 2 = approved),

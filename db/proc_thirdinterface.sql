@@ -1,4 +1,4 @@
--- Procedures of the ThirdInterface module (009_ThirdInterface): the platform customers that are not yet partners.
+-- Procedures of the ThirdInterface module: the platform customers that are not yet partners.
 -- No parameters. busiid and ecode come back as typed empty placeholders, because the import writes the new
 -- enterprise id and code into those grid cells and reads them back. A customer is offered once: by its name
 -- (one row per name, the details of its latest order) and only while no tb_enterprise row has that eName.

@@ -1,4 +1,4 @@
--- Stored procedures of 010_WareHouse. Called by position (CALL name(?,...)); parameters are prefixed p_
+-- Stored procedures of WareHouse. Called by position (CALL name(?,...)); parameters are prefixed p_
 -- so they never shadow columns.
 DELIMITER $$
 

@@ -1,5 +1,5 @@
 -- Database of the pharmaceutical wholesale ERP (MariaDB, run with lower_case_table_names=1, utf8mb4, InnoDB).
--- One table for every entity class of Entity (004_Entity) and Chain_Entity (002_ChainEntity): table = class name,
+-- One table for every entity class of Entity and Chain_Entity: table = class name,
 -- columns = properties, primary key = the SugarColumn(IsPrimaryKey) properties. Non-nullable numbers are
 -- NOT NULL DEFAULT 0 (several inserts supply only some columns); tb_wares.States alone is TINYINT(1).
 

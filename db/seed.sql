@@ -77,26 +77,26 @@ INSERT INTO tb_report (ReportID, Report_Type, Report_Name, Report_Path, Report_F
   (501, 51, '销售记账审核', '', CAST('<?xml version="1.0" encoding="utf-8"?><Report ReportInfo.Name="销售记账审核"><Dictionary><TableDataSource Name="t_fileds" ReferenceName="t_fileds"/></Dictionary></Report>' AS BINARY)),
   (502, 52, '销售现金审核', '', CAST('<?xml version="1.0" encoding="utf-8"?><Report ReportInfo.Name="销售现金审核"><Dictionary><TableDataSource Name="t_fileds" ReferenceName="t_fileds"/></Dictionary></Report>' AS BINARY));
 
--- 010_WareHouse: the count-sheet list (opens Inventory 盘点录入 with its number).
+-- WareHouse: the count-sheet list (opens Inventory 盘点录入 with its number).
 INSERT INTO client_menu (MenuId, Menu_Name, ParentId, WinName, AssemblyName, RecNo, isActive) VALUES
   (406, '盘点单', 4, 'WareHouse.InventoryList', 'WareHouse', 1, 1);
 
--- 001_BasicData: the openers of AddCategory, AddDepart, AddOrgan and AddWares.
+-- BasicData: the openers of AddCategory, AddDepart, AddOrgan and AddWares.
 INSERT INTO client_menu (MenuId, Menu_Name, ParentId, WinName, AssemblyName, RecNo, isActive) VALUES
   (105, '药品分类', 1, 'BasicData.CategoryManage', 'BasicData', 2, 1),
   (106, '部门管理', 1, 'BasicData.DepartManage', 'BasicData', 3, 1),
   (107, '机构管理', 1, 'BasicData.OrganManage', 'BasicData', 4, 1),
   (108, '商品资料', 1, 'BasicData.WaresManage', 'BasicData', 5, 1);
 
--- 008_SellManage: print template of the sales invoice (SaleInvoice Btn_Print, data source t_fileds).
+-- SellManage: print template of the sales invoice (SaleInvoice Btn_Print, data source t_fileds).
 INSERT INTO tb_report (ReportID, Report_Type, Report_Name, Report_Path, Report_File) VALUES
   (801, 4, '销售开票单', '', CAST('<?xml version="1.0" encoding="utf-8"?><Report ReportInfo.Name="销售开票单"><Dictionary><TableDataSource Name="t_fileds" ReferenceName="t_fileds"/></Dictionary></Report>' AS BINARY));
 
--- 003_Delivery: print template of the chain invoice (ChainInvoice Btn_Print, data source t_fileds).
+-- Delivery: print template of the chain invoice (ChainInvoice Btn_Print, data source t_fileds).
 INSERT INTO tb_report (ReportID, Report_Type, Report_Name, Report_Path, Report_File) VALUES
   (301, 31, '配送开票单', '', CAST('<?xml version="1.0" encoding="utf-8"?><Report ReportInfo.Name="配送开票单"><Dictionary><TableDataSource Name="t_fileds" ReferenceName="t_fileds"/></Dictionary></Report>' AS BINARY));
 
--- 007_Query: print templates (data source t_fileds): QueryOverFlowLoss type 9 (the loss sheet's lines),
+-- Query: print templates (data source t_fileds): QueryOverFlowLoss type 9 (the loss sheet's lines),
 -- QuerySaleList type 71 and QueryRovalPutIn type 72 (the listed documents).
 INSERT INTO tb_report (ReportID, Report_Type, Report_Name, Report_Path, Report_File) VALUES
   (708, 9, '报损单', '', CAST('<?xml version="1.0" encoding="utf-8"?><Report ReportInfo.Name="报损单"><Dictionary><TableDataSource Name="t_fileds" ReferenceName="t_fileds"/></Dictionary></Report>' AS BINARY)),

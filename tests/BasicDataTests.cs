@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>001_BasicData: partners, their dictionaries and regions, the tree dialogs and their openers, the
+    /// <summary>BasicData: partners, their dictionaries and regions, the tree dialogs and their openers, the
     /// password dialog and the two Excel imports (data ids 1000001.., names starting 基础测试).</summary>
     public class BasicDataTests : UiTest, IDisposable
     {

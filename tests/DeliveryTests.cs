@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>003_Delivery: the chain-store delivery invoice (配送开票) and its draft list (配送草拟单).</summary>
+    /// <summary>Delivery: the chain-store delivery invoice (配送开票) and its draft list (配送草拟单).</summary>
     public class DeliveryTests : UiTest
     {
         // Stores 3000001 (chain store), 3000002 (chain store, expired licence), 3000003 (not a chain store);

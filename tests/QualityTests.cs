@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>006_Quality: curing, devices, loss approval and purchase-return code review, as the menu opens them.</summary>
+    /// <summary>Quality: curing, devices, loss approval and purchase-return code review, as the menu opens them.</summary>
     public class QualityTests : UiTest
     {
         // Wares 6000001 (cold: key curing) and 6000002 (normal: same curing), each with one batch of 100 in store 1,

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>008_SellManage: 销售开票, 销售价格调整, 销售冲票, 销售退货, 销售退货单, and the look-up procedures.</summary>
+    /// <summary>SellManage: 销售开票, 销售价格调整, 销售冲票, 销售退货, 销售退货单, and the look-up procedures.</summary>
     public class SellManageTests : UiTest
     {
         // Customers 8000001 (licence to 2099), 8000002 (licence expired); ware 8000001 with batch S8000001 (100 in stock,

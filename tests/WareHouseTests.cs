@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The jobs of 010_WareHouse, opened as the menu opens them, on stock of ids 10000001..</summary>
+    /// <summary>The jobs of WareHouse, opened as the menu opens them, on stock of ids 10000001..</summary>
     public class WareHouseTests : UiTest
     {
         static void Enter(object form, string handler) => Call(form, handler, null, new KeyEventArgs(Keys.Return));
