@@ -151,7 +151,7 @@ namespace BasicData
                         DrugNumber = drugnumber.Text,
                         Attention = attention.Text,
                         Indate = (byte)((indate.Text == "") ? 24 : Utils.Comm.TryStrToIntDef(indate.Text, 36)),
-                        Piece = int.Parse(Utils.Comm.TryStrToIntDef(piece.Text,0).ToString()),
+                        Piece = Utils.Comm.TryStrToIntDef(piece.Text,0),
                         BarCode = barcode.Text,
                         Quality_Standard = quality_standard.Text,
                         Adverse = adverse.Text,
@@ -160,18 +160,18 @@ namespace BasicData
                         Storage_Conditions = storage_conditions.Text,
                         Entrust = entrusted.Text,
                         Entrust_Address = entrusted_address.Text,                        
-                        States = (byte)((states.Text.ToString() == "活动") ? 1 : 0),
+                        States = (byte)((states.Text == "活动") ? 1 : 0),
                         Creator_Id = long.Parse((((Dictionary<string, object>)ShareUser.Operator)["user_id"]).ToString()),
                         Ment=(byte)cmb_ment.SelectedIndex,
                         RX=(byte)(RX.Checked == true ? 1 : 0),
                         YPBWM=ypbwm.Text,
                         IsScan=(byte)(isScan.Checked == true ? 1 : 0),
-                        MidPiece = int.Parse(Utils.Comm.TryStrToIntDef(Mid_Piece.Text, 0).ToString()),
+                        MidPiece = Utils.Comm.TryStrToIntDef(Mid_Piece.Text, 0),
                         MedCode=MedCode.Text,
                         MedCata=MedCata.Text,
                         MedName=MedName.Text,
                         MedRX=MedRXCata.Text,
-                        MinCnt = int.Parse(Utils.Comm.TryStrToIntDef(mincnt.Text, 1).ToString()),
+                        MinCnt = Utils.Comm.TryStrToIntDef(mincnt.Text, 1),
                         Minunit=Minunit.Text,
                         Prop=Prop.Text,
                     });
@@ -270,7 +270,7 @@ namespace BasicData
                         DrugNumber= drugnumber.Text,
                         Attention= attention.Text,
                         Indate = (byte)Utils.Comm.TryStrToIntDef(indate.Text, 24),
-                        Piece = (int)Utils.Comm.TryStrToIntDef(piece.Text,1),                        
+                        Piece = Utils.Comm.TryStrToIntDef(piece.Text,1),                        
                         BarCode = barcode.Text,
                         Quality_Standard = quality_standard.Text,
                         Adverse = adverse.Text,
@@ -279,17 +279,17 @@ namespace BasicData
                         Storage_Conditions=storage_conditions.Text,
                         Entrust=entrusted.Text,
                         Entrust_Address=entrusted_address.Text,
-                        States = (byte)((states.Text.ToString() == "活动") ? 1 : 0),
+                        States = (byte)((states.Text == "活动") ? 1 : 0),
                         Ment=(byte)cmb_ment.SelectedIndex,
                         RX = (byte)(RX.Checked == true ? 1 : 0),
                         YPBWM = ypbwm.Text,
                         IsScan = (byte)(isScan.Checked == true ? 1 : 0),
-                        MidPiece = (int)Utils.Comm.TryStrToIntDef(Mid_Piece.Text, 0),
+                        MidPiece = Utils.Comm.TryStrToIntDef(Mid_Piece.Text, 0),
                         MedCode = MedCode.Text,
                         MedCata = MedCata.Text,
                         MedName = MedName.Text,
                         MedRX = MedRXCata.Text,
-                        MinCnt = (int)Utils.Comm.TryStrToIntDef(mincnt.Text,1),
+                        MinCnt = Utils.Comm.TryStrToIntDef(mincnt.Text,1),
                         Minunit = Minunit.Text,
                         Prop=Prop.Text,
                     };
@@ -329,7 +329,7 @@ namespace BasicData
                         _dgv.CurrentRow.Cells["category"].Value = category.Text;
                         _dgv.CurrentRow.Cells["entrust"].Value = entrusted.Text;
                         _dgv.CurrentRow.Cells["entrust_address"].Value = entrusted_address.Text;
-                        _dgv.CurrentRow.Cells["states"].Value = (states.Text.ToString() == "活动") ? 1 : 0;
+                        _dgv.CurrentRow.Cells["states"].Value = (states.Text == "活动") ? 1 : 0;
                         _dgv.CurrentRow.Cells["ment"].Value = cmb_ment.SelectedIndex;
                         _dgv.CurrentRow.Cells["rx"].Value = (RX.Checked == true ? 1 : 0);
                         _dgv.CurrentRow.Cells["ypbwm"].Value = ypbwm.Text;
