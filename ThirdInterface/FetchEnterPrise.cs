@@ -60,7 +60,7 @@ namespace ThirdInterface
         /// <summary>
         /// 客户数据导入
         /// </summary>
-        public void exchange_Goods()
+        public void exchange_EnterPrise()
         {
             // This runs on a worker thread, so the grid is written on the form's own thread. When
             // the grid has no rows, nothing is written.
@@ -185,7 +185,7 @@ namespace ThirdInterface
                     // given back when the import ends, on the form's own thread.
                     try
                     {
-                        exchange_Goods();
+                        exchange_EnterPrise();
                     }
                     catch (Exception ex)
                     {

@@ -53,7 +53,7 @@ namespace BasicData.SysManage
         /// <summary>
         /// 导入
         /// </summary>
-        public void exchange_Goods()
+        public void exchange_EnterPrise()
         {
             long busiid = 0;
             // obj is static, so imports are serialised across every open instance of this form.
@@ -205,11 +205,11 @@ namespace BasicData.SysManage
                 {
                     try
                     {
-                        exchange_Goods();
+                        exchange_EnterPrise();
                     }
                     catch (Exception)
                     {
-                        // Already shown and logged in exchange_Goods.
+                        // Already shown and logged in exchange_EnterPrise.
                     }
                 });
                 tdExchangeResult.Start();
