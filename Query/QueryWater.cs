@@ -188,8 +188,8 @@ namespace Query
 
         private void dgvxSearchSelEvent()
         {
-            // CurrentCell must be set. Passing its row makes Enter behave exactly like a
-            // double-click on that row.
+            // Passing the current cell's row makes Enter behave exactly like a double-click on that
+            // row; with no current cell, Enter does nothing.
             if (this.dgvsel.CurrentCell == null)
             {
                 return;

@@ -325,13 +325,13 @@ namespace SellManage
                 Keys k = (Keys)(int)m.WParam & Keys.KeyCode;
                 if (k == Keys.Return)
                 {
-                    // Enter is taken over only while the customer list has focus. Any other key,
-                    // or Enter in any other control, returns false and is handled normally.
+                    // Enter is taken over only while the customer list has focus and has a current
+                    // cell. Any other key, or Enter anywhere else, returns false and is handled
+                    // normally.
                     if (dgven.Focused == true && dgven.CurrentCell != null)
                     {
                         // This reuses the double-click handler, so Enter and double-click pick a
-                        // customer the same way. CurrentCell must not be null here, or reading
-                        // ColumnIndex throws.
+                        // customer the same way.
                         dgven_CellDoubleClick(dgven, new DataGridViewCellEventArgs(dgven.CurrentCell.ColumnIndex,dgven.CurrentCell.RowIndex));
                         return true;
                     }

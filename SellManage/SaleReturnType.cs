@@ -224,8 +224,8 @@ namespace SellManage
         public delegate void dgvxEnterClick();
         private void sf_dgvxSelectEvent()
         {
-            // This turns an Enter press into a double-click on the current cell, so a current cell
-            // must exist.
+            // This turns an Enter press into a double-click on the current cell; with none, Enter
+            // does nothing.
             if (dgven.CurrentCell == null)
             {
                 return;

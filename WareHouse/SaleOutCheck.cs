@@ -201,7 +201,7 @@ namespace WareHouse
         public event dgvxEnterClick dgvxSelectEvent;  //定义事件函数
         private void sf_dgvxSelectEvent()
         {
-            // Uses the current cell as if it had been double-clicked, so a cell must be selected.
+            // Uses the current cell as if it had been double-clicked; with none, Enter does nothing.
             if (dgvsel.CurrentCell == null)
             {
                 return;
