@@ -144,7 +144,7 @@ namespace Finance
             //唯一ID
             var options = new IdGeneratorOptions { WorkerId = 1 };
             // FrontID comes from this generator with worker id 1, not from the database.
-            IdGenerator id = new DefaultIdGenerator(options);
+            IIdGenerator id = new DefaultIdGenerator(options);
             var newid = id.NewLong();
 
             try

@@ -1,6 +1,6 @@
 // Stand-in for the Yitter.IdGenerator package (snowflake-like 64-bit ids), which no registry here serves.
 // Own code, written from its callers: IdGeneratorOptions (WorkerId), DefaultIdGenerator, NewLong, and the
-// IdGenerator type that SalePayment.cs:147 declares (real Yitter calls its interface IIdGenerator).
+// IIdGenerator interface that SalePayment.cs:147 declares.
 //
 // Callers create a new generator for every id, often in loops, so the clock and sequence state are
 // process-wide (static, under a lock): ids from separate instances are unique and increasing.
@@ -17,13 +17,12 @@ namespace Yitter.IdGenerator
         public ushort WorkerId { get; set; }
     }
 
-    /// <summary>Not in real Yitter (its interface is IIdGenerator); SalePayment.cs:147 declares a variable of this type.</summary>
-    public interface IdGenerator
+    public interface IIdGenerator
     {
         long NewLong();
     }
 
-    public class DefaultIdGenerator : IdGenerator
+    public class DefaultIdGenerator : IIdGenerator
     {
         private const int WorkerIdBits = 6;
         private const int SeqBits = 6;
