@@ -4,7 +4,6 @@ using SqlSugar;
 using Yitter.IdGenerator;
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace BasicData
@@ -98,7 +97,7 @@ namespace BasicData
                         // This assumes the edited id is present in the table, because drr[0] is
                         // taken without a length check.
                         DataRow[] drr = ((DataTable)_dgvCategory.DataSource).Select("category_id=" + long.Parse(childName.Tag.ToString()).ToString());
-                        int rowIndex= _dgvCategory.Rows.Cast<DataGridViewRow>().First(r => (r.DataBoundItem as DataRowView)?.Row == drr[0]).Index;
+                        int rowIndex= Utils.Comm.RowIndexOf(_dgvCategory, drr[0]);
                         // Moving CurrentCell first makes CurrentRow the matched row for the write
                         // on the next line.
                         _dgvCategory.CurrentCell = _dgvCategory.Rows[rowIndex].Cells["category_name"];

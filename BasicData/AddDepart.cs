@@ -2,7 +2,6 @@ using SqlSugarORM;
 using SqlSugar;
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using Entity;
 using Yitter.IdGenerator;
@@ -99,7 +98,7 @@ namespace BasicData
                     {
                         // This assumes the row exists, because drr[0] is taken unchecked.
                         DataRow[] drr = ((DataTable)_dgvDepart.DataSource).Select("departid=" + long.Parse(childName.Tag.ToString()).ToString());
-                        int rowIndex= _dgvDepart.Rows.Cast<DataGridViewRow>().First(r => (r.DataBoundItem as DataRowView)?.Row == drr[0]).Index;
+                        int rowIndex= Utils.Comm.RowIndexOf(_dgvDepart, drr[0]);
                         _dgvDepart.CurrentCell = _dgvDepart.Rows[rowIndex].Cells["depart_name"];
                         _dgvDepart.CurrentRow.Cells["depart_name"].Value = childName.Text;
                     }

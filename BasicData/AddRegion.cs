@@ -4,7 +4,6 @@ using SqlSugar;
 using Yitter.IdGenerator;
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace BasicData
@@ -86,7 +85,7 @@ namespace BasicData
                     if (_dgvRegion.Rows.Count > 0)
                     {
                         DataRow[] drr = ((DataTable)_dgvRegion.DataSource).Select("region_id=" + long.Parse(childName.Tag.ToString()).ToString());
-                        int rowIndex= _dgvRegion.Rows.Cast<DataGridViewRow>().First(r => (r.DataBoundItem as DataRowView)?.Row == drr[0]).Index;
+                        int rowIndex= Utils.Comm.RowIndexOf(_dgvRegion, drr[0]);
                         _dgvRegion.CurrentCell = _dgvRegion.Rows[rowIndex].Cells["region_name"];
                         _dgvRegion.CurrentRow.Cells["region_name"].Value = childName.Text;
                     }                   

@@ -86,6 +86,13 @@ namespace Utils
             return max + 1;
         }
 
+        /// <summary>The index of the grid row bound to row. After a sort by a column header it is not the row's place in
+        /// its table.</summary>
+        public static int RowIndexOf(DataGridView dgv, DataRow row)
+        {
+            return dgv.Rows.Cast<DataGridViewRow>().First(r => (r.DataBoundItem as DataRowView)?.Row == row).Index;
+        }
+
         /// <summary>
         /// Shows a live totals line under the grid for each listed column Name (a footer control, never a
         /// grid row). A name matching no column (e.g. "合计") is used as the label.

@@ -158,7 +158,7 @@ namespace WareHouse
             // recno is parsed as int so the filter is numeric. select[0] requires the line to
             // still be in dgv.
             DataRow[] select = ((DataTable)dgv.DataSource).Select("recno=" +(int.Parse(dgvsel.Rows[e.RowIndex].Cells["sel_type_recno"].Value.ToString())).ToString());
-            int iRowNo = dgv.Rows.Cast<DataGridViewRow>().First(r => (r.DataBoundItem as DataRowView)?.Row == select[0]).Index;
+            int iRowNo = Comm.RowIndexOf(dgv, select[0]);
             // Removing the line from the order list keeps it from being checked twice.
             dgv.Rows.RemoveAt(iRowNo);
             ((DataTable)dgv.DataSource).AcceptChanges();
