@@ -174,29 +174,7 @@ namespace ThirdInterface
         {
             try
             {
-                Thread t_open = new Thread(new ThreadStart(() =>
-                {
-                    // A failed import is shown, not left to end the program, and both buttons are
-                    // given back when the import ends, on the form's own thread.
-                    try
-                    {
-                        exchange_EnterPrise();
-                    }
-                    catch (Exception ex)
-                    {
-                        if (this.IsHandleCreated)
-                        {
-                            this.BeginInvoke(new Action(() => MessageBox.Show(ex.Message, "提示")));
-                        }
-                    }
-                    finally
-                    {
-                        if (this.IsHandleCreated)
-                        {
-                            this.BeginInvoke((MethodInvoker)(() => this.Btn_Save.Enabled = this.Open.Enabled = true));
-                        }
-                    }
-                }));
+                Thread t_open = new Thread(new ThreadStart(() => Comm.RunImport(this, exchange_EnterPrise, Btn_Save, Open)));
                 t_open.Start();
                 Thread.Sleep(100);
             }

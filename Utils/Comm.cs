@@ -106,6 +106,32 @@ namespace Utils
         // ------------------------------------------------------------------ forms
 
         /// <summary>
+        /// Runs an import on the calling worker thread. A failure is shown, not left to end the program, and the
+        /// buttons are given back when the import ends, both on the form's own thread.
+        /// </summary>
+        public static void RunImport(Form form, Action import, params ToolStripItem[] buttons)
+        {
+            try
+            {
+                import();
+            }
+            catch (Exception ex)
+            {
+                if (form.IsHandleCreated)
+                {
+                    form.BeginInvoke(new Action(() => MessageBox.Show(ex.Message, "提示")));
+                }
+            }
+            finally
+            {
+                if (form.IsHandleCreated)
+                {
+                    form.BeginInvoke(new Action(() => { foreach (var b in buttons) b.Enabled = true; }));
+                }
+            }
+        }
+
+        /// <summary>
         /// Opens the form winName (from assembly assemblyName) inside tp, appended to tc: TopLevel=false,
         /// no border, Dock=Fill, Tag = tc before Load runs. A type that is not in this build gets a message
         /// box, and the empty page is removed.
