@@ -691,7 +691,7 @@ namespace BasicData
         }
 
         /// <summary>
-        /// The company list is filtered by the selected node's text.
+        /// The company list is filtered by the selected node's text; the top node shows every company.
         /// </summary>
         private void treeView_Show_AfterSelect(object sender, TreeViewEventArgs e)
         {
@@ -701,7 +701,7 @@ namespace BasicData
                 // Single quotes are doubled for the DataView expression syntax. For example, a
                 // node named O'Hare becomes [region_name]='O''Hare'. The match is on the exact
                 // region name, not on the node's id.
-                dv.RowFilter = "[region_name]='" + e.Node.Text.Replace("'", "''") + "'";
+                dv.RowFilter = e.Node.Parent == null ? "" : "[region_name]='" + e.Node.Text.Replace("'", "''") + "'";
                 // A grid bound to a DataTable shows the table's DefaultView. Binding the same
                 // table again therefore displays it with the RowFilter just set. After an Enter
                 // search, the filter applies to the search result, because that table replaced the

@@ -139,6 +139,9 @@ namespace Tests
             Assert.Equal("王五/1/1/TX01/1/2020-01-02 03:04:05/湖南省/长沙市", Db.Scalar("select concat_ws('/', LinkMan, GradeId, TypeId, TaxNo, CreateBy, CreateDate, Province_Name, City_Name) from tb_enterprise where BusiId = 1000001"));
             Assert.Equal("王五", dgv.Rows[0].Cells["linkman"].Value);
             Assert.Equal(new[] { "修改成功" }, Messages);
+            var tree = F<TreeView>(bm, "treeView_Show");
+            tree.SelectedNode = tree.Nodes[0]; // the top node 区域分类 lists every company
+            Assert.Equal("基础测试甲", Assert.Single(dgv.Rows.Cast<DataGridViewRow>()).Cells["ename"].Value);
         }
 
         /// <summary>A type listed before the partner's own was deleted, so its stored list index is out of range: the type is
